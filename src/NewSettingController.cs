@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class NewSettingController : AbstractController
+{
+    private NewSettingView pauseView;
+    /// <summary>
+    /// This is static, so every instance calls the delegate from the most recent Create.
+    /// </summary>
+    private static UIEventListener.VoidDelegate delUpdateUI;
+    void Awake()
+    {
+        pauseView = GetComponent<NewSettingView >();
+        pauseView.delClose = Close;
+    }
+    void Start()
+    {
+        UMengConstant.CheckFirstSettingView();
+    }
+
+    private void Close(GameObject obj)
+    {
+        pauseView.panel .Out();
+        // Gives panel.Out() 0.2 s before the view is removed. The string must match CloseInvoke.
+        Invoke("CloseInvoke", 0.2f);
+    }
+    protected void CloseInvoke()
+    {
+        // Throws if Create was given a null delegate.
+        delUpdateUI(null);
+        Back(null);
+    }
+    public override void Back(GameObject button)
+    {
+        Remove();
+    }
+    private static void Init(UIEventListener.VoidDelegate delUpdate)
+    {
+        delUpdateUI = delUpdate;
+    }
+    public static GameObject Create(UIEventListener.VoidDelegate delUpdateUI, Transform root)
+    {
+        GameObject obj = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/View/NewViewSetting"));
+        // The instance is not parented; only root's local position is copied.
+        obj.transform.localPosition = root.localPosition;
+        Init(delUpdateUI);
+        return obj;
+    }
+}

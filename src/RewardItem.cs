@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class RewardItem : MonoBehaviour {
+
+    public UILabel num;
+
+    public UISprite icon;
+
+    public void Init(int _num,string spritename)
+    {
+        // A count of zero or less hides the number and shows the icon alone.
+        if (_num<=0)
+        {
+            num.gameObject.SetActive(false);
+        }
+        else
+        {
+            // Shows counts as "x3".
+            num.text ="x"+ _num;
+        }
+        icon.spriteName = spritename;
+    }
+
+    public static void Create(GameObject root,Vector3 transf,int count,string spriten)
+    {
+        // A null sprite name creates no item.
+        if (spriten==null)
+        {
+            return;
+        }
+        GameObject go = (GameObject)Instantiate(Resources.Load("Prefab/Component/RewardItem"));
+        go.transform.SetParent(root.transform);
+        go.transform.localPosition = transf;
+        go.transform.localScale = Vector3.one;
+        go.GetComponent<RewardItem>().Init(count, spriten);
+    }
+}

@@ -1,0 +1,300 @@
+/// <summary>
+/// Fixed shop table. Each GOOD_ constant is a row id, and the rows in datas are listed in the same
+/// order as the constants.
+/// </summary>
+public class ShopInfoAXData
+{
+	/// <summary>
+	/// Coin packs. The eighth argument goes 400, 1600, 3000 and the eleventh goes 40000, 200000,
+	/// 500000. That is 100, then 125, then about 167 per unit, so keep the larger packs at the
+	/// better rate when retuning.
+	/// </summary>
+	public const int GOOD_COIN_1 = 0;
+
+	public const int GOOD_COIN_2 = 1;
+
+	public const int GOOD_COIN_3 = 2;
+
+	/// <summary>
+	/// Nitro packs use the same pattern. 200, 800 and 1800 give 10, 50 and 150, which is 0.05, then
+	/// 0.0625, then about 0.083 per unit.
+	/// </summary>
+	public const int GOOD_N2O_1 = 3;
+
+	public const int GOOD_N2O_2 = 4;
+
+	public const int GOOD_N2O_3 = 5;
+
+	/// <summary>
+	/// Car rows pass constant minus 6 as the eleventh argument, so CAMARO is 0 and SHELBY is 15.
+	/// That number must stay in step with the try rows below. The second argument does not follow
+	/// the row order (ASTNV8 has 40012 and MSRT has 40011), so never compute it from the index.
+	/// </summary>
+	public const int GOOD_CAMARO = 6;
+
+	public const int GOOD_TESLA = 7;
+
+	public const int GOOD_PSCH911 = 8;
+
+	public const int GOOD_AUDIR8 = 9;
+
+	public const int GOOD_ASTNV8 = 10;
+
+	public const int GOOD_MSRT = 11;
+
+	public const int GOOD_BENZSLS = 12;
+
+	public const int GOOD_FERRARILA = 13;
+
+	public const int GOOD_LAMBO750 = 14;
+
+	public const int GOOD_MCLARENP1 = 15;
+
+	public const int GOOD_LAMBOVEN = 16;
+
+	public const int GOOD_PAGANI = 17;
+
+	public const int GOOD_KONEI = 18;
+
+	public const int GOOD_BUGATTI = 19;
+
+	public const int GOOD_LYKAN = 20;
+
+	public const int GOOD_SHELBY = 21;
+
+	/// <summary>
+	/// Each try row's eleventh argument equals its own constant minus 22. For example, TRY_PSCH911
+	/// is 24 - 22 = 2, the same value as the PSCH911 car row (8 - 6). Adding a car means adding
+	/// matching rows in both groups at the same offset.
+	/// </summary>
+	public const int GOOD_TRY_CAMARO = 22;
+
+	public const int GOOD_TRY_TESLA = 23;
+
+	public const int GOOD_TRY_PSCH911 = 24;
+
+	public const int GOOD_TRY_AUDIR8 = 25;
+
+	public const int GOOD_TRY_ASTNV8 = 26;
+
+	public const int GOOD_TRY_MSRT = 27;
+
+	public const int GOOD_TRY_BENZSLS = 28;
+
+	public const int GOOD_TRY_FERRARILA = 29;
+
+	public const int GOOD_TRY_LAMBO750 = 30;
+
+	public const int GOOD_TRY_MCLARENP1 = 31;
+
+	public const int GOOD_TRY_LAMBOVEN = 32;
+
+	public const int GOOD_TRY_PAGANI = 33;
+
+	public const int GOOD_TRY_KONEI = 34;
+
+	public const int GOOD_TRY_BUGATTI = 35;
+
+	public const int GOOD_TRY_LYKAN = 36;
+
+	public const int GOOD_TRY_SHELBY = 37;
+
+	/// <summary>
+	/// Upgrade rows all pass 5 and 1 as the tenth and eleventh arguments. They differ only in the
+	/// second argument and the eighth, and RUD_0's eighth argument is 0.
+	/// </summary>
+	public const int GOOD_RUD_0 = 38;
+
+	public const int GOOD_URD_S13 = 39;
+
+	public const int GOOD_URD_S45 = 40;
+
+	public const int GOOD_URD_A13 = 41;
+
+	public const int GOOD_URD_A45 = 42;
+
+	public const int GOOD_URD_B13 = 43;
+
+	public const int GOOD_URD_B45 = 44;
+
+	public const int GOOD_URD_C13 = 45;
+
+	public const int GOOD_URD_C45 = 46;
+
+	/// <summary>
+	/// PNT_0 has 0 in the eighth argument. The sixth and seventh arguments are 1,1 for PNT_0 and
+	/// PNT_1 but 1,0 for PNT_2 to PNT_ALL.
+	/// </summary>
+	public const int GOOD_PNT_0 = 47;
+
+	public const int GOOD_PNT_1 = 48;
+
+	public const int GOOD_PNT_2 = 49;
+
+	public const int GOOD_PNT_3 = 50;
+
+	public const int GOOD_PNT_4 = 51;
+
+	/// <summary>
+	/// PNT_ALL keeps the SHOP_PNT string but uses group 483 and text keys 484 to 486, where the
+	/// single paints use 479 to 482. Code that groups rows by number will therefore treat it as a
+	/// separate group.
+	/// </summary>
+	public const int GOOD_PNT_ALL = 52;
+
+	/// <summary>
+	/// CPT_1 and CPT_EXAM both have 0 in the eighth argument. The paid parts rise in pairs: 8000,
+	/// 18000, 28000, 38000.
+	/// </summary>
+	public const int GOOD_CPT_1 = 53;
+
+	public const int GOOD_CPT_2 = 54;
+
+	public const int GOOD_CPT_3 = 55;
+
+	public const int GOOD_CPT_4 = 56;
+
+	public const int GOOD_CPT_5 = 57;
+
+	public const int GOOD_CPT_6 = 58;
+
+	public const int GOOD_CPT_7 = 59;
+
+	public const int GOOD_CPT_8 = 60;
+
+	public const int GOOD_CPT_9 = 61;
+
+	public const int GOOD_CPT_EXAM = 62;
+
+	/// <summary>
+	/// Tickets for ranks 3 and 4 share 3800, and ranks 5 to 9 all share 4800, so changing one price
+	/// may call for changing its neighbours as well.
+	/// </summary>
+	public const int GOOD_TKT_RANK1 = 63;
+
+	public const int GOOD_TKT_RANK2 = 64;
+
+	public const int GOOD_TKT_RANK3 = 65;
+
+	public const int GOOD_TKT_RANK4 = 66;
+
+	public const int GOOD_TKT_RANK5 = 67;
+
+	public const int GOOD_TKT_RANK6 = 68;
+
+	public const int GOOD_TKT_RANK7 = 69;
+
+	public const int GOOD_TKT_RANK8 = 70;
+
+	public const int GOOD_TKT_RANK9 = 71;
+
+	/// <summary>
+	/// This row uses 495 both as its group number and as two of its text keys. It also shares the
+	/// 495 and 516 tail with the gift rows.
+	/// </summary>
+	public const int GOOD_TKT_FREE = 72;
+
+	/// <summary>
+	/// The gift rows are the only rows that set the two nullable int arguments, to 3 and 100 for
+	/// GIFT_1 and 3 and 40 for GIFT_2. Every other row leaves them null.
+	/// </summary>
+	public const int GOOD_GIFT_1 = 73;
+
+	public const int GOOD_GIFT_2 = 74;
+
+	/// <summary>
+	/// Its row sits last under SHOP_HIDE. Apart from the first two arguments and the category
+	/// string, it has the same numbers as GOOD_COIN_3.
+	/// </summary>
+	public const int GOOD_COIN_4 = 75;
+
+	/// <summary>
+	/// One more than the largest GOOD_ constant, so counting from 0 while staying below this covers
+	/// every constant. Raise it whenever a constant is added.
+	/// </summary>
+	public const int _ID_MAX = 76;
+
+	/// <summary>
+	/// readonly fixes only the array reference. Its elements can still be replaced at run time, and
+	/// any such change is seen by every reader of this shared static.
+	/// </summary>
+	public static readonly global::ShopInfo[] datas = new global::ShopInfo[]
+	{
+		new global::ShopInfo(0, 40001, 450, "SHOP_COIN", "All", 1, 0, 400, null, 1, 40000, null, null, null, null, 451, null, 452, 453),
+		new global::ShopInfo(1, 40002, 450, "SHOP_COIN", "All", 1, 0, 1600, new float?(8f), 1, 200000, null, null, null, null, 451, null, 452, 453),
+		new global::ShopInfo(2, 40003, 450, "SHOP_COIN", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453),
+		new global::ShopInfo(3, 40004, 454, "SHOP_N2O", "All", 1, 0, 200, null, 3, 10, null, null, null, null, 455, null, 456, 457),
+		new global::ShopInfo(4, 40005, 454, "SHOP_N2O", "All", 1, 0, 800, new float?(8f), 3, 50, null, null, null, null, 455, null, 456, 457),
+		new global::ShopInfo(5, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, new float?(6f), 3, 150, null, null, null, null, 455, null, 456, 457),
+		new global::ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(7, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(8, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(9, 40010, 458, "SHOP_CAR", "All", 0, 1, 128000, null, 2, 3, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(10, 40012, 458, "SHOP_CAR", "All", 0, 0, 1200, null, 2, 4, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(11, 40011, 458, "SHOP_CAR", "All", 0, 0, 1400, null, 2, 5, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(12, 40013, 458, "SHOP_CAR", "All", 0, 1, 198000, null, 2, 6, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(13, 40017, 458, "SHOP_CAR", "All", 0, 0, 1800, null, 2, 7, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(14, 40014, 458, "SHOP_CAR", "All", 0, 0, 2000, null, 2, 8, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(15, 40015, 458, "SHOP_CAR", "All", 0, 0, 2200, null, 2, 9, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(16, 40016, 458, "SHOP_CAR", "All", 0, 0, 2400, null, 2, 10, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(17, 40018, 458, "SHOP_CAR", "All", 0, 0, 2800, null, 2, 11, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(18, 40019, 458, "SHOP_CAR", "All", 0, 0, 3000, null, 2, 12, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(19, 40020, 458, "SHOP_CAR", "All", 0, 0, 3800, null, 2, 13, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(20, 40021, 458, "SHOP_CAR", "All", 0, 0, 4800, null, 2, 14, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(21, 40022, 458, "SHOP_CAR", "All", 0, 0, 5800, null, 2, 15, null, null, null, null, 459, null, 460, 461),
+		new global::ShopInfo(22, 40023, 462, "SHOP_TRYCAR", "All", 1, 1, 0, null, 2, 0, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(23, 40024, 462, "SHOP_TRYCAR", "All", 1, 1, 4000, null, 2, 1, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(24, 40025, 462, "SHOP_TRYCAR", "All", 1, 1, 6000, null, 2, 2, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(25, 40026, 462, "SHOP_TRYCAR", "All", 1, 1, 8000, null, 2, 3, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(26, 40028, 462, "SHOP_TRYCAR", "All", 1, 1, 8000, null, 2, 4, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(27, 40027, 462, "SHOP_TRYCAR", "All", 1, 1, 8000, null, 2, 5, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(28, 40029, 462, "SHOP_TRYCAR", "All", 1, 1, 18000, null, 2, 6, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(29, 40033, 462, "SHOP_TRYCAR", "All", 1, 1, 18000, null, 2, 7, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(30, 40030, 462, "SHOP_TRYCAR", "All", 1, 1, 18000, null, 2, 8, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(31, 40031, 462, "SHOP_TRYCAR", "All", 1, 1, 18000, null, 2, 9, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(32, 40032, 462, "SHOP_TRYCAR", "All", 1, 1, 18000, null, 2, 10, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(33, 40034, 462, "SHOP_TRYCAR", "All", 1, 1, 28000, null, 2, 11, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(34, 40035, 462, "SHOP_TRYCAR", "All", 1, 1, 28000, null, 2, 12, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(35, 40036, 462, "SHOP_TRYCAR", "All", 1, 1, 28000, null, 2, 13, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(36, 40037, 462, "SHOP_TRYCAR", "All", 1, 1, 28000, null, 2, 14, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(37, 40038, 462, "SHOP_TRYCAR", "All", 1, 1, 28000, null, 2, 15, null, null, null, null, 463, null, 464, 465),
+		new global::ShopInfo(38, 40039, 467, "SHOP_URD", "All", 1, 1, 0, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(39, 40040, 467, "SHOP_URD", "All", 1, 1, 5000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(40, 40041, 467, "SHOP_URD", "All", 1, 1, 10000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(41, 40042, 467, "SHOP_URD", "All", 1, 1, 3000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(42, 40043, 467, "SHOP_URD", "All", 1, 1, 5000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(43, 40044, 467, "SHOP_URD", "All", 1, 1, 1000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(44, 40045, 467, "SHOP_URD", "All", 1, 1, 2000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(45, 40046, 467, "SHOP_URD", "All", 1, 1, 500, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(46, 40047, 467, "SHOP_URD", "All", 1, 1, 1000, null, 5, 1, null, null, null, null, 468, null, 469, 470),
+		new global::ShopInfo(47, 40048, 479, "SHOP_PNT", "All", 1, 1, 0, null, 4, 1, null, null, null, null, 480, null, 481, 482),
+		new global::ShopInfo(48, 40049, 479, "SHOP_PNT", "All", 1, 1, 18000, null, 4, 1, null, null, null, null, 480, null, 481, 482),
+		new global::ShopInfo(49, 40050, 479, "SHOP_PNT", "All", 1, 0, 200, null, 4, 1, null, null, null, null, 480, null, 481, 482),
+		new global::ShopInfo(50, 40051, 479, "SHOP_PNT", "All", 1, 0, 600, null, 4, 1, null, null, null, null, 480, null, 481, 482),
+		new global::ShopInfo(51, 40052, 479, "SHOP_PNT", "All", 1, 0, 800, null, 4, 1, null, null, null, null, 480, null, 481, 482),
+		new global::ShopInfo(52, 40053, 483, "SHOP_PNT", "All", 1, 0, 1800, null, 4, 1, null, null, null, null, 484, null, 485, 486),
+		new global::ShopInfo(53, 40054, 487, "SHOP_CPT", "All", 0, 1, 0, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(54, 40055, 487, "SHOP_CPT", "All", 0, 1, 8000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(55, 40056, 487, "SHOP_CPT", "All", 0, 1, 8000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(56, 40057, 487, "SHOP_CPT", "All", 0, 1, 18000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(57, 40058, 487, "SHOP_CPT", "All", 0, 1, 18000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(58, 40059, 487, "SHOP_CPT", "All", 0, 1, 28000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(59, 40060, 487, "SHOP_CPT", "All", 0, 1, 28000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(60, 40061, 487, "SHOP_CPT", "All", 0, 1, 38000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(61, 40062, 487, "SHOP_CPT", "All", 0, 1, 38000, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(62, 40063, 487, "SHOP_CPT", "All", 0, 1, 0, null, 6, 1, null, null, null, null, 488, null, 489, 490),
+		new global::ShopInfo(63, 40064, 491, "SHOP_TKT", "All", 1, 1, 2800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(64, 40065, 491, "SHOP_TKT", "All", 1, 1, 2800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(65, 40066, 491, "SHOP_TKT", "All", 1, 1, 3800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(66, 40067, 491, "SHOP_TKT", "All", 1, 1, 3800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(67, 40068, 491, "SHOP_TKT", "All", 1, 1, 4800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(68, 40069, 491, "SHOP_TKT", "All", 1, 1, 4800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(69, 40070, 491, "SHOP_TKT", "All", 1, 1, 4800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(70, 40071, 491, "SHOP_TKT", "All", 1, 1, 4800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(71, 40072, 491, "SHOP_TKT", "All", 1, 1, 4800, null, 7, 1, null, null, null, null, 492, null, 493, 494),
+		new global::ShopInfo(72, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, null, 7, 1, null, null, null, null, 495, null, 495, 516),
+		new global::ShopInfo(73, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, new float?(4f), 1, 200000, new int?(3), new int?(100), null, null, 509, null, 495, 516),
+		new global::ShopInfo(74, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, new float?(5f), 1, 100000, new int?(3), new int?(40), null, null, 510, null, 495, 516),
+		new global::ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453)
+	};
+}

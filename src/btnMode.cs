@@ -1,0 +1,8 @@
+/// <summary>
+/// modeRun is zero, so an unassigned btnMode reads as running.
+/// </summary>
+public enum btnMode
+{
+	modeRun,
+	modePause
+}
