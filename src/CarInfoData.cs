@@ -1,4 +1,3 @@
-using DataMap;
 
 /// <summary>
 /// Fixed catalogue of cars; the datas table is built once and never changes at runtime.

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// A widget's two scales: scaleOut as placed, and scaleIn when shown. With scaleAble,
+/// AbstractWidget.AdaptView applies scaleOut and scales only scaleIn.
+/// </summary>
+public class SwitchScaleWidget : MonoBehaviour
+{
+    public bool scaleAble;
+    public Vector3 scaleOut = Vector3.one;
+    public Vector3 scaleIn = Vector3.one;
+}

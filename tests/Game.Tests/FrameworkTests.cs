@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+public class FrameworkTests
+{
+    [Fact]
+    public void EnabledViewsStackUpAndADisabledOneLeavesFromWhereItSits()
+    {
+        Game.Start("TestScene");
+        int before = AbstractView.ViewCount;
+        AbstractView a = new GameObject("a").AddComponent<AbstractView>();
+        AbstractView b = new GameObject("b").AddComponent<AbstractView>();
+        AbstractView c = new GameObject("c").AddComponent<AbstractView>();
+        Assert.Equal(before + 3, AbstractView.ViewCount);
+        Assert.Same(c, AbstractView.GetTopView());
+
+        b.Hide(false);
+        Assert.Equal(before + 2, AbstractView.ViewCount);
+        Assert.Same(a, AbstractView.GetView(before));
+        Assert.Same(c, AbstractView.GetView(before + 1));
+
+        c.Hide(true);
+        Engine.Step();
+        Assert.Same(a, AbstractView.GetTopView());
+        a.Hide(true);
+        Engine.Step();
+        Assert.Equal(before, AbstractView.ViewCount);
+    }
+
+    [Fact]
+    public void AWidgetsClickRunsItsDelegateOnlyWhileEnabled()
+    {
+        Game.Start("TestScene");
+        AbstractWidget widget = new GameObject("button").AddComponent<AbstractWidget>();
+        int clicks = 0;
+        widget.SetDelegate(go => clicks++);
+
+        Assert.Equal("clicked button", Commands.Run("click button"));
+        Assert.Equal(1, clicks);
+
+        widget.Disabled();
+        Assert.False(widget.IsEnable);
+        Commands.Run("click button");
+        Assert.Equal(1, clicks);
+
+        widget.Enabled();
+        Commands.Run("click button");
+        Assert.Equal(2, clicks);
+    }
+
+    [Fact]
+    public void AGiftStaysGotAcrossRunsThroughPlayerPrefs()
+    {
+        string data = Game.Start("TestScene");
+        ShopInfo gift = ShopInfoData.datas[73];
+        Assert.False(gift.IsGot);
+        gift.IsGot = true;
+        Engine.Step();
+
+        Engine.Start(data, "TestScene");
+        Assert.True(ShopInfoData.datas[73].IsGot);
+        Assert.False(ShopInfoData.datas[75].IsGot);
+    }
+}

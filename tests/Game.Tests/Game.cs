@@ -1,0 +1,19 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one global player loop, as Unity is: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the game through the host's scene table, with PlayerPrefs in a fresh data folder.</summary>
+public static class Game
+{
+    public static string Start(string scene = Scenes.First)
+    {
+        string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Engine.SceneTable = Scenes.Get;
+        Engine.Start(data, scene);
+        return data;
+    }
+}
