@@ -69,6 +69,7 @@ namespace UnityEngine
             pendingScene = null;
             pendingOperation = null;
             QuitRequested = false;
+            UnityPlayer.Reset();
             Time.Reset();
             Input.Reset();
             Application.persistentDataPathValue = dataPath;
@@ -87,6 +88,7 @@ namespace UnityEngine
         {
             Time.Advance();
             Input.BeginFrame();
+            UnityPlayer.Deliver();
             foreach (Behaviour b in running.ToArray())
             {
                 if (!b.started && b.enableCalled && !b.destroyed)
