@@ -22,10 +22,11 @@ public static class Scenes
         return table.TryGetValue(name, out roots) ? roots : null;
     }
 
-    /// <summary>Points the engine at this table, chooses the data folder and builds the first scene.</summary>
+    /// <summary>Points the engine at this table, installs the phone's SDK classes, chooses the data folder and builds the first scene.</summary>
     public static void Start(string dataPath)
     {
         Engine.SceneTable = Get;
+        Phone.Install();
         Engine.Start(dataPath, First);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using GameResource;
-using GMGSDK;
 using UnityEngine;
 
 /// <summary>

@@ -13,6 +13,7 @@ public static class Game
     {
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Engine.SceneTable = Scenes.Get;
+        Phone.Install();
         Engine.Start(data, scene);
         return data;
     }
