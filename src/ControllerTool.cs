@@ -5,7 +5,6 @@ using System.Text;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
-using DataAccess;
 
 /// <summary>
 /// Scene-wide helper reached through Instance; it also holds the shop product table and the JSON

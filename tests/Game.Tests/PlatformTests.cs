@@ -1,0 +1,55 @@
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class PlatformTests
+{
+    /// <summary>
+    /// Starts the menu scene with the scene-wide ControllerTool, whose Awake sets up the ad and pay
+    /// bridge, as a new run of the app does (the bridge is made once a run).
+    /// </summary>
+    private static void StartWithBridge()
+    {
+        Game.Start("TestScene");
+        typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        new GameObject("ControllerTool").AddComponent<ControllerTool>();
+    }
+
+    [Fact]
+    public void AMoneyPurchaseIsAnsweredUnpaidAndOnlyATestCanMakeItPaid()
+    {
+        StartWithBridge();
+        string paid = null;
+        int failed = 0;
+        PaymentTool.PurchaseProduct("GOOD_COIN_1", 1, 0, sku => paid = sku, () => failed++);
+        Adunion4Unity.Instance.Pay(0);
+        Engine.Step();
+        Assert.Null(paid);
+        Assert.Equal(1, failed);
+
+        PayCallTorraRia.AnswerPaid = true;
+        PaymentTool.PurchaseProduct("GOOD_COIN_1", 1, 0, sku => paid = sku, () => failed++);
+        Adunion4Unity.Instance.Pay(0);
+        Engine.Step();
+        Assert.Equal("0", paid);
+        Assert.Equal(1, failed);
+    }
+
+    [Fact]
+    public void AnAdVideoIsWatchedToItsEndAndRewarded()
+    {
+        StartWithBridge();
+        bool watched = false;
+        AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd03, 9999, (ok, type, code, n) => watched = ok);
+        Engine.Step();
+        Assert.True(watched);
+
+        watched = false;
+        AdVedioCallBack.isvideo = 1;
+        AdVedioCallBack.Instance.SetCallback((ok, type, code, n) => watched = ok);
+        Adunion4Unity.Instance.ShowVideoAd("VideoAd03");
+        Engine.Step();
+        Assert.True(watched);
+        Assert.Equal(1, PlayerInfoData.AllVideoTimes);
+    }
+}
