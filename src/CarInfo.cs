@@ -1,5 +1,10 @@
+using System;
+using UnityEngine;
+
 /// <summary>
-/// One car of the catalogue, as CarInfoData builds it.
+/// One car of the catalogue, as CarInfoData builds it. What the player did with the car (bought,
+/// upgraded, painted, damaged) is saved in PlayerPrefs under keys ending in the car's id, and is
+/// read on every access.
 /// </summary>
 public class CarInfo
 {
@@ -15,6 +20,7 @@ public class CarInfo
     private int mUnlockLevel;
     private string mCarSpriteName;
     private int mRepairCoin;
+    private PaintInfo[] mPaintArray;
 
     /// <summary>
     /// buyType 0 buys the car in the shop, 1 unlocks it by watching videoTimesOrEXPCoin videos
@@ -39,5 +45,224 @@ public class CarInfo
 
     public int Id { get { return mId; } }
 
+    public int GID { get { return mGID; } }
+
     public string CarName { get { return i18n.GetString(mNameStringId); } }
+
+    /// <summary>
+    /// The name of the car's model.
+    /// </summary>
+    public string Alias { get { return mAlias; } }
+
+    public string CarSpriteName { get { return mCarSpriteName; } }
+
+    public ClassTypeInfo ClassType { get { return ClassTypeInfoData.datas[mClassIndex]; } }
+
+    /// <summary>
+    /// 0 shop, 1 videos, 2 EXP coins.
+    /// </summary>
+    public int BuyType { get { return mBuyType; } }
+
+    /// <summary>
+    /// The videos to watch (BuyType 1) or the EXP coins to pay (BuyType 2) for the car.
+    /// </summary>
+    public int VideoTimesOrEXPCoin { get { return mVideoTimesOrEXPCoin; } }
+
+    public ShopInfo BuyShopInfo { get { return ShopInfoData.datas[mBuyShopIndex]; } }
+
+    /// <summary>
+    /// The videos watched so far towards a BuyType 1 car.
+    /// </summary>
+    public int VideoTimes
+    {
+        get { return PlayerPrefs.GetInt("CarVideoTimes" + mId, 0); }
+        set { PlayerPrefs.SetInt("CarVideoTimes" + mId, value); }
+    }
+
+    /// <summary>
+    /// A car whose shop price is 0 is the player's from the start; any other stays locked until
+    /// it is unlocked.
+    /// </summary>
+    public bool IsLocked
+    {
+        get { return PlayerPrefs.GetInt("CarLocked" + mId, BuyShopInfo.PharseCurrency == 0 ? 0 : 1) == 1; }
+    }
+
+    /// <summary>
+    /// Makes the car the player's once it is paid for; result is what the purchase handed back
+    /// (see BuyInfoModel.GetItem), null when the car is a gift.
+    /// </summary>
+    public void UnlockCarImmediately(string result)
+    {
+        PlayerPrefs.SetInt("CarLocked" + mId, 0);
+    }
+
+    /// <summary>
+    /// The car's levels, 0 to 5; the level of each upgrade indexes them.
+    /// </summary>
+    public UpgradeInfo[] UpgradeInfos { get { return UpgradeInfoData.datas[mId]; } }
+
+    public int CurrentMaxSpeedLevel
+    {
+        get { return PlayerPrefs.GetInt("CarMaxSpeedLevel" + mId, 0); }
+    }
+
+    public int CurrentAcceleLevel
+    {
+        get { return PlayerPrefs.GetInt("CarAcceleLevel" + mId, 0); }
+    }
+
+    /// <summary>
+    /// Raises top speed and acceleration one level together, for the coin price of both
+    /// (UpgradeInfo.UpgradeBuyInfo), then calls onSuccess. At the last level, or short of coins,
+    /// nothing changes. controller is the screen that asked.
+    /// </summary>
+    public void UpgradeCarByCoin(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    {
+        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
+        {
+            return;
+        }
+        int level = CurrentMaxSpeedLevel + 1;
+        if (GameSettings.SubCountCoin(UpgradeInfos[level].UpgradeBuyInfo.Currency))
+        {
+            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
+            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
+            onSuccess(null);
+        }
+    }
+
+    /// <summary>
+    /// As UpgradeCarByCoin, paying the level's EXP coins (UpgradeInfo.EXPCoin).
+    /// </summary>
+    public void UpgradeCarByEXPCoin(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    {
+        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
+        {
+            return;
+        }
+        int level = CurrentMaxSpeedLevel + 1;
+        if (GameSettings.SubCountEXPCoin(UpgradeInfos[level].EXPCoin))
+        {
+            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
+            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
+            onSuccess(null);
+        }
+    }
+
+    /// <summary>
+    /// Raises top speed alone one level, for the coin price of the level's speed offer.
+    /// </summary>
+    public void UpgradeCarMaxSpeed(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    {
+        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
+        {
+            return;
+        }
+        int level = CurrentMaxSpeedLevel + 1;
+        if (GameSettings.SubCountCoin(UpgradeInfos[level].MaxSpeedShopInfo.PharseCurrency))
+        {
+            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
+            onSuccess(null);
+        }
+    }
+
+    /// <summary>
+    /// Raises acceleration alone one level, for the coin price of the level's acceleration offer.
+    /// </summary>
+    public void UpgradeCarAccele(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    {
+        if (CurrentAcceleLevel >= UpgradeInfos.Length - 1)
+        {
+            return;
+        }
+        int level = CurrentAcceleLevel + 1;
+        if (GameSettings.SubCountCoin(UpgradeInfos[level].AcceleShopInfo.PharseCurrency))
+        {
+            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
+            onSuccess(null);
+        }
+    }
+
+    /// <summary>
+    /// The car's rating on its tile: its top speed and acceleration at their current levels,
+    /// added.
+    /// </summary>
+    public static int GetCarPerformance(CarInfo info)
+    {
+        return info.UpgradeInfos[info.CurrentMaxSpeedLevel].MaxSpeed + info.UpgradeInfos[info.CurrentAcceleLevel].Accele;
+    }
+
+    /// <summary>
+    /// The car's own copies of the paints PaintInfoData sells, 0 to _CAR_PAINT_MAX - 1.
+    /// </summary>
+    public PaintInfo[] PaintArray
+    {
+        get
+        {
+            if (mPaintArray == null)
+            {
+                mPaintArray = new PaintInfo[PaintInfoData._CAR_PAINT_MAX];
+                for (int i = 0; i < mPaintArray.Length; i++)
+                {
+                    mPaintArray[i] = new PaintInfo(PaintInfoData.datas[i], mId);
+                }
+            }
+            return mPaintArray;
+        }
+    }
+
+    /// <summary>
+    /// The paint chosen for the car, locked or not: a locked one can be tried on in the garage.
+    /// </summary>
+    public PaintInfo GetCurrentSelectedPaint()
+    {
+        return PaintArray[PlayerPrefs.GetInt("CarPaint" + mId, 0)];
+    }
+
+    public void ChangePaint(int index)
+    {
+        PlayerPrefs.SetInt("CarPaint" + mId, index);
+    }
+
+    /// <summary>
+    /// 0 (wrecked) to 100 (sound). Back at 100 the car needs no repair; below 100 a car that
+    /// needed none now needs one, while a repair under way goes on.
+    /// </summary>
+    public int CarState
+    {
+        get { return PlayerPrefs.GetInt("CarState" + mId, 100); }
+        set
+        {
+            PlayerPrefs.SetInt("CarState" + mId, value);
+            if (value >= 100)
+            {
+                RepairState = repairState.noNeedRepair;
+            }
+            else if (RepairState == repairState.noNeedRepair)
+            {
+                RepairState = repairState.needRepair;
+            }
+        }
+    }
+
+    public repairState RepairState
+    {
+        get { return (repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair); }
+        set { PlayerPrefs.SetInt("CarRepairState" + mId, (int)value); }
+    }
+
+    /// <summary>
+    /// When a timed repair ends, as DateTime text.
+    /// </summary>
+    public string RepairTime
+    {
+        get { return PlayerPrefs.GetString("CarRepairTime" + mId, DateTime.MinValue.ToString()); }
+        set { PlayerPrefs.SetString("CarRepairTime" + mId, value); }
+    }
+
+    /// <summary>
+    /// The price of finishing a repair at once: EXP coins below 100, coins from 100 up.
+    /// </summary>
+    public int RepairCoin { get { return mRepairCoin; } }
 }
