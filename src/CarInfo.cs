@@ -98,6 +98,19 @@ public class CarInfo
     }
 
     /// <summary>
+    /// Buys the car at its shop price through BuyInfoModel; once paid it is unlocked and
+    /// onSuccess runs. An unpaid or refused purchase changes nothing.
+    /// </summary>
+    public void UnlockCar(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    {
+        BuyInfoModel.Buy(BuyShopInfo.BuyInfo, 2, 9999, controller, result =>
+        {
+            UnlockCarImmediately(result);
+            onSuccess(null);
+        });
+    }
+
+    /// <summary>
     /// The car's levels, 0 to 5; the level of each upgrade indexes them.
     /// </summary>
     public UpgradeInfo[] UpgradeInfos { get { return UpgradeInfoData.datas[mId]; } }

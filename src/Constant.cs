@@ -7,6 +7,8 @@ using UnityEngine;
 /// </summary>
 public class Constant
 {
+    public delegate void VoidStringDelegate(string msg);
+
     /// <summary>
     /// The size the UI was laid out for; widgets are scaled from it to the real screen.
     /// </summary>

@@ -10,6 +10,7 @@ public class Logo : MonoBehaviour
 
     private void Awake()
     {
+        ShopInfoManager.Init();
     }
 
     private void Start()

@@ -175,6 +175,7 @@ namespace UnityEngine
             copy.layer = source.layer;
             copy.activeSelfValue = source.activeSelf;
             copy.placeholder = source.placeholder;
+            copy.authored = source.authored;
             copy.fillDepth = source.fillDepth;
             map[source] = copy;
             Transform t = copy.transform;

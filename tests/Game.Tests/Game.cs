@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,5 +17,16 @@ public static class Game
         Phone.Install();
         Engine.Start(data, scene);
         return data;
+    }
+
+    /// <summary>
+    /// Starts the menu scene with the scene-wide ControllerTool, whose Awake sets up the ad and pay
+    /// bridge, as a new run of the app does (the bridge is made once a run).
+    /// </summary>
+    public static void StartWithBridge()
+    {
+        Start("TestScene");
+        typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        new GameObject("ControllerTool").AddComponent<ControllerTool>();
     }
 }

@@ -1,24 +1,12 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class PlatformTests
 {
-    /// <summary>
-    /// Starts the menu scene with the scene-wide ControllerTool, whose Awake sets up the ad and pay
-    /// bridge, as a new run of the app does (the bridge is made once a run).
-    /// </summary>
-    private static void StartWithBridge()
-    {
-        Game.Start("TestScene");
-        typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        new GameObject("ControllerTool").AddComponent<ControllerTool>();
-    }
-
     [Fact]
     public void AMoneyPurchaseIsAnsweredUnpaidAndOnlyATestCanMakeItPaid()
     {
-        StartWithBridge();
+        Game.StartWithBridge();
         string paid = null;
         int failed = 0;
         PaymentTool.PurchaseProduct("GOOD_COIN_1", 1, 0, sku => paid = sku, () => failed++);
@@ -38,7 +26,7 @@ public class PlatformTests
     [Fact]
     public void AnAdVideoIsWatchedToItsEndAndRewarded()
     {
-        StartWithBridge();
+        Game.StartWithBridge();
         bool watched = false;
         AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd03, 9999, (ok, type, code, n) => watched = ok);
         Engine.Step();
