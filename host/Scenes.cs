@@ -3,7 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// The host's scene table: for each scene, its root objects (name, tag) and the game's
-/// components on each, one line a root object. That is all of a scene that is written.
+/// components on each, one line a root object; and for a prefab the game loads, its one line.
+/// That is all of a scene or prefab that is written. A line's Setup gives what no code makes:
+/// the engine parts the scripts look up and the arrays they index.
 /// </summary>
 public static class Scenes
 {
@@ -12,9 +14,72 @@ public static class Scenes
     private static readonly Dictionary<string, SceneRoot[]> table = new Dictionary<string, SceneRoot[]>
     {
         { "Logo", new[] { new SceneRoot("Logo", "Untagged", typeof(Logo)) } },
-        // The common menu scene; its root objects come with the menu.
-        { "TestScene", new SceneRoot[0] },
+        // The common menu scene.
+        { "TestScene", new[] {
+            new SceneRoot("AdController", "Untagged", typeof(AdController)),
+            new SceneRoot("ControllerTool", "Untagged", typeof(ControllerTool)),
+            new SceneRoot("AudioManager", "Untagged", typeof(AudioManager)),
+            new SceneRoot("SoundBackground", "SoundBackground", typeof(AudioSource)),
+            new SceneRoot("GiftShowManager", "Untagged", typeof(GiftShowManager)),
+            new SceneRoot("PanelRoot", "PanelRoot"),
+            new SceneRoot("CommonController", "Untagged", typeof(CommonController)),
+            new SceneRoot("UIRoot", "UIRoot", typeof(LevelView), typeof(LevelController)) { Setup = LevelSelect },
+            new SceneRoot("LevelInfo", "Untagged", typeof(LevelInfoController)),
+        } },
+        { "Prefab/Chapter/Itemlevel", new[] { new SceneRoot("Itemlevel", "Untagged", typeof(NewItemLevelWidget)) { Setup = LevelTile } } },
     };
+
+    /// <summary>The level-select screen: its scrolling chapter row, arrows, title bar and the three practice buttons.</summary>
+    private static void LevelSelect(GameObject root)
+    {
+        LevelView view = root.GetComponent<LevelView>();
+        view.levelController = Wire(view.levelController, root.GetComponent<LevelController>());
+        view.commonController = Wire(view.commonController, Root("CommonController").GetComponent<CommonController>());
+        view.viewScroll.AddComponent<UIPanel>();
+        view.viewScroll.AddComponent<UIDraggablePanel>();
+        view.itemGrid.AddComponent<UICenterOnChild>();
+        view.panMain.AddComponent<SwitchWidget>();
+        view.titleBar.gameObject.AddComponent<DrawerAnimationWidget>();
+        foreach (ImageButtonWidget arrow in new[] { view.imgPrev, view.imgNext })
+        {
+            Engine.AddChild(arrow.gameObject, "Arrow", typeof(TweenPosition), typeof(TweenAlpha));
+        }
+        // The title bar's single-line button sits in its own row, which the bar hides on Awake.
+        GameObject row = Engine.AddChild(view.titleBar.gameObject, "SingleLine");
+        view.titleBar.btnSingleLine.transform.parent = row.transform;
+        view.imgLoadingArray = new[] { Engine.AddChild(view.panelRoot, "Loading") };
+        view.btnPracticeMode = new PracticeMode[3];
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject button = Engine.AddChild(view.practicePanel, "Practice" + (66 + i), typeof(LabelButtonWidget), typeof(PracticeMode));
+            view.btnPracticeMode[i] = button.GetComponent<PracticeMode>();
+            view.btnPracticeMode[i].levelId = 66 + i;
+            view.btnPracticeMode[i].levelView = Wire(view.btnPracticeMode[i].levelView, view);
+        }
+    }
+
+    /// <summary>A reference to another part of the scene, in place of the blank child made for it.</summary>
+    private static T Wire<T>(T blank, T part) where T : Component
+    {
+        Object.DestroyImmediate(blank.gameObject);
+        return part;
+    }
+
+    private static GameObject Root(string name)
+    {
+        return System.Array.Find(Engine.Roots(), go => go.name == name);
+    }
+
+    /// <summary>A level tile shows up to three stars.</summary>
+    private static void LevelTile(GameObject tile)
+    {
+        NewItemLevelWidget item = tile.GetComponent<NewItemLevelWidget>();
+        item.stars = new UISprite[3];
+        for (int i = 0; i < 3; i++)
+        {
+            item.stars[i] = Engine.AddChild(item.panelStars, "Star" + i, typeof(UISprite)).GetComponent<UISprite>();
+        }
+    }
 
     public static SceneRoot[] Get(string name)
     {
@@ -22,7 +87,7 @@ public static class Scenes
         return table.TryGetValue(name, out roots) ? roots : null;
     }
 
-    /// <summary>Points the engine at this table, installs the phone's SDK classes, chooses the data folder and builds the first scene.</summary>
+    /// <summary>Points the engine at this table, puts in the phone's SDK stand-ins, chooses the data folder and builds the first scene.</summary>
     public static void Start(string dataPath)
     {
         Engine.SceneTable = Get;

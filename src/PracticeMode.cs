@@ -1,5 +1,4 @@
 using UnityEngine;
-using DataAccess;
 
 /// <summary>
 /// Practice level button. Its click handler depends on the lock state of levelId.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using LQFramework;
 
 /// <summary>
 /// Product catalogue used when the iOS pay way is active. The constants below give positions in

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using LQFramework;
 
 #if UNITY_ANDROID && UNITY_EDITOR
 using UnityEditor;

@@ -9,4 +9,13 @@ public class SwitchWidget : MonoBehaviour
     public bool isPosFix;
     public Vector3 posOut;
     public Vector3 posFix;
+
+    /// <summary>
+    /// Moves the widget to a position at once.
+    /// </summary>
+    public Vector3 Pos
+    {
+        get { return transform.localPosition; }
+        set { transform.localPosition = value; }
+    }
 }

@@ -49,3 +49,20 @@ public class SpringPanel : MonoBehaviour
         return sp;
     }
 }
+
+/// <summary>Lays its active children out in a row, cellWidth apart.</summary>
+public class UIGrid : MonoBehaviour
+{
+    public float cellWidth = 200f;
+
+    public void Reposition()
+    {
+        int i = 0;
+        foreach (Transform child in transform)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            child.localPosition = new Vector3(cellWidth * i, 0f, 0f);
+            i++;
+        }
+    }
+}

@@ -130,3 +130,15 @@ public class TweenColor : UITweener
         foreach (UIWidget w in GetComponents<UIWidget>()) w.color = Color.Lerp(from, to, f);
     }
 }
+
+public class TweenVolume : UITweener
+{
+    public float from = 1f;
+    public float to = 1f;
+
+    protected override void OnUpdate(float f, bool isFinished)
+    {
+        AudioSource source = GetComponent<AudioSource>();
+        if (source != null) source.volume = from + (to - from) * f;
+    }
+}

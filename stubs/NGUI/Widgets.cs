@@ -108,3 +108,13 @@ public class EventDelegate
         foreach (EventDelegate del in list.ToArray()) del.callback?.Invoke();
     }
 }
+
+public class UITexture : UIWidget
+{
+    public Texture mainTexture;
+}
+
+/// <summary>A button's look; the host's show prints a disabled one as off.</summary>
+public class UIButton : MonoBehaviour
+{
+}

@@ -30,7 +30,7 @@ namespace UnityEngine
     {
         public const float FrameTime = 1f / 30f;
 
-        /// <summary>The host's scene table: scene name to its root objects.</summary>
+        /// <summary>The host's scene table: scene name to its root objects, and a prefab's path to its one line.</summary>
         public static Func<string, SceneRoot[]> SceneTable = name => null;
 
         public static bool QuitRequested { get; internal set; }
@@ -216,6 +216,18 @@ namespace UnityEngine
             return (T)go.Lookup(typeof(T));
         }
 
+        /// <summary>For the host's table: a child as a scene or prefab holds it, whose null inspector references get blank children.</summary>
+        public static GameObject AddChild(GameObject parent, string name, params Type[] components)
+        {
+            GameObject child = new GameObject(name, false);
+            child.authored = true;
+            child.placeholder = parent.placeholder;
+            child.transform.AttachTo(parent.transform);
+            if (parent.inScene) Register(child);
+            foreach (Type t in components) child.AddComponent(t);
+            return child;
+        }
+
         /// <summary>Sends a message to the object's behaviours, as a tap does; false when none answers it.</summary>
         public static bool Send(GameObject go, string message, object value)
         {
@@ -237,6 +249,13 @@ namespace UnityEngine
             {
                 GameObject go = new GameObject(last, false);
                 go.placeholder = go.authored = true;
+                // A prefab the host's table has a line for carries that line's components.
+                SceneRoot[] line = SceneTable(path);
+                if (line != null && line.Length == 1)
+                {
+                    foreach (Type t in line[0].Components) go.AddComponent(t);
+                    line[0].Setup?.Invoke(go);
+                }
                 made = go;
                 if (typeof(Component).IsAssignableFrom(type)) made = go.GetComponent(type);
             }
@@ -257,9 +276,17 @@ namespace UnityEngine
             foreach (FieldInfo f in Cloner.SerializedFields(c.GetType()))
             {
                 Type t = f.FieldType;
+                // As Unity's serializer does, a [Serializable] class field is never left null.
+                if (t.IsClass && !t.IsArray && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && t != typeof(string)
+                    && f.GetValue(c) == null && t.GetConstructor(Type.EmptyTypes) != null)
+                {
+                    f.SetValue(c, Activator.CreateInstance(t));
+                    continue;
+                }
                 bool isObject = t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
                     && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour));
-                if (!isObject || !Object.IsNull(f.GetValue(c) as Object)) continue;
+                // A hidden field can't be set in the inspector, so a prefab leaves it null.
+                if (!isObject || f.GetCustomAttribute<HideInInspector>() != null || !Object.IsNull(f.GetValue(c) as Object)) continue;
                 GameObject child = new GameObject(f.Name, false);
                 child.authored = true;
                 child.placeholder = go.placeholder;

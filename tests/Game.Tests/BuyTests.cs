@@ -6,7 +6,7 @@ public class BuyTests
     [Fact]
     public void ACoinCarIsBoughtWithEnoughCoinsAndNotWithTooFew()
     {
-        Game.StartWithBridge();
+        Game.Start("TestScene");
         CarInfo tesla = CarInfoManager.GetCarInfoById(CarInfoData.CAR_TESLA);
         int bought = 0;
         tesla.UnlockCar(null, go => bought++);
@@ -23,7 +23,7 @@ public class BuyTests
     [Fact]
     public void AMoneyCarStaysLockedUnlessTheStoreAnswersPaid()
     {
-        Game.StartWithBridge();
+        Game.Start("TestScene");
         CarInfo porsche = CarInfoManager.GetCarInfoById(CarInfoData.CAR_PSCH911);
         int bought = 0;
         porsche.UnlockCar(null, go => bought++);

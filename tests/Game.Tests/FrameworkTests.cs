@@ -7,6 +7,7 @@ public class FrameworkTests
     public void EnabledViewsStackUpAndADisabledOneLeavesFromWhereItSits()
     {
         Game.Start("TestScene");
+        Engine.Step();
         int before = AbstractView.ViewCount;
         AbstractView a = new GameObject("a").AddComponent<AbstractView>();
         AbstractView b = new GameObject("b").AddComponent<AbstractView>();
@@ -25,6 +26,34 @@ public class FrameworkTests
         a.Hide(true);
         Engine.Step();
         Assert.Equal(before, AbstractView.ViewCount);
+    }
+
+    [Fact]
+    public void EscapeBacksOutOfTheTopControllerSkippingDestroyedOnesAndKeepsTheBottomAndRetainedOnes()
+    {
+        Game.Start("TestScene");
+        CountingController bottom = new GameObject("bottom").AddComponent<CountingController>();
+        CountingController popup = new GameObject("popup").AddComponent<CountingController>();
+        CountingController gone = new GameObject("gone").AddComponent<CountingController>();
+        bottom.PushView(bottom);
+        bottom.PushView(popup);
+        bottom.PushView(gone);
+        Object.Destroy(gone.gameObject);
+
+        Commands.Run("key Escape");
+        Assert.Equal(1, popup.backs);
+        Commands.Run("key Escape");
+        Commands.Run("key Escape");
+        Assert.Equal(1, popup.backs);
+        Assert.Equal(2, bottom.backs);
+
+        CountingController retained = new GameObject("retained").AddComponent<CountingController>();
+        retained.Retain();
+        bottom.PushView(retained);
+        Commands.Run("key Escape");
+        Commands.Run("key Escape");
+        Assert.Equal(2, retained.backs);
+        Assert.Equal(2, bottom.backs);
     }
 
     [Fact]
@@ -60,5 +89,15 @@ public class FrameworkTests
         Engine.Start(data, "TestScene");
         Assert.True(ShopInfoData.datas[73].IsGot);
         Assert.False(ShopInfoData.datas[75].IsGot);
+    }
+}
+
+public class CountingController : AbstractController
+{
+    public int backs;
+
+    public override void Back(GameObject button)
+    {
+        backs++;
     }
 }

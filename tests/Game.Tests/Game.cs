@@ -15,18 +15,9 @@ public static class Game
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Engine.SceneTable = Scenes.Get;
         Phone.Install();
+        // A new run of the app: the ad and pay bridge is made anew by the scene's ControllerTool.
+        typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Engine.Start(data, scene);
         return data;
-    }
-
-    /// <summary>
-    /// Starts the menu scene with the scene-wide ControllerTool, whose Awake sets up the ad and pay
-    /// bridge, as a new run of the app does (the bridge is made once a run).
-    /// </summary>
-    public static void StartWithBridge()
-    {
-        Start("TestScene");
-        typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        new GameObject("ControllerTool").AddComponent<ControllerTool>();
     }
 }

@@ -6,7 +6,7 @@ public class PlatformTests
     [Fact]
     public void AMoneyPurchaseIsAnsweredUnpaidAndOnlyATestCanMakeItPaid()
     {
-        Game.StartWithBridge();
+        Game.Start("TestScene");
         string paid = null;
         int failed = 0;
         PaymentTool.PurchaseProduct("GOOD_COIN_1", 1, 0, sku => paid = sku, () => failed++);
@@ -26,7 +26,7 @@ public class PlatformTests
     [Fact]
     public void AnAdVideoIsWatchedToItsEndAndRewarded()
     {
-        Game.StartWithBridge();
+        Game.Start("TestScene");
         bool watched = false;
         AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd03, 9999, (ok, type, code, n) => watched = ok);
         Engine.Step();
