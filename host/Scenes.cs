@@ -5,17 +5,20 @@ using UnityEngine;
 /// The host's scene table: for each scene, its root objects (name, tag) and the game's
 /// components on each, one line a root object; and for a prefab the game loads, its one line.
 /// That is all of a scene or prefab that is written. A line's Setup gives what no code makes:
-/// the engine parts the scripts look up and the arrays they index.
+/// the engine parts the scripts look up and the arrays they index. The screens' lines live in
+/// the Scenes.*.cs files beside this one.
 /// </summary>
-public static class Scenes
+public static partial class Scenes
 {
     public const string First = "Logo";
 
-    private static readonly Dictionary<string, SceneRoot[]> table = new Dictionary<string, SceneRoot[]>
+    private static readonly Dictionary<string, SceneRoot[]> table = new Dictionary<string, SceneRoot[]>();
+
+    static Scenes()
     {
-        { "Logo", new[] { new SceneRoot("Logo", "Untagged", typeof(Logo)) } },
+        table["Logo"] = new[] { new SceneRoot("Logo", "Untagged", typeof(Logo)) };
         // The common menu scene.
-        { "TestScene", new[] {
+        List<SceneRoot> common = new List<SceneRoot> {
             new SceneRoot("AdController", "Untagged", typeof(AdController)),
             new SceneRoot("ControllerTool", "Untagged", typeof(ControllerTool)),
             new SceneRoot("AudioManager", "Untagged", typeof(AudioManager)),
@@ -25,9 +28,22 @@ public static class Scenes
             new SceneRoot("CommonController", "Untagged", typeof(CommonController)),
             new SceneRoot("UIRoot", "UIRoot", typeof(LevelView), typeof(LevelController)) { Setup = LevelSelect },
             new SceneRoot("LevelInfo", "Untagged", typeof(LevelInfoController)),
-        } },
-        { "Prefab/Chapter/Itemlevel", new[] { new SceneRoot("Itemlevel", "Untagged", typeof(NewItemLevelWidget)) { Setup = LevelTile } } },
-    };
+        };
+        table["Prefab/Chapter/Itemlevel"] = new[] { new SceneRoot("Itemlevel", "Untagged", typeof(NewItemLevelWidget)) { Setup = LevelTile } };
+        AddGarage(common, table);
+        AddMenus(common, table);
+        AddRaceStart(common, table);
+        table["TestScene"] = common.ToArray();
+    }
+
+    /// <summary>The main panel, garage and car list.</summary>
+    static partial void AddGarage(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>Sign-in, stores, settings, help and dialogs.</summary>
+    static partial void AddMenus(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>The loading screen and the start of a race.</summary>
+    static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
 
     /// <summary>The level-select screen: its scrolling chapter row, arrows, title bar and the three practice buttons.</summary>
     private static void LevelSelect(GameObject root)
@@ -59,13 +75,14 @@ public static class Scenes
     }
 
     /// <summary>A reference to another part of the scene, in place of the blank child made for it.</summary>
-    private static T Wire<T>(T blank, T part) where T : Component
+    public static T Wire<T>(T blank, T part) where T : Component
     {
         Object.DestroyImmediate(blank.gameObject);
         return part;
     }
 
-    private static GameObject Root(string name)
+    /// <summary>A root object of the scene being built.</summary>
+    public static GameObject Root(string name)
     {
         return System.Array.Find(Engine.Roots(), go => go.name == name);
     }
