@@ -26,6 +26,9 @@ public class CommonController : MonoBehaviour
         SceneConstant.ScenePending = 1;
     }
 
+    /// <summary>
+    /// 0 level select, 1 the main panel, 4 the car list.
+    /// </summary>
     public void ShowPanel(int panel)
     {
         switch (panel)
@@ -33,6 +36,12 @@ public class CommonController : MonoBehaviour
             case 0:
                 LevelView.instance.gameObject.SetActive(true);
                 LevelView.instance.Resume();
+                break;
+            case 1:
+                PanMainController.Create(this);
+                break;
+            case 4:
+                CarView.Create(this);
                 break;
         }
     }
@@ -45,5 +54,14 @@ public class CommonController : MonoBehaviour
     public void EnableView()
     {
         carShowWidget.Enabled();
+    }
+
+    /// <summary>
+    /// Turns the car display to the garage's view with its function buttons up.
+    /// </summary>
+    public void ShowOperateView()
+    {
+        carShowWidget.Enabled();
+        carShowWidget.SetRotationValue("operate");
     }
 }

@@ -34,6 +34,12 @@ public class Constant
     }
 
     /// <summary>
+    /// The scene the loading screen loads: the track of the race being started
+    /// (RaceGhostManager.StartNornalLevel).
+    /// </summary>
+    public static string SceneName2Load;
+
+    /// <summary>
     /// The trial ends on this day.
     /// </summary>
     private static readonly DateTime DEAD_TIME = new DateTime(2026, 8, 1);

@@ -10,6 +10,10 @@ public class DrawerAnimationWidget : MonoBehaviour
     public Vector2 positionOffSetIn;
     public Vector2 positionOffSetOut;
     public bool playOnStart;
+    /// <summary>
+    /// How long the slide takes, in seconds; a screen leaving waits for it.
+    /// </summary>
+    public float time;
 
     public void In()
     {

@@ -17,6 +17,10 @@ public class UIWidget : MonoBehaviour
     }
 
     public void MarkAsChanged() { }
+
+    /// <summary>NGUI's cached shortcuts to the widget's own object and transform.</summary>
+    public GameObject cachedGameObject { get { return gameObject; } }
+    public Transform cachedTransform { get { return transform; } }
 }
 
 public class UILabel : UIWidget
@@ -26,6 +30,9 @@ public class UILabel : UIWidget
 
 public class UIAtlas : MonoBehaviour
 {
+    /// <summary>The atlas's texture and the material that draws it.</summary>
+    public Texture texture;
+    public Material spriteMaterial;
 }
 
 public class UISprite : UIWidget

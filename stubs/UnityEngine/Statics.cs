@@ -236,6 +236,22 @@ namespace UnityEngine
         public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
         public static AsyncOperation UnloadUnusedAssets() { AsyncOperation op = new AsyncOperation(); op.Finish(); return op; }
         public static void UnloadAsset(Object asset) { }
+
+        /// <summary>The components of that type in the scene, inactive ones too, in an array of that type as Unity gives it.</summary>
+        public static Object[] FindObjectsOfTypeAll(Type type)
+        {
+            List<Object> found = new List<Object>();
+            foreach (GameObject go in Engine.SceneObjects())
+            {
+                foreach (Component c in go.components)
+                {
+                    if (type.IsInstanceOfType(c)) found.Add(c);
+                }
+            }
+            Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+            found.CopyTo(result);
+            return result;
+        }
     }
 
     public static class Debug

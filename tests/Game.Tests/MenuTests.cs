@@ -1,0 +1,115 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class MenuTests
+{
+    private const string Shop = "UIRoot/titleBar/parentPanel/Shop(Clone)";
+
+    private static void OpenLevelSelect()
+    {
+        Game.Start("TestScene");
+        Engine.Step();
+        SceneConstant.ShowCommonScene(0);
+        Engine.Step();
+    }
+
+    [Fact]
+    public void TheSignInPaysTheDaysRewardOnceADay()
+    {
+        OpenLevelSelect();
+        int coins = GameSettings.CountCoin;
+        float multiple = WealthLevelData.datas[WealthManager.GetWealthLevel()].multiples;
+        SignInController.ShowSignIn(LevelView.instance.levelController, null);
+        Engine.Step();
+        Assert.Contains("ViewSignIn(Clone)/panItem/Day1/ImgSelected", Commands.Show("ViewSignIn(Clone)"));
+        Commands.Run("click ViewSignIn(Clone)/btnSignIn");
+        Assert.Equal(coins + (int)(DailyInfoData.datas[0].Amount * multiple), GameSettings.CountCoin);
+        Commands.Run("click ViewSignIn(Clone)/btnClose");
+        Engine.Run(0.5f);
+
+        SignInController.ShowSignIn(LevelView.instance.levelController, null);
+        Engine.Step();
+        Assert.Equal("ViewSignIn(Clone)/btnSignIn is not active", Commands.Run("click ViewSignIn(Clone)/btnSignIn"));
+        Commands.Run("click ViewSignIn(Clone)/btnClose");
+        Engine.Run(0.5f);
+
+        GameSettings.SignInDataTime = DateTime.Now.Date.AddDays(-1).ToString();
+        SignInController.ShowSignIn(LevelView.instance.levelController, null);
+        Engine.Step();
+        Assert.Contains("ViewSignIn(Clone)/panItem/Day2/ImgSelected", Commands.Show("ViewSignIn(Clone)"));
+        Assert.Equal("clicked ViewSignIn(Clone)/btnSignIn", Commands.Run("click ViewSignIn(Clone)/btnSignIn"));
+    }
+
+    [Fact]
+    public void TheCoinShopsTwoFreeVideosPayThenCoolDown()
+    {
+        OpenLevelSelect();
+        int coins = GameSettings.CountCoin;
+        Commands.Run("click UIRoot/titleBar/btnCoin");
+        Commands.Run("click " + Shop + "/coinShop/VideoButton");
+        Engine.Step();
+        Commands.Run("click " + Shop + "/coinShop/VideoButton");
+        Engine.Step();
+        Assert.Equal(coins + 1000 + 3000, GameSettings.CountCoin);
+        Assert.Contains("btnCoin/labelInfo  label \"" + (coins + 4000) + "\"", Commands.Show("UIRoot/titleBar"));
+        Engine.Step();
+        Assert.Contains("VideoButton/CoolTime  label \"00:29:", Commands.Show(Shop));
+
+        Commands.Run("click " + Shop + "/coinShop/VideoButton");
+        Engine.Step();
+        Assert.Equal(coins + 4000, GameSettings.CountCoin);
+    }
+
+    [Fact]
+    public void ASettingIsSavedAndReadBack()
+    {
+        OpenLevelSelect();
+        Commands.Run("click UIRoot/titleBar/btnSetting");
+        Engine.Step();
+        Commands.Run("click NewViewSetting(Clone)/widgetControll/widgetGravityOn");
+        Assert.Equal(1, GameSettings.ControlWay);
+        Commands.Run("click NewViewSetting(Clone)/btnConfirm");
+        Engine.Run(0.5f);
+        Assert.False(GameObject.Find("NewViewSetting(Clone)"));
+
+        Commands.Run("click UIRoot/titleBar/btnSetting");
+        Engine.Step();
+        string shown = Commands.Show("NewViewSetting(Clone)/widgetControll");
+        Assert.Contains("widgetGravityOff", shown);
+        Assert.DoesNotContain("widgetGravityOn", shown);
+    }
+
+    [Fact]
+    public void AGiftPricedInMoneyIsAnsweredUnpaidAndStaysNotGot()
+    {
+        OpenLevelSelect();
+        int coins = GameSettings.CountCoin;
+        Commands.Run("click UIRoot/titleBar/btnCoin");
+        Commands.Run("click " + Shop + "/TabBag");
+        Commands.Run("click " + Shop + "/bagShop/BtnBag73");
+        Engine.Step();
+        Assert.Equal("clicked PanelRoot/ViewGift(Clone)/btnBuy", Commands.Run("click PanelRoot/ViewGift(Clone)/btnBuy"));
+        Engine.Step();
+        Engine.Step();
+        Assert.False(ShopInfoData.datas[ShopInfoData.GOOD_GIFT_1].IsGot);
+        Assert.Equal(coins, GameSettings.CountCoin);
+        Assert.True(GameObject.Find("ViewGift(Clone)"));
+    }
+
+    [Fact]
+    public void TheN2OShopOpensFromTheTitleBarAndItsPacksAreAnsweredUnpaid()
+    {
+        OpenLevelSelect();
+        int n2o = GameSettings.CountN2O;
+        Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
+        Commands.Run("click UIRoot/titleBar/btnN2O");
+        Assert.Contains("N20Shop/VideoButton/CoolTime  label \"Free\"", Commands.Show("UIRoot/titleBar/N2OStore"));
+        Assert.Equal("clicked UIRoot/titleBar/N2OStore/N20Shop/BtnNitro1", Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/BtnNitro1"));
+        Engine.Step();
+        Engine.Step();
+        Assert.Equal(n2o, GameSettings.CountN2O);
+        Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/btnCloseN2OShop");
+        Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
+    }
+}
