@@ -56,6 +56,9 @@ public static partial class Scenes
         view.itemGrid.AddComponent<UICenterOnChild>();
         view.panMain.AddComponent<SwitchWidget>();
         view.titleBar.gameObject.AddComponent<DrawerAnimationWidget>();
+        // No popup is open when the screen starts.
+        Object.DestroyImmediate(view.titleBar.popupObject);
+        view.titleBar.popupObject = null;
         foreach (ImageButtonWidget arrow in new[] { view.imgPrev, view.imgNext })
         {
             Engine.AddChild(arrow.gameObject, "Arrow", typeof(TweenPosition), typeof(TweenAlpha));

@@ -15,12 +15,15 @@ public class LevelSelectTests
     public void PracticeComesFirstAndItsFirstLevelOpensItsDetailsOnTheWayToTheGarage()
     {
         OpenLevelSelect();
-        Assert.Equal("clicked UIRoot/btnStory", Commands.Run("click UIRoot/btnStory"));
+        Commands.Run("click UIRoot/btnStory");
+        Assert.Contains("please unlock Practice level", Commands.Show("PanelRoot"));
         Assert.Equal("UIRoot/practicePanel is not active", Commands.Run("show UIRoot/practicePanel"));
 
         Commands.Run("click UIRoot/btnParctice");
         Assert.Equal(levelstate.Play, GameObject.Find("Practice66").GetComponent<PracticeMode>().state);
-        Assert.Equal(levelstate.Lock, GameObject.Find("Practice67").GetComponent<PracticeMode>().state);
+        Commands.Run("click UIRoot/practicePanel/Practice67");
+        Assert.Contains("please Unlock Before Level", Commands.Show("PanelRoot"));
+        Assert.Equal(0, LevelInfoManager.GetSelectedLevelInfo().Id);
 
         Commands.Run("click UIRoot/practicePanel/Practice66");
         Assert.Equal(66, LevelInfoManager.GetSelectedLevelInfo().Id);
@@ -33,12 +36,14 @@ public class LevelSelectTests
     }
 
     [Fact]
-    public void TheStoryCarouselWrapsRoundItsNineChapters()
+    public void TheStoryCarouselShowsEachLevelsLockAndStarsAndWrapsRoundItsNineChapters()
     {
         OpenLevelSelect();
         LevelInfoManager.UnlockNextPractice(66);
         LevelInfoManager.UnlockNextPractice(67);
         LevelInfoManager.UnlockNextPractice(68);
+        LevelInfoData.datas[0].UnlockStars = 2;
+        LevelInfoManager.UnlockNextLevel(0);
         Commands.Run("click UIRoot/btnStory");
         Engine.Run(0.2f);
         Assert.Equal(9, LevelView.instance.ItemChapterList.Count);
@@ -48,6 +53,11 @@ public class LevelSelectTests
         Assert.Equal(8, GameSettings.IndexLevelPage);
         Commands.Run("click UIRoot/imgNext");
         Assert.Equal(0, GameSettings.IndexLevelPage);
-        Assert.Contains("Chapter0/Itemlevel(Clone)", Commands.Show("UIRoot/itemGrid"));
+        string chapter = Commands.Show("UIRoot/itemGrid/Chapter0");
+        Assert.Contains("Itemlevel(Clone)/panelStars/Star1  sprite starenable", chapter);
+        Assert.DoesNotContain("Itemlevel(Clone)/panelStars/Star2  sprite starenable", chapter);
+        NewItemLevelWidget[] tiles = LevelView.instance.GetItemChapterWidget(0).NewItemLevelList.ToArray();
+        Assert.False(tiles[1].imgLock.gameObject.activeSelf);
+        Assert.True(tiles[2].imgLock.gameObject.activeSelf);
     }
 }

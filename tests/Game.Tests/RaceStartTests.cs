@@ -3,24 +3,22 @@ using Xunit;
 
 public class RaceStartTests
 {
-    /// <summary>What the garage's start button does for the selected level (PanMainController.StartGameInvoke).</summary>
+    /// <summary>The garage's start button, with the level selected.</summary>
     private static LevelInfo StartLevel(int levelId)
     {
         Game.Start("TestScene");
         Engine.Step();
+        SceneConstant.ShowCommonScene(1);
+        Engine.Step();
         LevelInfoManager.SetSelectedLevelInfo(levelId);
-        LevelInfo info = LevelInfoManager.GetSelectedLevelInfo();
-        RaceGhostManager.currentLevelInfo = info;
-        AIInfo[] aiInfos = AIInfoManager.GetAIInfosByLevelId(info.Id);
-        VehicleInfo player = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoManager.GetCurrentCarInfo());
-        RaceGhostManager.StartNornalLevel(RaceConfig.GetLevelConfig(info, player), player, aiInfos.Length + 1, true);
+        Assert.Equal("clicked ViewMain(Clone)/btnStart", Commands.Run("click ViewMain(Clone)/btnStart"));
         Engine.Step();
         Engine.Step();
-        return info;
+        return LevelInfoManager.GetSelectedLevelInfo();
     }
 
     [Fact]
-    public void StartingALevelShowsItsCardAndATapOpensItsTrack()
+    public void StartingALevelShowsItsCardThenOpensItsTrack()
     {
         LevelInfo info = StartLevel(7);
         Assert.Equal("LoadingScene", Commands.Run("scene"));
@@ -28,8 +26,7 @@ public class RaceStartTests
         Assert.Equal(2, RaceManager.levelConfig.circles);
         Assert.True(RaceManager.levelConfig.IsRacingReverse());
 
-        Engine.Run(0.2f);
-        Assert.Equal("clicked Loading/container", Commands.Run("click Loading/container"));
+        // Loaded, the card counts down from nothing and continues as a tap on it does.
         Engine.Run(1.5f);
         Assert.Equal(info.TrackInfo.SceneName, Commands.Run("scene"));
     }
