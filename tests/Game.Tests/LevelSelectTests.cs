@@ -21,9 +21,10 @@ public class LevelSelectTests
 
         Commands.Run("click UIRoot/btnParctice");
         Assert.Equal(levelstate.Play, GameObject.Find("Practice66").GetComponent<PracticeMode>().state);
+        LevelInfo selected = LevelInfoManager.GetSelectedLevelInfo();
         Commands.Run("click UIRoot/practicePanel/Practice67");
         Assert.Contains("please Unlock Before Level", Commands.Show("PanelRoot"));
-        Assert.Equal(0, LevelInfoManager.GetSelectedLevelInfo().Id);
+        Assert.Same(selected, LevelInfoManager.GetSelectedLevelInfo());
 
         Commands.Run("click UIRoot/practicePanel/Practice66");
         Assert.Equal(66, LevelInfoManager.GetSelectedLevelInfo().Id);
