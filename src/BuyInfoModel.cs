@@ -26,12 +26,12 @@ public class BuyInfoModel
     /// faceId names the screen that sells (the pay SDK's position), levelId the level it is
     /// bought for. A refused purchase is told with a toast.
     /// </summary>
-    public static void Buy(BuyInfo info, int faceId, int levelId, MonoBehaviour controller, Constant.VoidStringDelegate onSuccess)
+    public static void Buy(BuyInfo info, int faceId, int levelId, AbstractController controller, Constant.VoidStringDelegate onSuccess)
     {
         Buy(info, faceId, levelId, controller, onSuccess, null, true);
     }
 
-    public static void Buy(BuyInfo info, int faceId, int levelId, MonoBehaviour controller, Constant.VoidStringDelegate onSuccess, Action onFail, bool showHint)
+    public static void Buy(BuyInfo info, int faceId, int levelId, AbstractController controller, Constant.VoidStringDelegate onSuccess, Action onFail, bool showHint)
     {
         if (info.TypeCurrency == TYPE_MONEY)
         {

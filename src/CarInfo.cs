@@ -101,7 +101,7 @@ public class CarInfo
     /// Buys the car at its shop price through BuyInfoModel; once paid it is unlocked and
     /// onSuccess runs. An unpaid or refused purchase changes nothing.
     /// </summary>
-    public void UnlockCar(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    public void UnlockCar(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
         BuyInfoModel.Buy(BuyShopInfo.BuyInfo, 2, 9999, controller, result =>
         {
@@ -130,69 +130,56 @@ public class CarInfo
     /// (UpgradeInfo.UpgradeBuyInfo), then calls onSuccess. At the last level, or short of coins,
     /// nothing changes. controller is the screen that asked.
     /// </summary>
-    public void UpgradeCarByCoin(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    public void UpgradeCarByCoin(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
-        {
-            return;
-        }
-        int level = CurrentMaxSpeedLevel + 1;
-        if (GameSettings.SubCountCoin(UpgradeInfos[level].UpgradeBuyInfo.Currency))
-        {
-            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
-            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
-            onSuccess(null);
-        }
+        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].UpgradeBuyInfo.Currency), true, true, onSuccess);
     }
 
     /// <summary>
     /// As UpgradeCarByCoin, paying the level's EXP coins (UpgradeInfo.EXPCoin).
     /// </summary>
-    public void UpgradeCarByEXPCoin(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    public void UpgradeCarByEXPCoin(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
-        {
-            return;
-        }
-        int level = CurrentMaxSpeedLevel + 1;
-        if (GameSettings.SubCountEXPCoin(UpgradeInfos[level].EXPCoin))
-        {
-            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
-            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
-            onSuccess(null);
-        }
+        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountEXPCoin(UpgradeInfos[level].EXPCoin), true, true, onSuccess);
     }
 
     /// <summary>
     /// Raises top speed alone one level, for the coin price of the level's speed offer.
     /// </summary>
-    public void UpgradeCarMaxSpeed(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    public void UpgradeCarMaxSpeed(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        if (CurrentMaxSpeedLevel >= UpgradeInfos.Length - 1)
-        {
-            return;
-        }
-        int level = CurrentMaxSpeedLevel + 1;
-        if (GameSettings.SubCountCoin(UpgradeInfos[level].MaxSpeedShopInfo.PharseCurrency))
-        {
-            PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
-            onSuccess(null);
-        }
+        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].MaxSpeedShopInfo.PharseCurrency), true, false, onSuccess);
     }
 
     /// <summary>
     /// Raises acceleration alone one level, for the coin price of the level's acceleration offer.
     /// </summary>
-    public void UpgradeCarAccele(MonoBehaviour controller, UIEventListener.VoidDelegate onSuccess)
+    public void UpgradeCarAccele(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        if (CurrentAcceleLevel >= UpgradeInfos.Length - 1)
+        Upgrade(CurrentAcceleLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].AcceleShopInfo.PharseCurrency), false, true, onSuccess);
+    }
+
+    /// <summary>
+    /// Takes the next level above current if pay accepts its price, and raises the chosen
+    /// upgrades to it.
+    /// </summary>
+    private void Upgrade(int current, Func<int, bool> pay, bool maxSpeed, bool accele, UIEventListener.VoidDelegate onSuccess)
+    {
+        if (current >= UpgradeInfos.Length - 1)
         {
             return;
         }
-        int level = CurrentAcceleLevel + 1;
-        if (GameSettings.SubCountCoin(UpgradeInfos[level].AcceleShopInfo.PharseCurrency))
+        int level = current + 1;
+        if (pay(level))
         {
-            PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
+            if (maxSpeed)
+            {
+                PlayerPrefs.SetInt("CarMaxSpeedLevel" + mId, level);
+            }
+            if (accele)
+            {
+                PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
+            }
             onSuccess(null);
         }
     }

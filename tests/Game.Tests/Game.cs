@@ -20,4 +20,13 @@ public static class Game
         Engine.Start(data, scene);
         return data;
     }
+
+    /// <summary>The menu scene with level select open, as the main panel's level button leaves it.</summary>
+    public static void OpenLevelSelect()
+    {
+        Start("TestScene");
+        Engine.Step();
+        SceneConstant.ShowCommonScene(0);
+        Engine.Step();
+    }
 }

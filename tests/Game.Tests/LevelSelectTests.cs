@@ -3,18 +3,11 @@ using Xunit;
 
 public class LevelSelectTests
 {
-    private static void OpenLevelSelect()
-    {
-        Game.Start("TestScene");
-        Engine.Step();
-        SceneConstant.ShowCommonScene(0);
-        Engine.Step();
-    }
 
     [Fact]
     public void PracticeComesFirstAndItsFirstLevelOpensItsDetailsOnTheWayToTheGarage()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         Commands.Run("click UIRoot/btnStory");
         Assert.Contains("please unlock Practice level", Commands.Show("PanelRoot"));
         Assert.Equal("UIRoot/practicePanel is not active", Commands.Run("show UIRoot/practicePanel"));
@@ -39,7 +32,7 @@ public class LevelSelectTests
     [Fact]
     public void TheStoryCarouselShowsEachLevelsLockAndStarsAndWrapsRoundItsNineChapters()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         LevelInfoManager.UnlockNextPractice(66);
         LevelInfoManager.UnlockNextPractice(67);
         LevelInfoManager.UnlockNextPractice(68);

@@ -6,18 +6,11 @@ public class MenuTests
 {
     private const string Shop = "UIRoot/titleBar/parentPanel/Shop(Clone)";
 
-    private static void OpenLevelSelect()
-    {
-        Game.Start("TestScene");
-        Engine.Step();
-        SceneConstant.ShowCommonScene(0);
-        Engine.Step();
-    }
 
     [Fact]
     public void TheSignInPaysTheDaysRewardOnceADay()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         int coins = GameSettings.CountCoin;
         float multiple = WealthLevelData.datas[WealthManager.GetWealthLevel()].multiples;
         SignInController.ShowSignIn(LevelView.instance.levelController, null);
@@ -44,7 +37,7 @@ public class MenuTests
     [Fact]
     public void TheCoinShopsTwoFreeVideosPayThenCoolDown()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         int coins = GameSettings.CountCoin;
         Commands.Run("click UIRoot/titleBar/btnCoin");
         Commands.Run("click " + Shop + "/coinShop/VideoButton");
@@ -64,7 +57,7 @@ public class MenuTests
     [Fact]
     public void ASettingIsSavedAndReadBack()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         Commands.Run("click UIRoot/titleBar/btnSetting");
         Engine.Step();
         Commands.Run("click NewViewSetting(Clone)/widgetControll/widgetGravityOn");
@@ -83,7 +76,7 @@ public class MenuTests
     [Fact]
     public void AGiftPricedInMoneyIsAnsweredUnpaidAndStaysNotGot()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         int coins = GameSettings.CountCoin;
         Commands.Run("click UIRoot/titleBar/btnCoin");
         Commands.Run("click " + Shop + "/TabBag");
@@ -100,7 +93,7 @@ public class MenuTests
     [Fact]
     public void TheN2OShopOpensFromTheTitleBarAndItsPacksAreAnsweredUnpaid()
     {
-        OpenLevelSelect();
+        Game.OpenLevelSelect();
         int n2o = GameSettings.CountN2O;
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
         Commands.Run("click UIRoot/titleBar/btnN2O");
