@@ -24,10 +24,25 @@ public class UICenterOnChild : MonoBehaviour
     public Transform closestObj;
     public OnCenterCallback onFinished;
 
+    /// <summary>The child the panel is centred on, once it has been centred.</summary>
+    public GameObject centeredObject { get; private set; }
+
     public void Recenter()
     {
         if (closestObj == null || transform.parent == null) return;
         SpringPanel.Begin(transform.parent.gameObject, -closestObj.localPosition, 8f);
+    }
+
+    /// <summary>The panel now stands at panelPos: the active child nearest its centre is the centred one.</summary>
+    internal void PickCentred(Vector3 panelPos)
+    {
+        float best = float.MaxValue;
+        foreach (Transform child in transform)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            float d = Mathf.Abs(child.localPosition.x + panelPos.x);
+            if (d < best) { best = d; centeredObject = child.gameObject; }
+        }
     }
 }
 
@@ -45,7 +60,11 @@ public class SpringPanel : MonoBehaviour
         sp.enabled = true;
         go.transform.localPosition = pos;
         UICenterOnChild center = go.GetComponentInChildren<UICenterOnChild>();
-        if (center != null && center.onFinished != null) center.onFinished();
+        if (center != null)
+        {
+            center.PickCentred(pos);
+            if (center.onFinished != null) center.onFinished();
+        }
         return sp;
     }
 }
