@@ -129,7 +129,12 @@ public static class Commands
         UISprite sprite = Engine.Peek<UISprite>(go);
         if (sprite != null && sprite.enabled) sb.Append("  sprite ").Append(sprite.spriteName);
         UIEventListener listener = Engine.Peek<UIEventListener>(go);
-        if (listener != null) sb.Append(listener.onClick != null || listener.onPress != null ? "  [button]" : "  [button: off]");
+        UIButton look = Engine.Peek<UIButton>(go);
+        if (listener != null || look != null)
+        {
+            bool off = (look != null && !look.enabled) || listener == null || (listener.onClick == null && listener.onPress == null);
+            sb.Append(off ? "  [button: off]" : "  [button]");
+        }
         sb.Append('\n');
         foreach (Transform child in go.transform)
         {

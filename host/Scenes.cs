@@ -33,6 +33,8 @@ public static partial class Scenes
         AddGarage(common, table);
         AddMenus(common, table);
         AddRaceStart(common, table);
+        AddRace(table);
+        AddExam(common, table);
         table["TestScene"] = common.ToArray();
     }
 
@@ -41,6 +43,12 @@ public static partial class Scenes
 
     /// <summary>Sign-in, stores, settings, help and dialogs.</summary>
     static partial void AddMenus(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>The race scenes.</summary>
+    static partial void AddRace(Dictionary<string, SceneRoot[]> table);
+
+    /// <summary>The exam ladder.</summary>
+    static partial void AddExam(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
 
     /// <summary>The loading screen and the start of a race.</summary>
     static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);

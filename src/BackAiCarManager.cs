@@ -78,7 +78,7 @@ public class BackAiCarManager : MonoBehaviour
 				_distance = posInfo.position + posInfo.directionRight * offset;
 				break;
 			
-			case carPoint.Mind:
+			case carPoint.Middle:
 			default:
 				_distance = posInfo.position;
 				break;

@@ -27,7 +27,7 @@ public class CommonController : MonoBehaviour
     }
 
     /// <summary>
-    /// 0 level select, 1 the main panel, 4 the car list.
+    /// 0 level select, 1 the main panel, 2 the exam ladder, 4 the car list.
     /// </summary>
     public void ShowPanel(int panel)
     {
@@ -39,6 +39,9 @@ public class CommonController : MonoBehaviour
                 break;
             case 1:
                 PanMainController.Create(this);
+                break;
+            case 2:
+                PanGradeController.Create(this);
                 break;
             case 4:
                 CarView.Create(this);

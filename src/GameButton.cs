@@ -20,7 +20,7 @@ public class GameButton : MonoBehaviour
     void OnEnable()
     {
         // Only level 66 in tutorial modePractice1 hides the needHide objects on enable.
-        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modePractice1)
+        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modeLevel)
         {
             Hide();
         }
@@ -30,7 +30,7 @@ public class GameButton : MonoBehaviour
     /// </summary>
     void Start()
     {
-        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modePractice1)
+        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modeLevel)
         {
             mode = btnMode.modeRun;
             SetButtonSkip(false);
@@ -60,7 +60,7 @@ public class GameButton : MonoBehaviour
     private void Update()
     {
         // Visibility is reapplied every frame, but only in that tutorial level.
-        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modePractice1)
+        if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modeLevel)
         {
             if (mode == btnMode.modeRun)
             {

@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The race that records the player's run for a replay. Its static side starts a race: it keeps
-/// the race's configuration and opens the loading screen, which loads the level's track scene.
+/// The race that records the player's run for a replay (Playback reads it: its cars, the nitro
+/// pickups and the camera's radial blur). Its static side starts a race: it keeps the race's
+/// configuration and opens the loading screen, which loads the level's track scene.
 /// </summary>
 public class RaceGhostManager : RaceManager
 {
@@ -26,6 +27,11 @@ public class RaceGhostManager : RaceManager
     /// Whether the race records the player's run (Playback).
     /// </summary>
     public static bool NeedPlayBack;
+
+    /// <summary>
+    /// The camera that follows the player's car.
+    /// </summary>
+    public CarCamera carCamera;
 
     /// <summary>
     /// Starts a race the player drives: keeps its configuration, sets the level's track scene as

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using DataAccess;
 
 /// <summary>
 /// Shows a countdown from the level's third time standard. Each time it runs out, racers are kicked

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DataAccess;
 
 /// <summary>
 /// Total-time race. It ends when the watched car's total time exceeds the level's third time

@@ -47,4 +47,14 @@ public class TrackInfo
     public string SceneName { get { return mSceneName; } }
     public string TrackPic { get { return mTrackPic; } }
     public int Length { get { return mLength; } }
+    /// <summary>
+    /// The stage's twelve marks: metres along the stage (0 for none) and the lanes there ("LMR").
+    /// The race lays its nitro pickups on them.
+    /// </summary>
+    public int[] MarkDistances { get { return mMarkDistances; } }
+    public string[] MarkLanes { get { return mMarkLanes; } }
+    /// <summary>
+    /// The stage's five more distances (0 for none), its checkpoints.
+    /// </summary>
+    public int[] Distances { get { return mDistances; } }
 }

@@ -201,6 +201,10 @@ namespace UnityEngine
             set { this = Euler(value); }
         }
 
+        /// <summary>The Euler angles in radians (Unity's obsolete form).</summary>
+        [Obsolete("Use eulerAngles, which is in degrees.")]
+        public Vector3 ToEuler() { return eulerAngles * Mathf.Deg2Rad; }
+
         private static float Wrap(double radians)
         {
             float d = (float)(radians * Mathf.Rad2Deg) % 360f;
@@ -230,6 +234,7 @@ namespace UnityEngine
 
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public Color(float r, float g, float b) : this(r, g, b, 1f) { }
+        public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
 
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
         public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }

@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+
+public class RaceTests
+{
+    /// <summary>The level's race, from the garage's start button through the loading card.</summary>
+    private static RaceManager Race(int levelId)
+    {
+        Game.Start("TestScene");
+        Engine.Step();
+        SceneConstant.ShowCommonScene(1);
+        Engine.Step();
+        LevelInfoManager.SetSelectedLevelInfo(levelId);
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+        Assert.Equal(LevelInfoManager.GetSelectedLevelInfo().TrackInfo.SceneName, Commands.Run("scene"));
+        return RaceManager.instance;
+    }
+
+    private static void RunToEnd(float seconds)
+    {
+        for (int i = 0; i < seconds && !RaceManager.isFinish; i++)
+        {
+            Engine.Run(1f);
+        }
+    }
+
+    [Fact]
+    public void AOneLapRaceRunsToItsEndWithThePlayersStandingAndTime()
+    {
+        RaceManager race = Race(18);
+        Assert.Equal(5, race.PlayerCount);
+        RunToEnd(600f);
+        Assert.True(RaceManager.isFinish);
+        RaceRegister hero = race.heroRegister;
+        Assert.True(hero.isFinishedLaps);
+        Assert.Equal(RaceRegister.STATUS_FINISHED, hero.finishedStatus);
+        Assert.Same(hero, race.registers[hero.standing]);
+        Assert.True(hero.totalTime > 0f);
+        Assert.Equal(hero.totalTime, hero.laps[0].time, 3);
+    }
+
+    [Fact]
+    public void AnAITierFarBehindThePlayerSpeedsUp()
+    {
+        RaceManager race = Race(18);
+        WMCar[] hard = System.Array.FindAll(race.cars, car => car.carType == WMCar.CarType.AI_HARD);
+        Engine.Run(5f);
+        // The hard AI held back: the player gets well ahead of them.
+        foreach (WMCar car in hard)
+        {
+            car.transform.position -= car.transform.forward * (car.PassDistance - race.racer.PassDistance + 200f);
+        }
+        Engine.Run(6f);
+        Assert.True(hard[0].VelocityRatio > 1f);
+    }
+
+    [Fact]
+    public void ATimeTrialEndsWhenItsTimeRunsOut()
+    {
+        RaceManager race = Race(22);
+        // The player stays on the grid while the level's 80 s run out.
+        race.racer.gameObject.SetActive(false);
+        RunToEnd(120f);
+        Assert.True(RaceManager.isFinish);
+        Assert.Equal(RaceRegister.STATUS_TIME_OVER, race.heroRegister.finishedStatus);
+        Assert.Equal(-1f, race.heroRegister.totalTime);
+        Assert.Equal(race.PlayerCount - 1, race.heroRegister.standing);
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections;
+using UnityEngine;
+using Xunit;
+
+public class ReplayTests
+{
+    [Fact]
+    public void AReplayRecordedThroughARaceReadsBackItsCarsAndLapTimes()
+    {
+        Game.Start("TestScene");
+        Engine.Step();
+        GameSettings.ControlWay = 1;
+        SceneConstant.ShowCommonScene(1);
+        Engine.Step();
+        LevelInfoManager.SetSelectedLevelInfo(0);
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+
+        // The race records as RaceGhostManager does when NeedPlayBack: a frame each step, the last
+        // forced, then the end with the lap times.
+        RaceGhostManager.NeedPlayBack = true;
+        Playback recorder = new Playback();
+        recorder.Init();
+        for (int i = 0; i < 30 * 600 && !RaceManager.isFinish; i++)
+        {
+            Engine.Step();
+            recorder.UpdateRecode();
+        }
+        Assert.True(RaceManager.isFinish);
+        recorder.UpdateRecode(true);
+        recorder.WriteRecodeEnd();
+
+        int carNum = 0, dir = 0, roadGId = 0, circles = 0;
+        ArrayList times = new ArrayList(), carGID = new ArrayList(), paint = new ArrayList(), name = new ArrayList(), topSpeed = new ArrayList();
+        Assert.Equal(Playback.ReadError.READ_ERROR_NONE, new Playback().ReadRecodeHead(ref carNum, ref dir, ref roadGId, ref circles, ref times, ref carGID, ref paint, ref name, ref topSpeed));
+        Assert.Equal(RaceManager.instance.cars.Length, carNum);
+        Assert.Equal(RaceManager.levelConfig.info.TrackInfo.GID, roadGId);
+        Assert.Equal(RaceManager.levelConfig.circles, circles);
+        for (int i = 0; i < circles; i++)
+        {
+            Assert.True((float)times[i] > 0f);
+            Assert.Equal(RaceManager.instance.racer.timeRecords[i], (float)times[i]);
+        }
+        foreach (WMCar car in RaceManager.instance.cars)
+        {
+            Assert.Equal(car.carGid, (int)carGID[car.carId]);
+            Assert.Equal(car.topSpeed, (float)topSpeed[car.carId]);
+            Assert.StartsWith(car.playerName, (string)name[car.carId]);
+        }
+    }
+}
