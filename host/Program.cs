@@ -18,6 +18,8 @@ public static class Program
         {
             if (args[i] == "--data") data = args[i + 1];
         }
+        // The game server's stand-in, on a free loopback port the client's setting points at.
+        OnlineSettings.ServerAddress = GameServer.Start().Address;
         Scenes.Start(System.IO.Path.GetFullPath(data));
         string line;
         while ((line = Console.ReadLine()) != null)

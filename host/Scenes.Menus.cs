@@ -9,25 +9,6 @@ public static partial class Scenes
 {
     static partial void AddMenus(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs)
     {
-        // Settings turns the music back on through the background music's volume tween.
-        int music = common.FindIndex(r => r.Name == "SoundBackground");
-        if (music >= 0)
-        {
-            common[music] = new SceneRoot("SoundBackground", "SoundBackground", typeof(AudioSource), typeof(TweenVolume)) { Setup = common[music].Setup };
-        }
-        // The inspector's values for the shops' free videos and the video bags: the coin shop's
-        // cool-down is the 30 minutes its ResetTime speaks of; each bag pays what the coin and
-        // N2O shops' video steps pay (1000 coins and 2 N2O, 3000 and 3), the third both together.
-        SceneRoot ads = common.Find(r => r.Name == "AdController");
-        if (ads != null)
-        {
-            ads.Setup += go =>
-            {
-                AdController ad = go.GetComponent<AdController>();
-                ad.FreeVideoCoolTime = 30f;
-                ad.videoBag = new int[] { 1000, 2, 3000, 3, 4000, 5 };
-            };
-        }
         // The level-select title bar carries the N2O shop.
         SceneRoot levelSelect = common.Find(r => r.Name == "UIRoot");
         if (levelSelect != null)

@@ -25,15 +25,22 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The traffic's table: a spawn list for each of the seven tracks, and the traffic's models.
-    /// The lists are the scenes' inspector data, which is not written, so they hold no cars.
+    /// The traffic's table, the scenes' inspector data, in its plainest form: on each of the seven
+    /// tracks an oncoming car every 400 m from 300 m to 300 m before the end of the track's first
+    /// stage, its lane going left, middle, right in turn; and the traffic's model.
     /// </summary>
     private static void TrafficTable(GameObject root)
     {
         BackAiInfoData data = root.GetComponent<BackAiInfoData>();
         for (int i = 0; i < data.data.Length; i++)
         {
-            data.data[i] = new BackAiInfo { aiInfo = new AiCarInfo[0] };
+            TrackInfo track = System.Array.Find(TrackInfoData.datas, t => t.Id == i);
+            List<AiCarInfo> cars = new List<AiCarInfo>();
+            for (int at = 300; track != null && at <= track.Length - 300; at += 400)
+            {
+                cars.Add(new AiCarInfo { aiCarPosition = at, aiCarPoint = (carPoint)(cars.Count % 3) });
+            }
+            data.data[i] = new BackAiInfo { aiInfo = cars.ToArray() };
         }
         data.aiCarID = new[] { 1 };
     }

@@ -16,13 +16,15 @@ public static partial class Scenes
 
     static Scenes()
     {
-        table["Logo"] = new[] { new SceneRoot("Logo", "Untagged", typeof(Logo)) };
+        // The splash, with the screen's sleep keeper that stays for the whole run.
+        table["Logo"] = new[] { new SceneRoot("Logo", "Untagged", typeof(Logo)), new SceneRoot("SleepModeManager", "Untagged", typeof(SleepModeManager)) };
         // The common menu scene.
         List<SceneRoot> common = new List<SceneRoot> {
-            new SceneRoot("AdController", "Untagged", typeof(AdController)),
+            new SceneRoot("AdController", "Untagged", typeof(AdController)) { Setup = Tuning },
             new SceneRoot("ControllerTool", "Untagged", typeof(ControllerTool)),
             new SceneRoot("AudioManager", "Untagged", typeof(AudioManager)),
-            new SceneRoot("SoundBackground", "SoundBackground", typeof(AudioSource)),
+            // Settings turns the music back on through its volume tween.
+            new SceneRoot("SoundBackground", "SoundBackground", typeof(AudioSource), typeof(TweenVolume)),
             new SceneRoot("GiftShowManager", "Untagged", typeof(GiftShowManager)),
             new SceneRoot("PanelRoot", "PanelRoot"),
             new SceneRoot("CommonController", "Untagged", typeof(CommonController)),
@@ -34,7 +36,11 @@ public static partial class Scenes
         AddMenus(common, table);
         AddRaceStart(common, table);
         AddRace(table);
+        AddTutorial(table);
         AddExam(common, table);
+        AddResult(table);
+        AddPause(table);
+        AddOnline(common, table);
         table["TestScene"] = common.ToArray();
     }
 
@@ -47,11 +53,40 @@ public static partial class Scenes
     /// <summary>The race scenes.</summary>
     static partial void AddRace(Dictionary<string, SceneRoot[]> table);
 
+    /// <summary>The race tutorial on the practice levels' scenes.</summary>
+    static partial void AddTutorial(Dictionary<string, SceneRoot[]> table);
+
+    /// <summary>The result screen.</summary>
+    static partial void AddResult(Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>Pause, N2O pause and repair.</summary>
+    static partial void AddPause(Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>Online: leaderboards and award rank.</summary>
+    static partial void AddOnline(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+
     /// <summary>The exam ladder.</summary>
     static partial void AddExam(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
 
     /// <summary>The loading screen and the start of a race.</summary>
     static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+
+    /// <summary>
+    /// The inspector's tuning on AdController that the code reads and no code sets: the free
+    /// videos' 30-minute cool-down (StoreCoinManager's ResetTime), the video bags (each pays what
+    /// the coin and N2O shops' video steps pay, the third both together), the best gift bag once a
+    /// day, the nitro bar's length, and the result's coin count-up in ten steps.
+    /// </summary>
+    private static void Tuning(GameObject go)
+    {
+        AdController ad = go.GetComponent<AdController>();
+        ad.FreeVideoCoolTime = 30f;
+        ad.videoBag = new int[] { 1000, 2, 3000, 3, 4000, 5 };
+        ad.LastEnterGameTime = 24f;
+        ad.n20Time = 10f;
+        ad.addCount = 10f;
+        ad.spaceTime = 0.1f;
+    }
 
     /// <summary>The level-select screen: its scrolling chapter row, arrows, title bar and the three practice buttons.</summary>
     private static void LevelSelect(GameObject root)

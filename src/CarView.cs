@@ -14,6 +14,11 @@ public class CarView : AbstractController
     /// </summary>
     public static bool toUnlock;
 
+    /// <summary>
+    /// The car the result screen recommends when it sends the player here, -1 for none.
+    /// </summary>
+    public static int rmdCarId = -1;
+
     public NewTitleBarInfoWidget titleBar;
 
     /// <summary>

@@ -6,6 +6,12 @@ using UnityEngine;
 /// </summary>
 public class ComponentConstant
 {
+    /// <summary>
+    /// The input dialog's type after an award-rank race: it asks for the details a prize is sent
+    /// to.
+    /// </summary>
+    public const int UPDATE_INFO_TYPE_AFTER_GAME = 1;
+
     private static NewDialogHintController dialog;
 
     private static GameObject dialogArchive;
@@ -48,6 +54,19 @@ public class ComponentConstant
             dialog.Remove();
         }
         dialog = null;
+    }
+
+    /// <summary>
+    /// Opens the input dialog under parent, or under the controller's screen when parent is null,
+    /// showing the player's name, real name and phone. Confirm or cancel closes it, then runs
+    /// delResult with type and whether it was confirmed, then delClose if given.
+    /// </summary>
+    public static NewDialogInputController CreateInputDialog(AbstractController controller, GameObject parent, UIEventListener.VoidDelegate delClose, string title, string text, string name, string realName, string phone, bool showName, bool showRealName, bool showPhone, bool showCancel, int type, UIEventListener.IntDelegate delResult)
+    {
+        GameObject go = Create("Prefab/View/NewViewDialogInput", null == parent ? controller.gameObject : parent);
+        NewDialogInputController input = go.GetComponent<NewDialogInputController>();
+        input.Init(title, text, name, realName, phone, showName, showRealName, showPhone, showCancel, type, delResult, delClose);
+        return input;
     }
 
     /// <summary>

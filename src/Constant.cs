@@ -10,6 +10,11 @@ public class Constant
     public delegate void VoidStringDelegate(string msg);
 
     /// <summary>
+    /// A server call's answer: the request sent, the server's response, and 0 or the error.
+    /// </summary>
+    public delegate void VoidObjectDelegate(object request, object response, int error);
+
+    /// <summary>
     /// The size the UI was laid out for; widgets are scaled from it to the real screen.
     /// </summary>
     public const float DESIGN_WIDTH = 960f;

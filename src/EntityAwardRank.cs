@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -17,6 +18,19 @@ public class EntityAwardRank {
     /// </summary>
     public int? trackDir { get; set; }
     public int? trackLap { get; set; }
+
+    /// <summary>
+    /// The match's runs as the server ranks them, fastest first.
+    /// </summary>
+    public List<EntityAwardRankItem> awardList { get; set; }
+
+    /// <summary>
+    /// Takes the award list the server sent last.
+    /// </summary>
+    public void RefershAwardList(List<EntityAwardRankItem> list)
+    {
+        awardList = list;
+    }
 
     /// <summary>
     /// The first stage of TrackInfoData on the match's track.
@@ -44,5 +58,28 @@ public class EntityAwardRank {
     public static float GetUserRecode(int matchId)
     {
         return PlayerPrefs.GetFloat("award_recode" + matchId, 0f);
+    }
+
+    public static void SetUserRecode(int matchId, float time)
+    {
+        PlayerPrefs.SetFloat("award_recode" + matchId, time);
+    }
+
+    /// <summary>
+    /// The car, N2O and crash counts of the player's best run in the match.
+    /// </summary>
+    public static void SetUserCarGid(int matchId, int carGid)
+    {
+        PlayerPrefs.SetInt("award_car" + matchId, carGid);
+    }
+
+    public static void SetUserN2oCount(int matchId, int count)
+    {
+        PlayerPrefs.SetInt("award_n2o" + matchId, count);
+    }
+
+    public static void SetUserCrashCount(int matchId, int count)
+    {
+        PlayerPrefs.SetInt("award_crash" + matchId, count);
     }
 }

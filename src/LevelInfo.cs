@@ -145,6 +145,18 @@ public class LevelInfo
     }
 
     /// <summary>
+    /// Keeps the lap times of a record run as the race recorded them. The result screen calls it
+    /// before it writes the run's total to RecordTime, so RecordTime is left to that write.
+    /// </summary>
+    public void SaveRecord(RaceRegister register)
+    {
+        for (int i = 0; i < register.laps.Length; i++)
+        {
+            PlayerPrefs.SetFloat("level_record_lap" + i + "_" + mGID, register.laps[i].time);
+        }
+    }
+
+    /// <summary>
     /// Races lost here while the result screen counts them (before the first pass).
     /// </summary>
     public int FailTimes

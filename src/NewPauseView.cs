@@ -62,7 +62,7 @@ public class NewPauseView : AbstractView
 	{
 		// Level 66 during a running tutorial resumes at once. The rest of Start still runs and
 		// binds the buttons.
-		if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.running)
+		if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modeLevel)
 		{
 			this.delResume(null);
 		}

@@ -10,6 +10,11 @@ using UnityEngine;
 /// </summary>
 public class PanMainView : AbstractView
 {
+    /// <summary>
+    /// How the garage was reached: 1 from the main menu, 4 from the result screen.
+    /// </summary>
+    public static int entry;
+
     public NewTitleBarInfoWidget titleBar;
 
     public ImageButtonWidget btnPrev;

@@ -189,7 +189,7 @@ public class RaceManager : MonoBehaviour
         {
             foreach (EntityAwardRankAIInfo ai in levelConfig.matchAI.aiList)
             {
-                vehicles.Add(new VehicleInfo(false, ai.aiName, ai.aiIcon ?? 0, CarInfoManager.GetCarInfoById(ai.carId ?? 0)));
+                vehicles.Add(new VehicleInfo(false, ai.aiName, ai.aiIcon ?? 0, CarInfoManager.GetCarInfoByGID(ai.carId.Value)));
             }
         }
         else
@@ -383,6 +383,7 @@ public class RaceManager : MonoBehaviour
     protected virtual void OnRaceEnd()
     {
         Debug.Log("Race over: standing " + (heroRegister.standing + 1) + ", time " + heroRegister.totalTime);
+        NewResultController.Create(registers);
     }
 
     /// <summary>

@@ -58,6 +58,7 @@ public class RaceUI_NGUI : RaceUIBase
     private bool mRaceReady;
     private bool mResuming;
     private float mResumeStartTime;
+    private AbstractController mPause;
 
     void Awake()
     {
@@ -120,6 +121,8 @@ public class RaceUI_NGUI : RaceUIBase
 
     void OnDestroy()
     {
+        // A race left while held (the pause's Quit) lets time run again.
+        Time.timeScale = 1f;
         if (SleepModeManager.instance != null)
         {
             SleepModeManager.instance.OnGameDestroyed();
@@ -156,14 +159,15 @@ public class RaceUI_NGUI : RaceUIBase
 
     /// <summary>
     /// Either nitro button, as it is pressed, fires the nitro won by drifting, or when that bar is
-    /// empty or burning, a bottle of the player's N2O.
+    /// empty or burning, a bottle of the player's N2O; with no bottle left the race holds on the
+    /// N2O pause.
     /// </summary>
     private void OnPressNitro(GameObject go, bool pressed)
     {
         WMCar_Hero hero = (WMCar_Hero)raceMgr.racer;
-        if (pressed && !hero.FireDriftNitro())
+        if (pressed && !hero.FireDriftNitro() && !hero.FireStockNitro() && GameSettings.CountN2O <= 0)
         {
-            hero.FireStockNitro();
+            OnClickPause(go);
         }
     }
 
@@ -187,7 +191,8 @@ public class RaceUI_NGUI : RaceUIBase
     }
 
     /// <summary>
-    /// The pause button holds the race and its sounds.
+    /// The pause button holds the race and its sounds and opens the pause screen; a nitro button
+    /// opens the N2O pause.
     /// </summary>
     private void OnClickPause(GameObject go)
     {
@@ -201,6 +206,7 @@ public class RaceUI_NGUI : RaceUIBase
         ResetGamebtn();
         raceMgr.Suspend();
         soundController.OnPauseGame();
+        mPause = go == btnPause ? NewPauseController.Create() : NewN2OPauseController.Create(button => ContinueRace());
     }
 
     /// <summary>
@@ -208,6 +214,7 @@ public class RaceUI_NGUI : RaceUIBase
     /// </summary>
     public void ContinueRace()
     {
+        mPause.Remove();
         mResuming = true;
         mResumeStartTime = Time.realtimeSinceStartup;
         labelCountTime.text = RESUME_COUNT.ToString();
@@ -235,6 +242,10 @@ public class RaceUI_NGUI : RaceUIBase
     /// </summary>
     public void RestartRace()
     {
+        if (mPause != null)
+        {
+            mPause.Remove();
+        }
         mResuming = false;
         SetIsPause(false);
         countTimePanel.SetActive(false);

@@ -87,7 +87,7 @@ public class RepairManager : MonoBehaviour {
 
             UpdateRepairing();
         }
-        else if (state == repairState.repair_need)
+        else if (state == repairState.needRepair)
         {
             btn_TimeRepair.SetDelegate(Btn_TimeRepairClick);
             UpdateNeedRepair();

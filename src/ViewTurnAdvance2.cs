@@ -1,4 +1,3 @@
-using LSDK;
 using UnityEngine;
 
 

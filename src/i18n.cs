@@ -10,6 +10,18 @@ public class i18n
 {
     private static Dictionary<int, string> strings;
 
+    /// <summary>
+    /// The language of the strings: 0, the game's first and only language here (Data/strings.tsv,
+    /// in English). Another value would hide the online and award-rank parts of the screens.
+    /// </summary>
+    public static int CurrentLanguage
+    {
+        get
+        {
+            return 0;
+        }
+    }
+
     private static Dictionary<int, string> Strings
     {
         get

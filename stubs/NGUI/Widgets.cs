@@ -53,7 +53,7 @@ public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
-    public delegate void IntDelegate(GameObject go, int value);
+    public delegate void IntDelegate(GameObject go, int type, bool state);
 
     public object parameter;
     public VoidDelegate onClick;

@@ -71,6 +71,7 @@ namespace UnityEngine
             QuitRequested = false;
             UnityPlayer.Reset();
             Time.Reset();
+            Random.InitState(1);
             Input.Reset();
             Application.persistentDataPathValue = dataPath;
             PlayerPrefs.Load();

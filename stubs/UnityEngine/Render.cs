@@ -1,5 +1,5 @@
 // Stand-in for Unity's rendering settings and assets: QualitySettings (the phone runs at the
-// project's first quality level), Material and Shader (blank assets that keep what is set on
+// project's first quality level), the camera (keeps its depth), Material and Shader (blank assets that keep what is set on
 // them), the renderers, meshes and terrain the race scene's scripts reach. Nothing is drawn.
 namespace UnityEngine
 {
@@ -67,6 +67,12 @@ namespace UnityEngine
     public class Terrain : Behaviour
     {
         public float heightmapPixelError = 5f;
+    }
+
+    /// <summary>A camera draws nothing here; it keeps the depth that orders it among the others.</summary>
+    public class Camera : Behaviour
+    {
+        public float depth;
     }
 
     public class ParticleSystem : Component { }

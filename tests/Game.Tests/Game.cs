@@ -10,13 +10,21 @@ using Xunit;
 /// <summary>Starts the game through the host's scene table, with PlayerPrefs in a fresh data folder.</summary>
 public static class Game
 {
+    public static GameServer Server;
+
     public static string Start(string scene = Scenes.First)
     {
         string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Engine.SceneTable = Scenes.Get;
         Phone.Install();
-        // A new run of the app: the ad and pay bridge is made anew by the scene's ControllerTool.
+        // A new run of the app: the ad and pay bridge is made anew by the scene's ControllerTool,
+        // and no level is picked yet.
         typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        LevelInfoManager.SetSelectedLevelInfo(0);
+        // A fresh game server stand-in for each test, which the client's setting points at.
+        if (Server != null) Server.Stop();
+        Server = GameServer.Start();
+        OnlineSettings.ServerAddress = Server.Address;
         Engine.Start(data, scene);
         return data;
     }

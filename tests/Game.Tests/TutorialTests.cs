@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+
+public class TutorialTests
+{
+    /// <summary>The tutorial race from the garage's start button, with the data kept.</summary>
+    private static RaceManager PracticeRace()
+    {
+        SceneConstant.ShowCommonScene(1);
+        Engine.Run(1f);
+        LevelInfoManager.SetSelectedLevelInfo(LevelInfoData.FIRST_PRACTICE_LEVEL);
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+        return RaceManager.instance;
+    }
+
+    private static RaceManager FirstPracticeRace()
+    {
+        Game.Start("TestScene");
+        Engine.Step();
+        return PracticeRace();
+    }
+
+    [Fact]
+    public void AFirstPracticeRaceShowsTheTalkAndHoldsTheRaceUntilItIsTapped()
+    {
+        RaceManager race = FirstPracticeRace();
+        Assert.Contains("labelMsg1  label \"" + i18n.GetString(578) + "\"", Commands.Show("TutorialController"));
+        float held = race.heroRegister.passDistance;
+        Engine.Run(5f);
+        Assert.Equal(held, race.heroRegister.passDistance);
+
+        Commands.Run("click TutorialController/msgBox");
+        Engine.Run(3f);
+        Assert.True(race.heroRegister.passDistance > held);
+        Assert.Equal("TutorialController/ViewTalk is not active", Commands.Run("show TutorialController/ViewTalk"));
+    }
+
+    [Fact]
+    public void ASecondPracticeRacePassesOverTheTalkAlreadySeen()
+    {
+        FirstPracticeRace();
+        Commands.Run("click TutorialController/msgBox");
+        Engine.Run(5f);
+        Assert.Contains("ViewButtons", Commands.Show("TutorialController"));
+
+        PracticeRace();
+        Assert.DoesNotContain("/View", Commands.Show("TutorialController"));
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Contains("buttonSkipTutorial", Commands.Show("RaceUI/gameButton"));
+    }
+
+    [Fact]
+    public void TheSkipButtonEndsTheTutorialAndTheRacePlaysToItsEnd()
+    {
+        RaceManager race = FirstPracticeRace();
+        Commands.Run("click TutorialController/msgBox");
+        Engine.Run(5f);
+        Assert.Contains("ViewButtons", Commands.Show("TutorialController"));
+
+        Commands.Run("click RaceUI/gameButton/buttonSkipTutorial");
+        for (int i = 0; i < 120 && !RaceManager.isFinish; i++)
+        {
+            Engine.Run(1f);
+            Assert.DoesNotContain("/View", Commands.Show("TutorialController"));
+        }
+        Assert.True(RaceManager.isFinish);
+        Assert.True(race.heroRegister.isFinishedLaps);
+    }
+}
