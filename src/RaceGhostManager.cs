@@ -33,6 +33,43 @@ public class RaceGhostManager : RaceManager
     /// </summary>
     public CarCamera carCamera;
 
+    private Playback recorder;
+    private WMCar recordedRacer;
+
+    /// <summary>
+    /// With NeedPlayBack the race records the player's run: its first frame is the grid at time 0,
+    /// then a frame each step; a restart records anew.
+    /// </summary>
+    protected override void Update()
+    {
+        if (NeedPlayBack && racer != null && racer.carGid != 0 && racer != recordedRacer && !isFinish)
+        {
+            recordedRacer = racer;
+            recorder = new Playback();
+            recorder.Init();
+            recorder.UpdateRecode(true);
+        }
+        base.Update();
+        if (recorder != null && !isFinish)
+        {
+            recorder.UpdateRecode();
+        }
+    }
+
+    /// <summary>
+    /// The replay's last frame and its lap times are written when the race ends.
+    /// </summary>
+    protected override void OnRaceEnd()
+    {
+        if (recorder != null)
+        {
+            recorder.UpdateRecode(true);
+            recorder.WriteRecodeEnd();
+            recorder = null;
+        }
+        base.OnRaceEnd();
+    }
+
     /// <summary>
     /// Starts a race the player drives: keeps its configuration, sets the level's track scene as
     /// the scene to load and opens the loading screen.

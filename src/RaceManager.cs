@@ -252,7 +252,8 @@ public class RaceManager : MonoBehaviour
 
     protected virtual void Update()
     {
-        if (isFinish || registers == null)
+        // The clock starts once the cars stand on the grid, having taken their vehicles.
+        if (isFinish || registers == null || racer.carGid == 0)
         {
             return;
         }

@@ -97,16 +97,11 @@ public class OnlineTests
             Engine.Step();
             Assert.Contains("label \"Ann\"", Commands.Show("Loading/panelAward/AwardItem0/Name"));
             Engine.Run(3f);
-            // The race records its replay as RaceGhostManager does when NeedPlayBack.
-            Playback recorder = new Playback();
-            recorder.Init();
-            for (int i = 0; i < 30 * 600 && !RaceManager.isFinish; i++)
+            // The race records its replay (RaceGhostManager, NeedPlayBack) and uploads it at the end.
+            for (int i = 0; i < 600 && !RaceManager.isFinish; i++)
             {
-                Engine.Step();
-                recorder.UpdateRecode();
+                Engine.Run(1f);
             }
-            recorder.UpdateRecode(true);
-            recorder.WriteRecodeEnd();
             Engine.Run(3f);
             float time = RaceManager.instance.heroRegister.totalTime;
             Assert.Equal(time, EntityAwardRank.GetUserRecode(match), 3);

@@ -14,21 +14,12 @@ public class ReplayTests
         Engine.Step();
         LevelInfoManager.SetSelectedLevelInfo(0);
         Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(3f);
-
-        // The race records as RaceGhostManager does when NeedPlayBack: a frame each step, the last
-        // forced, then the end with the lap times.
-        RaceGhostManager.NeedPlayBack = true;
-        Playback recorder = new Playback();
-        recorder.Init();
-        for (int i = 0; i < 30 * 600 && !RaceManager.isFinish; i++)
+        Assert.True(RaceGhostManager.NeedPlayBack);
+        for (int i = 0; i < 600 && !RaceManager.isFinish; i++)
         {
-            Engine.Step();
-            recorder.UpdateRecode();
+            Engine.Run(1f);
         }
         Assert.True(RaceManager.isFinish);
-        recorder.UpdateRecode(true);
-        recorder.WriteRecodeEnd();
 
         int carNum = 0, dir = 0, roadGId = 0, circles = 0;
         ArrayList times = new ArrayList(), carGID = new ArrayList(), paint = new ArrayList(), name = new ArrayList(), topSpeed = new ArrayList();
@@ -47,5 +38,13 @@ public class ReplayTests
             Assert.Equal(car.topSpeed, (float)topSpeed[car.carId]);
             Assert.StartsWith(car.playerName, (string)name[car.carId]);
         }
+        // The frames read back from the start: every car where the race had it at time 0.
+        ArrayList frame = new ArrayList(), nitro = new ArrayList();
+        Playback reader = new Playback();
+        reader.Init();
+        reader.PlayReset();
+        reader.ReadRecodeHead(ref carNum, ref dir, ref roadGId, ref circles, ref times, ref carGID, ref paint, ref name, ref topSpeed);
+        Assert.Equal(Playback.ReadError.READ_ERROR_NONE, reader.ReadRecodeBody(carNum, 0f, ref frame, ref nitro, false));
+        Assert.Equal(carNum, frame.Count);
     }
 }
