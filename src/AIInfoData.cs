@@ -6,7 +6,8 @@
 /// StrategyGroup's eight cars a tier hold them. Each chapter has four rivals, who race all its
 /// levels: the roles of the ranks around the rank that opens the chapter (RoleInfoData, ranks 2
 /// to 9), in cars of the classes the player drives by then (ClassTypeInfoData, C in chapter 1 to
-/// SS in chapter 9). An exam of grade n races the rivals of ChapterId 3n/4, at the pace its time
+/// SS in chapter 9). Chapter 1's rivals drive the starting car: its levels must be won with it,
+/// as no other car can be had before. An exam of grade n races the rivals of ChapterId 3n/4, at the pace its time
 /// standards ask (LevelInfoData); the practice levels race those of chapter 1.
 /// </summary>
 public class AIInfoData
@@ -16,12 +17,12 @@ public class AIInfoData
     /// </summary>
     public static readonly AIInfo[][] datas = {
         // Chapter 1 (ChapterId 0): levels 0-5
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
         // Chapter 2 (ChapterId 1): levels 6-11
         new AIInfo[] { new AIInfo(13,  1), new AIInfo(14,  2), new AIInfo(10,  3), new AIInfo(11,  4) },
         new AIInfo[] { new AIInfo(13,  1), new AIInfo(14,  2), new AIInfo(10,  3), new AIInfo(11,  4) },
@@ -79,8 +80,8 @@ public class AIInfoData
         new AIInfo[] { new AIInfo( 6, 14), new AIInfo( 0, 15), new AIInfo( 1, 16), new AIInfo( 2, 17) },
         new AIInfo[] { new AIInfo( 6, 14), new AIInfo( 0, 15), new AIInfo( 1, 16), new AIInfo( 2, 17) },
         // The exams, levels 54-65: grade n races the rivals of ChapterId 3n/4
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
         new AIInfo[] { new AIInfo(13,  1), new AIInfo(14,  2), new AIInfo(10,  3), new AIInfo(11,  4) },
         new AIInfo[] { new AIInfo(14,  2), new AIInfo(10,  3), new AIInfo(11,  4), new AIInfo(12,  5) },
         new AIInfo[] { new AIInfo(10,  4), new AIInfo(11,  5), new AIInfo(12,  6), new AIInfo( 7,  7) },
@@ -92,8 +93,8 @@ public class AIInfoData
         new AIInfo[] { new AIInfo( 3, 11), new AIInfo( 4, 12), new AIInfo( 5, 13), new AIInfo( 6, 14) },
         new AIInfo[] { new AIInfo( 6, 14), new AIInfo( 0, 15), new AIInfo( 1, 16), new AIInfo( 2, 17) },
         // Practice, levels 66-68
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) },
-        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  1), new AIInfo(15,  2), new AIInfo(10,  3) }
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) },
+        new AIInfo[] { new AIInfo(13,  0), new AIInfo(14,  0), new AIInfo(15,  0), new AIInfo(10,  0) }
     };
 }
