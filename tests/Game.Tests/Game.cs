@@ -37,4 +37,18 @@ public static class Game
         SceneConstant.ShowCommonScene(0);
         Engine.Step();
     }
+
+    /// <summary>The level's race, from the garage's start button through the loading card.</summary>
+    public static RaceManager Race(int levelId)
+    {
+        Start("TestScene");
+        Engine.Step();
+        SceneConstant.ShowCommonScene(1);
+        Engine.Step();
+        LevelInfoManager.SetSelectedLevelInfo(levelId);
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+        Assert.Equal(LevelInfoManager.GetSelectedLevelInfo().TrackInfo.SceneName, Commands.Run("scene"));
+        return RaceManager.instance;
+    }
 }

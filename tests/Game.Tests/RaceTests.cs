@@ -3,20 +3,6 @@ using Xunit;
 
 public class RaceTests
 {
-    /// <summary>The level's race, from the garage's start button through the loading card.</summary>
-    private static RaceManager Race(int levelId)
-    {
-        Game.Start("TestScene");
-        Engine.Step();
-        SceneConstant.ShowCommonScene(1);
-        Engine.Step();
-        LevelInfoManager.SetSelectedLevelInfo(levelId);
-        Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(3f);
-        Assert.Equal(LevelInfoManager.GetSelectedLevelInfo().TrackInfo.SceneName, Commands.Run("scene"));
-        return RaceManager.instance;
-    }
-
     private static void RunToEnd(float seconds)
     {
         for (int i = 0; i < seconds && !RaceManager.isFinish; i++)
@@ -28,7 +14,7 @@ public class RaceTests
     [Fact]
     public void AOneLapRaceRunsToItsEndWithThePlayersStandingAndTime()
     {
-        RaceManager race = Race(18);
+        RaceManager race = Game.Race(18);
         Assert.Equal(5, race.PlayerCount);
         RunToEnd(600f);
         Assert.True(RaceManager.isFinish);
@@ -43,7 +29,7 @@ public class RaceTests
     [Fact]
     public void AnAITierFarBehindThePlayerSpeedsUp()
     {
-        RaceManager race = Race(18);
+        RaceManager race = Game.Race(18);
         WMCar[] hard = System.Array.FindAll(race.cars, car => car.carType == WMCar.CarType.AI_HARD);
         Engine.Run(5f);
         // The hard AI held back: the player gets well ahead of them.
@@ -58,7 +44,7 @@ public class RaceTests
     [Fact]
     public void ATimeTrialEndsWhenItsTimeRunsOut()
     {
-        RaceManager race = Race(22);
+        RaceManager race = Game.Race(22);
         // The player stays on the grid while the level's 80 s run out.
         race.racer.gameObject.SetActive(false);
         RunToEnd(120f);

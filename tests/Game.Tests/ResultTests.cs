@@ -3,19 +3,6 @@ using Xunit;
 
 public class ResultTests
 {
-    /// <summary>The level's race, from the garage's start button through the loading card.</summary>
-    private static RaceManager Race(int levelId)
-    {
-        Game.Start("TestScene");
-        Engine.Step();
-        SceneConstant.ShowCommonScene(1);
-        Engine.Step();
-        LevelInfoManager.SetSelectedLevelInfo(levelId);
-        Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(3f);
-        return RaceManager.instance;
-    }
-
     /// <summary>
     /// The player crosses the line after the given seconds, his laps of equal time, while the
     /// others are still on the way (or, with othersTime, all crossed it at that time); the race
@@ -48,7 +35,7 @@ public class ResultTests
     [Fact]
     public void AFirstPlaceGivesThreeStarsPaysStarFirstPassAndRecordOnceAndOpensTheNextLevel()
     {
-        RaceManager race = Race(0);
+        RaceManager race = Game.Race(0);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
         int coins = GameSettings.CountCoin;
         Finish(race, 20f);
@@ -63,7 +50,7 @@ public class ResultTests
     [Fact]
     public void ASecondFinishAfterRetryPaysTheStarsButNotTheFirstPassAgain()
     {
-        RaceManager race = Race(0);
+        RaceManager race = Game.Race(0);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
         Finish(race, 20f);
         Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnRetry_normal");
@@ -78,7 +65,7 @@ public class ResultTests
     [Fact]
     public void ATimeTrialGivesStarsByItsTimeStandards()
     {
-        RaceManager race = Race(1);
+        RaceManager race = Game.Race(1);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
         // Between the two-star and the three-star times.
         Finish(race, (level.TimeLimitPassStandard[0] + level.TimeLimitPassStandard[1]) / 2f);
@@ -88,7 +75,7 @@ public class ResultTests
     [Fact]
     public void ALostRacePaysNoStarReward()
     {
-        RaceManager race = Race(0);
+        RaceManager race = Game.Race(0);
         int coins = GameSettings.CountCoin;
         Finish(race, 30f, 20f);
         Assert.Equal(race.PlayerCount - 1, race.heroRegister.standing);
