@@ -7,13 +7,7 @@ public class ReplayTests
     [Fact]
     public void AReplayRecordedThroughARaceReadsBackItsCarsAndLapTimes()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        GameSettings.ControlWay = 1;
-        SceneConstant.ShowCommonScene(1);
-        Engine.Step();
-        LevelInfoManager.SetSelectedLevelInfo(0);
-        Commands.Run("click ViewMain(Clone)/btnStart");
+        Game.Race(0);
         Assert.True(RaceGhostManager.NeedPlayBack);
         for (int i = 0; i < 600 && !RaceManager.isFinish; i++)
         {
