@@ -35,18 +35,18 @@ public static partial class Scenes
 
         GameObject free = ladder.challengeFreeAdsButton;
         free.AddComponent<UIButton>();
-        ExamBind(free, root, "Btn_ChallengeFree");
+        MenuBind(free, root, "Btn_ChallengeFree");
         free.transform.parent = ladder.button.transform;
         ladder.challengeFree.transform.parent = free.transform;
         ladder.countTime.transform.parent = free.transform;
         ladder.time.transform.parent = ladder.countTime.transform;
         ladder.noClick.transform.parent = free.transform;
 
-        ExamBind(ladder.challengeButton, root, "Btn_ChallengeTicket");
+        MenuBind(ladder.challengeButton, root, "Btn_ChallengeTicket");
         ladder.challengeButton.transform.parent = ladder.button.transform;
         ladder.ticketCoin.transform.parent = ladder.challengeButton.transform;
 
-        ExamBind(ladder.btn_EXPCoin.gameObject, root, "Btn_ChallengeEXPCoin");
+        MenuBind(ladder.btn_EXPCoin.gameObject, root, "Btn_ChallengeEXPCoin");
         ladder.btn_EXPCoin.transform.parent = ladder.button.transform;
         ladder.btn_EXPCointime.transform.parent = ladder.btn_EXPCoin.transform;
 
@@ -57,14 +57,6 @@ public static partial class Scenes
             GameObject row = MenuBind(rules.gameObject, "GradeItem" + i, rules.gameObject, "Btn_Selected_" + i);
             rules.items[i] = row.AddComponent<GradeItem>();
         }
-    }
-
-    /// <summary>A button of the prefab bound in the inspector to a method of target's scripts.</summary>
-    private static void ExamBind(GameObject button, GameObject target, string functionName)
-    {
-        MenuClick click = button.AddComponent<MenuClick>();
-        click.target = target;
-        click.functionName = functionName;
     }
 
     /// <summary>A rank card: its rewards sit in the reward group it hides.</summary>

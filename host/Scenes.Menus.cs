@@ -58,10 +58,32 @@ public static partial class Scenes
     /// <summary>A button bound in the inspector to a method of target's scripts.</summary>
     private static GameObject MenuBind(GameObject parent, string name, GameObject target, string functionName)
     {
-        GameObject button = Engine.AddChild(parent, name, typeof(MenuClick));
-        button.GetComponent<MenuClick>().target = target;
-        button.GetComponent<MenuClick>().functionName = functionName;
+        GameObject button = Engine.AddChild(parent, name);
+        MenuBind(button, target, functionName);
         return button;
+    }
+
+    /// <summary>An existing button of the prefab, bound in the inspector to a method of target's scripts.</summary>
+    private static void MenuBind(GameObject button, GameObject target, string functionName)
+    {
+        MenuClick click = button.AddComponent<MenuClick>();
+        click.target = target;
+        click.functionName = functionName;
+    }
+
+    /// <summary>
+    /// A shop's free-video button on its page, bound to functionName, holding its cool-down label
+    /// and its two steps' shown and hidden marks.
+    /// </summary>
+    private static void MenuVideoButton(UIButton video, GameObject page, GameObject target, string functionName, UILabel coolTime, params GameObject[] steps)
+    {
+        MenuMoveTo(video, page);
+        MenuBind(video.gameObject, target, functionName);
+        MenuMoveTo(coolTime, video.gameObject);
+        foreach (GameObject step in steps)
+        {
+            MenuMoveTo(step.transform, video.gameObject);
+        }
     }
 
     private static void MenuMoveTo(Component part, GameObject parent)
@@ -98,14 +120,7 @@ public static partial class Scenes
         {
             MenuBind(shop.coinShop, "BtnCoin" + i, go, "BuyCoin_" + i);
         }
-        MenuMoveTo(shop.VideoButton, shop.coinShop);
-        shop.VideoButton.gameObject.AddComponent<MenuClick>().target = go;
-        shop.VideoButton.GetComponent<MenuClick>().functionName = "WatchVideoCoin";
-        MenuMoveTo(shop.CoolTime, shop.VideoButton.gameObject);
-        MenuMoveTo(shop.Button_1.transform, shop.VideoButton.gameObject);
-        MenuMoveTo(shop.Button_2.transform, shop.VideoButton.gameObject);
-        MenuMoveTo(shop.Button_1_hide.transform, shop.VideoButton.gameObject);
-        MenuMoveTo(shop.Button_2_hide.transform, shop.VideoButton.gameObject);
+        MenuVideoButton(shop.VideoButton, shop.coinShop, go, "WatchVideoCoin", shop.CoolTime, shop.Button_1, shop.Button_2, shop.Button_1_hide, shop.Button_2_hide);
         for (int i = 73; i <= 75; i++)
         {
             MenuBind(shop.bagShop, "BtnBag" + i, go, "BuyBag_" + i);
@@ -136,18 +151,10 @@ public static partial class Scenes
         {
             MenuBind(store.N20Shop, "BtnNitro" + i, holder, "BuyNitro_" + i);
         }
-        MenuMoveTo(store.VideoButton, store.N20Shop);
-        store.VideoButton.gameObject.AddComponent<MenuClick>().target = holder;
-        store.VideoButton.GetComponent<MenuClick>().functionName = "WatchVideoNitro";
-        MenuMoveTo(store.CoolTime, store.VideoButton.gameObject);
-        MenuMoveTo(store.Button_1.transform, store.VideoButton.gameObject);
-        MenuMoveTo(store.Button_2.transform, store.VideoButton.gameObject);
-        MenuMoveTo(store.Button_1_hide.transform, store.VideoButton.gameObject);
-        MenuMoveTo(store.Button_2_hide.transform, store.VideoButton.gameObject);
+        MenuVideoButton(store.VideoButton, store.N20Shop, holder, "WatchVideoNitro", store.CoolTime, store.Button_1, store.Button_2, store.Button_1_hide, store.Button_2_hide);
         NewTitleBarInfoWidget bar = titleBar.GetComponent<NewTitleBarInfoWidget>();
         MenuMoveTo(bar.btnCloseN2OShop, store.N20Shop);
-        bar.btnCloseN2OShop.gameObject.AddComponent<MenuClick>().target = holder;
-        bar.btnCloseN2OShop.GetComponent<MenuClick>().functionName = "HideN20Store";
+        MenuBind(bar.btnCloseN2OShop.gameObject, holder, "HideN20Store");
         store.N20Shop.SetActive(false);
     }
 

@@ -39,7 +39,7 @@ public static partial class Scenes
             panel.SetActive(false);
         }
         grade.panelGrade.gameObject.SetActive(false);
-        ResultBind(Engine.AddChild(grade.panelGrade.gameObject, "btnContinue"), root, "Continue");
+        MenuBind(Engine.AddChild(grade.panelGrade.gameObject, "btnContinue"), root, "Continue");
         view.repairM.gameObject.SetActive(false);
         view.repairM.repairLabel = new GameObject[0];
         view.repairM.finishLabel = new GameObject[0];
@@ -137,8 +137,8 @@ public static partial class Scenes
         view.labelOnline.gameObject.SetActive(false);
         Object.DestroyImmediate(view.btnDouble_normal);
         view.btnDouble_normal = Engine.AddChild(view.panelButtons_normal, "DoubleRewards");
-        ResultBind(view.btnDouble_normal, root, "Btn_DoubleReward");
-        ResultBind(Engine.AddChild(view.panelLose, "DoubleRewards"), root, "Btn_DoubleReward");
+        MenuBind(view.btnDouble_normal, root, "Btn_DoubleReward");
+        MenuBind(Engine.AddChild(view.panelLose, "DoubleRewards"), root, "Btn_DoubleReward");
         view.winTime = ResultRow<UILabel>(view.panelWin, "Time", 3);
         view.loseTime = ResultRow<UILabel>(view.panelLose, "Time", 3);
         ResultUnder(view.winLabelCoins, view.panelWinNew);
@@ -200,7 +200,7 @@ public static partial class Scenes
         show.carbuttonParent.SetActive(false);
         ResultUnder(show.carButton, show.carbuttonParent);
         show.carButton.AddComponent<TweenScale>();
-        ResultBind(show.carButton, root, "Btn_ExamCarOnclick");
+        MenuBind(show.carButton, root, "Btn_ExamCarOnclick");
         Engine.AddChild(show.carbuttonParent, "bg2").SetActive(false);
         ResultUnder(show.btnGiftWin, view.panelWinNew);
         ResultUnder(show.btnGiftLose, view.panelButtons_normal);
@@ -211,14 +211,6 @@ public static partial class Scenes
     {
         GameObject camera = Engine.AddChild(root, "CarCamera", typeof(Camera), typeof(TweenPosition), typeof(TweenRotation), typeof(CarShowWidget));
         Engine.AddChild(camera, "LightCamera", typeof(Camera));
-    }
-
-    /// <summary>A button of the result screen bound in the inspector to a method of its scripts.</summary>
-    private static void ResultBind(GameObject button, GameObject target, string functionName)
-    {
-        MenuClick click = button.AddComponent<MenuClick>();
-        click.target = target;
-        click.functionName = functionName;
     }
 
     private static void ResultUnder(Component part, GameObject parent)
