@@ -19,6 +19,30 @@ public static partial class Scenes
     }
 
     /// <summary>
+    /// Stands in for a tween's On Finished binding made in the inspector: the tween's end calls
+    /// functionName on target. The tween waits, disabled, until the code plays it.
+    /// </summary>
+    public sealed class TweenFinished : MonoBehaviour
+    {
+        [HideInInspector]
+        public GameObject target;
+        public string functionName;
+
+        private void Awake()
+        {
+            EventDelegate.Add(GetComponent<UITweener>().onFinished, () => target.SendMessage(functionName));
+        }
+    }
+
+    private static void ResultTweenFinished(UITweener tween, GameObject target, string functionName)
+    {
+        tween.enabled = false;
+        TweenFinished finished = tween.gameObject.AddComponent<TweenFinished>();
+        finished.target = target;
+        finished.functionName = functionName;
+    }
+
+    /// <summary>
     /// The screen's panels sit in GradeResult's container, which an exam win swaps for the rank-up
     /// panel; each starts hidden until the result shows it. The tables get their eight rows and
     /// three lap rows (and a spare row the total takes when there are fewer laps), the stars and
@@ -40,6 +64,16 @@ public static partial class Scenes
         }
         grade.panelGrade.gameObject.SetActive(false);
         MenuBind(Engine.AddChild(grade.panelGrade.gameObject, "btnContinue"), root, "Continue");
+        // Its tweens follow one another: the icon, then the title and rewards, then the button
+        // with the rewards' count-up.
+        PanGradeShowResult rankUp = grade.panelGrade;
+        ResultTweenFinished(rankUp.tweenScale_Icon, rankUp.gameObject, "ShowTween_Icon");
+        ResultTweenFinished(rankUp.tweenPos_Icon, rankUp.gameObject, "ShowTween_Title_Reward");
+        ResultTweenFinished(rankUp.tweenPos_title, rankUp.gameObject, "ShowTween_Btn");
+        foreach (UITweener tween in new UITweener[] { rankUp.tweenPos_btn, rankUp.tweenPos_reward })
+        {
+            tween.enabled = false;
+        }
         view.repairM.gameObject.SetActive(false);
         view.repairM.repairLabel = new GameObject[0];
         view.repairM.finishLabel = new GameObject[0];
