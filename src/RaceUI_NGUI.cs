@@ -130,10 +130,12 @@ public class RaceUI_NGUI : RaceUIBase
     }
 
     /// <summary>
-    /// Shows the player's place among the racers, as 2/6.
+    /// Shows the player's place among the racers, as 2/6. A race mode calls it while the race is
+    /// built, before this screen's first Update.
     /// </summary>
     public void UpdatePositionInfo()
     {
+        raceMgr = RaceManager.instance;
         labelPosition.text = (raceMgr.racer.standing + 1) + "/" + raceMgr.PlayerCount;
     }
 

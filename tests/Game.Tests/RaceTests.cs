@@ -53,4 +53,32 @@ public class RaceTests
         Assert.Equal(-1f, race.heroRegister.totalTime);
         Assert.Equal(race.PlayerCount - 1, race.heroRegister.standing);
     }
+
+    [Fact]
+    public void AKnockoutKnocksOutTheLastRacerEachTimeItsClockRunsOutAndEndsInItsResult()
+    {
+        RaceManager race = Game.Race(68);
+        // The level's knockout clock of 20 s counts down.
+        Assert.Matches("remainTime  label \"00:1[0-9]\"", Commands.Show("RaceUI/remainTime"));
+        Commands.Run("press RaceUI/btnNitroRight");
+        Commands.Run("release RaceUI/btnNitroRight");
+        int kicked = 0;
+        for (int i = 0; i < 3000 && !RaceManager.isFinish; i++)
+        {
+            Engine.Step();
+            RaceRegister[] outs = System.Array.FindAll(race.registers, r => r.finishedStatus == RaceRegister.STATUS_KICKED_OUT);
+            if (outs.Length > kicked)
+            {
+                // The latest out stands first among the knocked out: he was the last still racing.
+                kicked = outs.Length;
+                Assert.Equal(20f * kicked, race.heroRegister.totalTime, 0);
+                Assert.False(outs[0].car.gameObject.activeSelf);
+                Assert.All(race.registers, r => Assert.True(r.isStopped || r.passDistance > outs[0].passDistance));
+            }
+        }
+        Assert.True(RaceManager.isFinish);
+        Assert.Equal(2, kicked);
+        Engine.Run(1f);
+        Assert.Contains("labelTitle  label \"Place " + (race.heroRegister.standing + 1), Commands.Show("NewViewResult(Clone)/container/panelResult"));
+    }
 }
