@@ -89,6 +89,7 @@ public class WMCar : MonoBehaviour
 
     private bool mRaceFinished;
     private float mVelocityRatio = 1f;
+    private bool mOnRoadSide;
 
     /// <summary>
     /// True once the car's race is over (its register stops it).
@@ -287,7 +288,8 @@ public class WMCar : MonoBehaviour
 
     /// <summary>
     /// Moves the car along the road at its speed, at its distance from the centre line (which
-    /// steering changes, within the lanes), on the road's surface, facing the race's way.
+    /// steering changes, within the lanes), on the road's surface, facing the race's way. Each
+    /// time it runs against the road's side, its register counts a crash.
     /// </summary>
     private void Drive(WMSectionPositionInfo info, float dt)
     {
@@ -295,7 +297,13 @@ public class WMCar : MonoBehaviour
         float half = (way.RoadWidth - way.roadSideWidth * 2f) * 0.5f;
         Vector3 right = GetRight(info);
         Vector3 forward = GetForward(info);
-        roadOffset = Mathf.Clamp(roadOffset + GetSteerSpeed() * dt, -half, half);
+        float offset = roadOffset + GetSteerSpeed() * dt;
+        roadOffset = Mathf.Clamp(offset, -half, half);
+        if (offset != roadOffset && !mOnRoadSide)
+        {
+            register.AddCrashRoadSide();
+        }
+        mOnRoadSide = offset != roadOffset;
         Vector3 onLine = transform.position - right * Vector3.Dot(transform.position - info.position, right);
         onLine.y = info.position.y;
         transform.position = onLine + right * roadOffset + forward * (carSpeedKM / 3.6f * dt);

@@ -53,4 +53,19 @@ public class CarDriveTests
         Assert.True(hero.IsBlackLightOn);
         Assert.True(hero.carSpeedKM < hero.topSpeed - 30f);
     }
+
+    [Fact]
+    public void EachRunAgainstTheRoadSideCountsOneCrashOnTheLap()
+    {
+        WMCar_Hero hero = StartRace();
+        Commands.Run("press RaceUI/btnTurnLeft");
+        Engine.Run(3f);
+        Commands.Run("release RaceUI/btnTurnLeft");
+        Assert.Equal(1, hero.register.laps[0].crashRoadSideCount);
+        Commands.Run("press RaceUI/btnTurnRight");
+        Engine.Run(4f);
+        Commands.Run("release RaceUI/btnTurnRight");
+        Assert.Equal(2, hero.register.laps[0].crashRoadSideCount);
+        Assert.Equal(2, hero.register.TotalCrashRoadCount);
+    }
 }
