@@ -6,17 +6,7 @@ public class CarDriveTests
     /// <summary>Level 0 raced with the touch buttons, a few seconds after the start.</summary>
     private static WMCar_Hero StartRace()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        GameSettings.ControlWay = 1;
-        // The inspector's length of a full nitro bar, in seconds.
-        AdController.instance.n20Time = 10f;
-        SceneConstant.ShowCommonScene(1);
-        Engine.Step();
-        LevelInfoManager.SetSelectedLevelInfo(0);
-        Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(3f);
-        return (WMCar_Hero)RaceManager.instance.racer;
+        return (WMCar_Hero)Game.Race(0, 3f, true).racer;
     }
 
     [Fact]

@@ -84,24 +84,17 @@ public class ExamTests
     [Fact]
     public void WinningTheExamRaisesTheRankAndPaysItOnce()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        // The result screen's exam part, as NewResultView calls it after the next rank's exam.
-        GameObject result = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Test/ExamResult"));
-        GradeResult grade = result.AddComponent<GradeResult>();
-        grade.panelGrade.gameObject.SetActive(false);
-        LevelInfoManager.SetSelectedLevelInfo(GradeInfoData.datas[1].mLevelId);
+        RaceManager race = Game.Race(GradeInfoData.datas[1].mLevelId);
         int coins = GameSettings.CountCoin;
-
-        grade.Init();
+        Game.Finish(race, 20f);
         Assert.Equal(1, PlayerInfoData.PlayerLevel);
         Assert.Equal(coins + 3000, GameSettings.CountCoin);
         Assert.Equal(3, GameSettings.CountEXPCoin);
-        Assert.Equal("Novice Driver", grade.panelGrade.gradeName.text);
-        Assert.False(grade.container.activeSelf);
+        Assert.Contains("gradeName  label \"Novice Driver\"", Commands.Show("NewViewResult(Clone)/panelGrade"));
+        Assert.Equal("NewViewResult(Clone)/container is not active", Commands.Show("NewViewResult(Clone)/container"));
 
         // The same exam won again pays nothing more.
-        grade.Init();
+        UnityEngine.Object.FindObjectOfType<GradeResult>().Init();
         Assert.Equal(1, PlayerInfoData.PlayerLevel);
         Assert.Equal(coins + 3000, GameSettings.CountCoin);
     }

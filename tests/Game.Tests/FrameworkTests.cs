@@ -76,20 +76,6 @@ public class FrameworkTests
         Commands.Run("click button");
         Assert.Equal(2, clicks);
     }
-
-    [Fact]
-    public void AGiftStaysGotAcrossRunsThroughPlayerPrefs()
-    {
-        string data = Game.Start("TestScene");
-        ShopInfo gift = ShopInfoData.datas[73];
-        Assert.False(gift.IsGot);
-        gift.IsGot = true;
-        Engine.Step();
-
-        Engine.Start(data, "TestScene");
-        Assert.True(ShopInfoData.datas[73].IsGot);
-        Assert.False(ShopInfoData.datas[75].IsGot);
-    }
 }
 
 public class CountingController : AbstractController

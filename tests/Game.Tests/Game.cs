@@ -39,17 +39,49 @@ public static class Game
         Engine.Step();
     }
 
-    /// <summary>The level's race, from the garage's start button through the loading card.</summary>
-    public static RaceManager Race(int levelId)
+    /// <summary>
+    /// The level's race from the garage's start button (steered with the touch buttons, if asked),
+    /// after the given seconds: in two frames the loading card shows, by three the track runs.
+    /// </summary>
+    public static RaceManager Race(int levelId, float seconds = 3f, bool buttons = false)
     {
         Start("TestScene");
         Engine.Step();
+        if (buttons) GameSettings.ControlWay = 1;
         SceneConstant.ShowCommonScene(1);
         Engine.Step();
         LevelInfoManager.SetSelectedLevelInfo(levelId);
-        Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(3f);
-        Assert.Equal(LevelInfoManager.GetSelectedLevelInfo().TrackInfo.SceneName, Commands.Run("scene"));
+        Assert.Equal("clicked ViewMain(Clone)/btnStart", Commands.Run("click ViewMain(Clone)/btnStart"));
+        Engine.Run(seconds);
         return RaceManager.instance;
+    }
+
+    /// <summary>
+    /// The player crosses the line after the given seconds, his laps of equal time, while the
+    /// others are still on the way (or, with othersTime, all crossed it at that time); the race
+    /// ends as it does then and the result opens.
+    /// </summary>
+    public static void Finish(RaceManager race, float time, float othersTime = -1f)
+    {
+        Engine.Run(5f);
+        RaceRegister hero = race.heroRegister;
+        foreach (RaceRegister other in race.registers)
+        {
+            if (other != hero && othersTime > 0f)
+            {
+                other.totalTime = othersTime;
+                other.isFinishedLaps = true;
+                other.Stop(RaceRegister.STATUS_FINISHED);
+            }
+        }
+        foreach (RaceRegister.LapInfo lap in hero.laps)
+        {
+            lap.time = time / hero.laps.Length;
+        }
+        hero.totalTime = time;
+        hero.isFinishedLaps = true;
+        hero.Stop(RaceRegister.STATUS_FINISHED);
+        race.Finished(RaceManager.StopRoundState.BecausePlayerFinished);
+        Engine.Run(5f);
     }
 }

@@ -61,7 +61,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void AMoneyCarStaysLockedWhenTheStoreAnswersUnpaid()
+    public void AMoneyCarStaysLockedUnlessTheStoreAnswersPaid()
     {
         OpenMainPanel();
         Click("btnNext");
@@ -72,6 +72,13 @@ public class GarageTests
         Assert.True(CarInfoManager.GetCurrentCarInfo().IsLocked);
         Assert.Equal(Main + "imgLock", Commands.Show(Main + "imgLock"));
         Assert.Contains(Main + "btnCarLock  [button]", Commands.Show(Main + "btnCarLock"));
+        Assert.Equal(GameData.VAL_INIT_COIN, GameSettings.CountCoin);
+
+        PayCallTorraRia.AnswerPaid = true;
+        Click("btnBuyDollar");
+        Engine.Run(1f);
+        Assert.False(CarInfoManager.GetCurrentCarInfo().IsLocked);
+        Assert.Equal(Main + "btnBuyDollar is not active", Commands.Show(Main + "btnBuyDollar"));
     }
 
     [Fact]

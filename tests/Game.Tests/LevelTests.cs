@@ -4,38 +4,22 @@ using Xunit;
 public class LevelTests
 {
     [Fact]
-    public void PassingAChaptersLastOpenLevelOpensTheNextOne()
-    {
-        Game.Start("TestScene");
-        Assert.False(LevelInfoManager.IsLocked(0));
-        Assert.True(LevelInfoManager.IsLocked(1));
-
-        // What the result screen does on a first win with stars (NewResultView.UnlockNextLevel).
-        LevelInfo level = LevelInfoManager.GetLevelInfoByLevelId(0);
-        level.UnlockStars = 2;
-        if (ChapterInfoData.datas[level.ChapterId].CurrentUnlockLevel == level.Id % 6)
-        {
-            LevelInfoManager.UnlockNextLevel(level.ChapterId);
-        }
-
-        Assert.False(LevelInfoManager.IsLocked(1));
-        Assert.True(LevelInfoManager.IsLocked(2));
-        Assert.True(LevelInfoManager.IsLevelLocked(1, 6));
-    }
-
-    [Fact]
     public void PracticeLevelsOpenOneAfterTheOtherAndTheLastOpensTheStory()
     {
-        Game.Start("TestScene");
+        Game.OpenLevelSelect();
         Assert.Equal(new[] { 0, 1, 1 }, new[] { LevelInfoManager.GetPracticeLock(66), LevelInfoManager.GetPracticeLock(67), LevelInfoManager.GetPracticeLock(68) });
 
         LevelInfoManager.UnlockNextPractice(66);
         Assert.Equal(new[] { -1, 0, 1 }, new[] { LevelInfoManager.GetPracticeLock(66), LevelInfoManager.GetPracticeLock(67), LevelInfoManager.GetPracticeLock(68) });
 
         LevelInfoManager.UnlockNextPractice(67);
+        Commands.Run("click UIRoot/btnStory");
+        Assert.Equal("UIRoot/storyPanel is not active", Commands.Show("UIRoot/storyPanel"));
         LevelInfoManager.UnlockNextPractice(68);
         LevelInfoManager.UnlockNextPractice(66);
         Assert.Equal(new[] { -1, -1, -1 }, new[] { LevelInfoManager.GetPracticeLock(66), LevelInfoManager.GetPracticeLock(67), LevelInfoManager.GetPracticeLock(68) });
+        Commands.Run("click UIRoot/btnStory");
+        Assert.Equal("UIRoot/storyPanel", Commands.Show("UIRoot/storyPanel"));
     }
 
     [Fact]

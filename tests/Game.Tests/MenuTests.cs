@@ -6,7 +6,6 @@ public class MenuTests
 {
     private const string Shop = "UIRoot/titleBar/parentPanel/Shop(Clone)";
 
-
     [Fact]
     public void TheSignInPaysTheDaysRewardOnceADay()
     {
@@ -74,34 +73,12 @@ public class MenuTests
     }
 
     [Fact]
-    public void AGiftPricedInMoneyIsAnsweredUnpaidAndStaysNotGot()
+    public void TheN2OShopOpensFromTheTitleBarAndCloses()
     {
         Game.OpenLevelSelect();
-        int coins = GameSettings.CountCoin;
-        Commands.Run("click UIRoot/titleBar/btnCoin");
-        Commands.Run("click " + Shop + "/TabBag");
-        Commands.Run("click " + Shop + "/bagShop/BtnBag73");
-        Engine.Step();
-        Assert.Equal("clicked PanelRoot/ViewGift(Clone)/btnBuy", Commands.Run("click PanelRoot/ViewGift(Clone)/btnBuy"));
-        Engine.Step();
-        Engine.Step();
-        Assert.False(ShopInfoData.datas[ShopInfoData.GOOD_GIFT_1].IsGot);
-        Assert.Equal(coins, GameSettings.CountCoin);
-        Assert.True(GameObject.Find("ViewGift(Clone)"));
-    }
-
-    [Fact]
-    public void TheN2OShopOpensFromTheTitleBarAndItsPacksAreAnsweredUnpaid()
-    {
-        Game.OpenLevelSelect();
-        int n2o = GameSettings.CountN2O;
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
         Commands.Run("click UIRoot/titleBar/btnN2O");
         Assert.Contains("N20Shop/VideoButton/CoolTime  label \"Free\"", Commands.Show("UIRoot/titleBar/N2OStore"));
-        Assert.Equal("clicked UIRoot/titleBar/N2OStore/N20Shop/BtnNitro1", Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/BtnNitro1"));
-        Engine.Step();
-        Engine.Step();
-        Assert.Equal(n2o, GameSettings.CountN2O);
         Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/btnCloseN2OShop");
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
     }

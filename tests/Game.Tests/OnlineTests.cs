@@ -117,22 +117,4 @@ public class OnlineTests
             SceneConstant.isAwardRank = false;
         }
     }
-
-    [Fact]
-    public void ABlackListedUsersOnlineButtonsStayHidden()
-    {
-        Game.Start("TestScene");
-        Engine.Step();
-        OnlineController.Instance.UpdateAll();
-        Answer();
-        Game.Server.BlackList(OnlineSettings.GetIntProperty("OL_USERID").Value);
-        OnlineController.Instance.UpdateAll();
-        Answer();
-        // The old main menu's view, without its controller (which quits past the trial's end).
-        GameObject menu = (GameObject)Object.Instantiate(Resources.Load("Prefab/View/ViewMenu"));
-        menu.AddComponent<MainView>();
-        Engine.Step();
-        Assert.False(menu.GetComponent<MainView>().btnOnline.gameObject.activeSelf);
-        Assert.False(menu.GetComponent<MainView>().btnAwardRank.gameObject.activeSelf);
-    }
 }

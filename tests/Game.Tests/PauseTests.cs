@@ -3,17 +3,12 @@ using Xunit;
 
 public class PauseTests
 {
+    private const string Repair = "NewViewResult(Clone)/repairM/btn_TimeRepair";
+
     [Fact]
     public void PauseHoldsTheRaceAndResumeGoesOnFromWhereItWas()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        SceneConstant.ShowCommonScene(1);
-        Engine.Step();
-        LevelInfoManager.SetSelectedLevelInfo(18);
-        Commands.Run("click ViewMain(Clone)/btnStart");
-        Engine.Run(8f);
-        RaceManager race = RaceManager.instance;
+        RaceManager race = Game.Race(18, 8f);
         Commands.Run("click RaceUI/btnPause");
         float time = race.heroRegister.totalTime;
         float distance = race.racer.PassDistance;
@@ -29,19 +24,14 @@ public class PauseTests
         Assert.True(race.racer.PassDistance > distance);
     }
 
-    /// <summary>The repair panel, opened on the current car after a race took 10 off its state, with a timed repair started.</summary>
+    /// <summary>The result screen's repair panel, opened after a race on the current car, 10 off its state, with a timed repair started.</summary>
     private static CarInfo StartRepair()
     {
-        Game.Start("TestScene");
-        Engine.Step();
+        Game.Finish(Game.Race(0), 20f);
         CarInfo car = CarInfoManager.GetCurrentCarInfo();
-        car.CarState -= 10;
-        GameObject panel = (GameObject)Object.Instantiate(Resources.Load("Test/Repair"));
-        RepairManager repair = panel.AddComponent<RepairManager>();
-        repair.repairLabel = new GameObject[0];
-        repair.finishLabel = new GameObject[0];
-        repair.Init(car, null, null);
-        Commands.Run("click Repair(Clone)/btn_TimeRepair");
+        car.CarState = 90;
+        Object.FindObjectOfType<NewResultView>().GoToRepair();
+        Commands.Run("click " + Repair);
         Assert.Equal(repairState.repair_ing, car.RepairState);
         return car;
     }
@@ -51,7 +41,7 @@ public class PauseTests
     {
         CarInfo car = StartRepair();
         int coins = GameSettings.CountCoin;
-        Commands.Run("click Repair(Clone)/btn_TimeRepair");
+        Commands.Run("click " + Repair);
         Assert.Equal(coins - car.RepairCoin, GameSettings.CountCoin);
         Assert.Equal(100, car.CarState);
         Assert.Equal(repairState.noNeedRepair, car.RepairState);
@@ -62,7 +52,7 @@ public class PauseTests
     {
         CarInfo car = StartRepair();
         GameSettings.CountCoin = car.RepairCoin - 1;
-        Commands.Run("click Repair(Clone)/btn_TimeRepair");
+        Commands.Run("click " + Repair);
         Assert.Equal(car.RepairCoin - 1, GameSettings.CountCoin);
         Assert.Equal(90, car.CarState);
         Assert.Equal(repairState.repair_ing, car.RepairState);

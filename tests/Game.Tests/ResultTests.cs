@@ -3,42 +3,13 @@ using Xunit;
 
 public class ResultTests
 {
-    /// <summary>
-    /// The player crosses the line after the given seconds, his laps of equal time, while the
-    /// others are still on the way (or, with othersTime, all crossed it at that time); the race
-    /// ends as it does then and the result opens.
-    /// </summary>
-    private static void Finish(RaceManager race, float time, float othersTime = -1f)
-    {
-        Engine.Run(5f);
-        RaceRegister hero = race.heroRegister;
-        foreach (RaceRegister other in race.registers)
-        {
-            if (other != hero && othersTime > 0f)
-            {
-                other.totalTime = othersTime;
-                other.isFinishedLaps = true;
-                other.Stop(RaceRegister.STATUS_FINISHED);
-            }
-        }
-        foreach (RaceRegister.LapInfo lap in hero.laps)
-        {
-            lap.time = time / hero.laps.Length;
-        }
-        hero.totalTime = time;
-        hero.isFinishedLaps = true;
-        hero.Stop(RaceRegister.STATUS_FINISHED);
-        race.Finished(RaceManager.StopRoundState.BecausePlayerFinished);
-        Engine.Run(5f);
-    }
-
     [Fact]
     public void AFirstPlaceGivesThreeStarsPaysStarFirstPassAndRecordOnceAndOpensTheNextLevel()
     {
         RaceManager race = Game.Race(0);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
         int coins = GameSettings.CountCoin;
-        Finish(race, 20f);
+        Game.Finish(race, 20f);
         Assert.Equal(0, race.heroRegister.standing);
         Assert.Equal(3, level.UnlockStars);
         Assert.Equal(coins + level.StarRewardCoin[0] + level.FirstPassRewardCoin + level.RecordRewardCoin, GameSettings.CountCoin);
@@ -52,12 +23,12 @@ public class ResultTests
     {
         RaceManager race = Game.Race(0);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
-        Finish(race, 20f);
+        Game.Finish(race, 20f);
         Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnRetry_normal");
         Engine.Run(3f);
         Assert.False(RaceManager.isFinish);
         int coins = GameSettings.CountCoin;
-        Finish(race, 25f);
+        Game.Finish(race, 25f);
         Assert.Equal(coins + level.StarRewardCoin[0], GameSettings.CountCoin);
         Assert.Equal(20f, level.RecordTime);
     }
@@ -68,7 +39,7 @@ public class ResultTests
         RaceManager race = Game.Race(1);
         LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
         // Between the two-star and the three-star times.
-        Finish(race, (level.TimeLimitPassStandard[0] + level.TimeLimitPassStandard[1]) / 2f);
+        Game.Finish(race, (level.TimeLimitPassStandard[0] + level.TimeLimitPassStandard[1]) / 2f);
         Assert.Equal(2, level.UnlockStars);
     }
 
@@ -77,7 +48,7 @@ public class ResultTests
     {
         RaceManager race = Game.Race(0);
         int coins = GameSettings.CountCoin;
-        Finish(race, 30f, 20f);
+        Game.Finish(race, 30f, 20f);
         Assert.Equal(race.PlayerCount - 1, race.heroRegister.standing);
         Assert.Equal(0, LevelInfoManager.GetSelectedLevelInfo().UnlockStars);
         Assert.Equal(coins, GameSettings.CountCoin);
