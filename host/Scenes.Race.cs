@@ -14,6 +14,12 @@ public static partial class Scenes
     static partial void AddRace(Dictionary<string, SceneRoot[]> table)
     {
         table[BackAiCarPrefab] = new[] { new SceneRoot("BackAiCar", "Untagged", typeof(BackAiCarManager)) };
+        // The cars' models carry the body's collider: what a car runs into is told by it.
+        foreach (string alias in System.Array.ConvertAll(CarInfoData.datas, car => car.Alias))
+        {
+            table["Prefab/Car/" + alias] = new[] { new SceneRoot(alias, "Untagged", typeof(BoxCollider)) };
+        }
+        table["Prefab/Car/Ai1"] = new[] { new SceneRoot("Ai1", "Untagged", typeof(BoxCollider)) };
         foreach (TrackInfo track in TrackInfoData.datas)
         {
             List<SceneRoot> roots = new List<SceneRoot>(RaceHudRoots());

@@ -4,15 +4,10 @@ using UnityEngine;
 public static partial class Scenes
 {
     /// <summary>
-    /// The loading scene, its card and the controller that loads the track; and each track's
-    /// scene (TrackInfoData's scene names), empty until the race is written.
+    /// The loading scene, its card and the controller that loads the track.
     /// </summary>
     static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs)
     {
         prefabs[RaceGhostManager.LOADING_SCENE] = new[] { new SceneRoot("Loading", "Untagged", typeof(LoadingView), typeof(LoadingController)) };
-        foreach (TrackInfo track in TrackInfoData.datas)
-        {
-            prefabs[track.SceneName] = new SceneRoot[0];
-        }
     }
 }

@@ -40,8 +40,6 @@ public class CarFacotry
     {
         GameObject car = CreateViewCar(alias, pos, rot);
         Paint(car, paint);
-        // The body's collider, which the model carries: what the car runs into is told by it.
-        car.GetComponent<BoxCollider>();
         return car;
     }
 

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 public class CheckPointManager
 {
     private float[] mCheckPoints;
-    private int mPassed;
     private float mTimeLimit;
     private RaceRegister mWatched;
     private RaceMode mMode;
@@ -41,21 +40,12 @@ public class CheckPointManager
         get { return mTimeLimit - mWatched.totalTime; }
     }
 
-    /// <summary>
-    /// Checkpoints the player has passed, all laps counted.
-    /// </summary>
-    public int PassedCount
-    {
-        get { return mPassed; }
-    }
-
     public void UpdateCheckPoints()
     {
         foreach (float point in mCheckPoints)
         {
             if (mWatched.Passed(point))
             {
-                mPassed++;
                 mMode.NextCheckPoint();
             }
         }

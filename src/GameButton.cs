@@ -19,7 +19,7 @@ public class GameButton : MonoBehaviour
     public GameObject buttonSkipTutorial;
     void OnEnable()
     {
-        // Only level 66 in tutorial modePractice1 hides the needHide objects on enable.
+        // Only level 66 in tutorial modeLevel hides the needHide objects on enable.
         if (LevelInfoManager.GetSelectedLevelInfo().Id == 66 && AdController.instance.tutorialMode == TutorialMode.modeLevel)
         {
             Hide();

@@ -145,15 +145,11 @@ public class LevelInfo
     }
 
     /// <summary>
-    /// Keeps the lap times of a record run as the race recorded them. The result screen calls it
-    /// before it writes the run's total to RecordTime, so RecordTime is left to that write.
+    /// The result screen calls it on a record run, then writes the run's total to RecordTime, which
+    /// is all of the record that is kept.
     /// </summary>
     public void SaveRecord(RaceRegister register)
     {
-        for (int i = 0; i < register.laps.Length; i++)
-        {
-            PlayerPrefs.SetFloat("level_record_lap" + i + "_" + mGID, register.laps[i].time);
-        }
     }
 
     /// <summary>

@@ -18,15 +18,8 @@ public class NewBtnCarModelManager : AbstractController
     /// </summary>
     public GameObject panelroot;
 
-    /// <summary>
-    /// The car whose buttons are up, and whether the race shown was won.
-    /// </summary>
-    private CarInfo mCarInfo;
-    private bool mIsWin;
-
     public void SetWinOrLose(bool isWin)
     {
-        mIsWin = isWin;
     }
 
     /// <summary>
@@ -34,7 +27,6 @@ public class NewBtnCarModelManager : AbstractController
     /// </summary>
     public void init(CarInfo carInfo)
     {
-        mCarInfo = carInfo;
         panelroot.SetActive(true);
     }
 

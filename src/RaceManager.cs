@@ -383,7 +383,6 @@ public class RaceManager : MonoBehaviour
     /// </summary>
     protected virtual void OnRaceEnd()
     {
-        Debug.Log("Race over: standing " + (heroRegister.standing + 1) + ", time " + heroRegister.totalTime);
         NewResultController.Create(registers);
     }
 

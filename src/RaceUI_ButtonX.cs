@@ -37,14 +37,6 @@ public class RaceUI_ButtonX : AbstractWidget
         }
     }
 
-    /// <summary>
-    /// True while the button is held.
-    /// </summary>
-    public bool IsPressed
-    {
-        get { return mPressed; }
-    }
-
     public override void Start()
     {
         mNormalScale = transform.localScale;

@@ -99,7 +99,7 @@ public class RaceUI_NGUI : RaceUIBase
         UpdatePositionInfo();
         RaceRegister register = raceMgr.racer.register;
         labelLap.text = (System.Array.IndexOf(register.laps, register.CurrentLap) + 1) + "/" + register.laps.Length;
-        labelTime.text = RaceUtils.FormatTime(register.totalTime);
+        labelTime.text = Utils.ConvertTime2String(register.totalTime);
         screenNitro.gameObject.SetActive(raceMgr.racer.currentEffectNitros != 0 && !RaceManager.isFinish);
     }
 

@@ -18,14 +18,4 @@ public class RaceUtils
         }
         return maxDist;
     }
-
-    /// <summary>
-    /// A time in seconds as the race screen shows it, minutes:seconds.hundredths (83.456 is
-    /// "01:23.45").
-    /// </summary>
-    public static string FormatTime(float seconds)
-    {
-        int hundredths = (int)(seconds * 100f);
-        return string.Format("{0:D2}:{1:D2}.{2:D2}", hundredths / 6000, hundredths / 100 % 60, hundredths % 100);
-    }
 }

@@ -96,7 +96,7 @@ public class GameServer
         {
             case "update": return Update(req);
             case "users": return Page(users.OrderByDescending(u => Int(u, "skill")).ToList(), req, "userList", "id");
-            case "records": return Page(records.Where(r => Int(r, "levelId") == Int(req, "levelId") && (req["carId"] == null || Int(r, "cid") == Int(req, "carId"))).OrderBy(r => Int(r, "t")).ToList(), req, "recordList", "uid");
+            case "records": return Page(records.Where(r => Int(r, "levelId") == Int(req, "levelId")).OrderBy(r => Int(r, "t")).ToList(), req, "recordList", "uid");
             case "matches": return new JsonObject { ["status"] = 0, ["matchList"] = new JsonArray(matches.Select(m => m.DeepClone()).ToArray()) };
             case "ai": return new JsonObject { ["aiList"] = matchAI.ContainsKey(Int(req, "matchId")) ? matchAI[Int(req, "matchId")].DeepClone() : new JsonArray() };
             case "match/upload": return UploadMatch(req);
