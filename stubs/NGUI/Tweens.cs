@@ -19,8 +19,6 @@ public abstract class UITweener : MonoBehaviour
     private float amountPerDelta = 1f;
     private float startTime = -1f;
 
-    public float tweenFactor { get { return factor; } set { factor = Mathf.Clamp01(value); } }
-
     protected virtual void Start() { Update(); }
 
     protected void Update()
@@ -78,8 +76,6 @@ public abstract class UITweener : MonoBehaviour
         startTime = -1f;
         Sample(factor, false);
     }
-
-    public void ResetToBeginning() { Reset(); }
 }
 
 public class TweenPosition : UITweener

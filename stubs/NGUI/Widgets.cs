@@ -16,8 +16,6 @@ public class UIWidget : MonoBehaviour
         set { color.a = value; }
     }
 
-    public void MarkAsChanged() { }
-
     /// <summary>NGUI's cached shortcuts to the widget's own object and transform.</summary>
     public GameObject cachedGameObject { get { return gameObject; } }
     public Transform cachedTransform { get { return transform; } }
@@ -40,8 +38,6 @@ public class UISprite : UIWidget
     public string spriteName = "";
     public UIAtlas atlas;
     public float fillAmount = 1f;
-
-    public void MakePixelPerfect() { }
 }
 
 public class UIAnchor : MonoBehaviour
@@ -55,7 +51,6 @@ public class UIEventListener : MonoBehaviour
     public delegate void BoolDelegate(GameObject go, bool state);
     public delegate void IntDelegate(GameObject go, int type, bool state);
 
-    public object parameter;
     public VoidDelegate onClick;
     public BoolDelegate onPress;
 
@@ -83,7 +78,6 @@ public class UIButtonScale : MonoBehaviour
     public Transform tweenTarget;
     public Vector3 hover = new Vector3(1.1f, 1.1f, 1.1f);
     public Vector3 pressed = new Vector3(1.05f, 1.05f, 1.05f);
-    public float duration = 0.2f;
     public Vector3 MScale = Vector3.one;
 
     private void OnPress(bool isPressed)
@@ -102,13 +96,6 @@ public class EventDelegate
     public EventDelegate(Callback callback) { this.callback = callback; }
 
     public static void Add(List<EventDelegate> list, Callback callback) { list.Add(new EventDelegate(callback)); }
-    public static void Add(List<EventDelegate> list, EventDelegate del) { list.Add(del); }
-
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        list.Clear();
-        Add(list, callback);
-    }
 
     public static void Execute(List<EventDelegate> list)
     {
@@ -118,7 +105,6 @@ public class EventDelegate
 
 public class UITexture : UIWidget
 {
-    public Texture mainTexture;
 }
 
 /// <summary>A button's look; the host's show prints a disabled one as off.</summary>

@@ -126,17 +126,6 @@ namespace UnityEngine
             }
             return flag;
         }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
-        {
-            return Raycast(origin, direction, out hitInfo, maxDistance, -1);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask)
-        {
-            RaycastHit hitInfo;
-            return Raycast(origin, direction, out hitInfo, maxDistance, layerMask);
-        }
     }
 
     public class Collision
@@ -146,10 +135,6 @@ namespace UnityEngine
         public Collider collider => other;
 
         public GameObject gameObject => other.gameObject;
-
-        public Transform transform => other.transform;
-
-        public Rigidbody rigidbody => other.attachedRigidbody;
 
         internal Collision(Collider other)
         {
@@ -276,8 +261,6 @@ namespace UnityEngine
 
         public Vector3 velocity;
 
-        public Vector3 angularVelocity;
-
         public bool useGravity = true;
 
         public bool isKinematic;
@@ -358,8 +341,7 @@ namespace UnityEngine
     {
         Force,
         Acceleration,
-        Impulse,
-        VelocityChange
+        Impulse
     }
 
     public struct RaycastHit
@@ -369,8 +351,6 @@ namespace UnityEngine
         public Vector3 point;
 
         public Collider collider;
-
-        public Transform transform => (collider == null) ? null : collider.transform;
     }
 
     public struct Bounds
@@ -380,8 +360,6 @@ namespace UnityEngine
         public Vector3 max;
 
         public Vector3 center => (min + max) * 0.5f;
-
-        public Vector3 size => max - min;
 
         public bool Intersects(Bounds o)
         {

@@ -57,11 +57,6 @@ namespace UnityEngine
             return name + " (" + GetType().Name + ")";
         }
 
-        public int GetInstanceID()
-        {
-            return base.GetHashCode();
-        }
-
         public static Object Instantiate(Object original)
         {
             return Cloner.Clone(original, null, null);
@@ -75,11 +70,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)Cloner.Clone(original, null, null);
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)Cloner.Clone(original, position, rotation);
         }
 
         public static void Destroy(Object obj)

@@ -33,7 +33,6 @@ namespace UnityEngine
         public Material material
         {
             get { if (mMaterial == null) { mMaterial = new Material(); } return mMaterial; }
-            set { mMaterial = value; }
         }
     }
 

@@ -10,7 +10,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+    public enum RuntimePlatform { WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
 
     public static class Application
     {
@@ -20,7 +20,6 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static string persistentDataPath { get { return persistentDataPathValue; } }
         public static string loadedLevelName { get { return loadedLevelNameValue; } }
-        public static bool isPlaying { get { return true; } }
 
         public static void LoadLevel(string name) { Engine.LoadScene(name, null); }
 
@@ -65,7 +64,6 @@ namespace UnityEngine
         private static int frames;
 
         public static float deltaTime { get { return Engine.FrameTime * scale; } }
-        public static float fixedDeltaTime { get { return Engine.FrameTime; } }
         public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
         public static float time { get { return (float)timeValue; } }
         internal static double exactTime { get { return timeValue; } }
@@ -95,16 +93,11 @@ namespace UnityEngine
 
     public static class Input
     {
-        private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         private static readonly List<KeyValuePair<KeyCode, bool>> queued = new List<KeyValuePair<KeyCode, bool>>();
         private static Vector3 tilt;
 
         public static Vector3 acceleration { get { return tilt; } }
-
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 
         /// <summary>For the host: a key tap goes down in the next frame and up in the one after.</summary>
@@ -119,19 +112,15 @@ namespace UnityEngine
 
         internal static void BeginFrame()
         {
-            down.Clear();
             up.Clear();
             if (queued.Count == 0) return;
             KeyValuePair<KeyCode, bool> next = queued[0];
             queued.RemoveAt(0);
-            if (next.Value) { down.Add(next.Key); held.Add(next.Key); }
-            else { up.Add(next.Key); held.Remove(next.Key); }
+            if (!next.Value) up.Add(next.Key);
         }
 
         internal static void Reset()
         {
-            held.Clear();
-            down.Clear();
             up.Clear();
             queued.Clear();
             tilt = new Vector3(0f, -1f, 0f);
@@ -215,22 +204,17 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Set(key, 'i', value.ToString(CultureInfo.InvariantCulture)); }
         public static void SetFloat(string key, float value) { Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, 's', value); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { string v = Get(key, 'i'); return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture); }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static float GetFloat(string key, float defaultValue) { string v = Get(key, 'f'); return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture); }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, 's') ?? defaultValue; }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
         public static void DeleteKey(string key) { dirty |= values.Remove(key); }
-        public static void DeleteAll() { values.Clear(); dirty = true; }
         public static void Save() { Flush(); }
     }
 
     public static class Resources
     {
         public static Object Load(string path) { return Engine.LoadResource(path, typeof(Object)); }
-        public static Object Load(string path, Type type) { return Engine.LoadResource(path, type); }
         public static T Load<T>(string path) where T : Object { return (T)Engine.LoadResource(path, typeof(T)); }
         /// <summary>No asset folder is written, so a folder holds nothing.</summary>
         public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
@@ -276,8 +260,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        UpArrow = 273, DownArrow, RightArrow, LeftArrow, Menu = 319
+        Escape = 27
     }
 }
