@@ -1,7 +1,7 @@
 // Stand-in for the game's server, which cannot be had: a small HTTP service on the loopback
 // address that keeps users, level records, award-rank matches (with their AI opponents, award
-// lists and replays) and a black list in memory, and answers the client's JSON requests from
-// what it was sent. The host and the tests start it on a free port.
+// lists and replays) in memory, and answers the client's JSON requests from what it was sent
+// (no user is black-listed). The host and the tests start it on a free port.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +19,6 @@ public class GameServer
     private readonly List<JsonObject> records = new List<JsonObject>();
     private readonly List<JsonObject> matches = new List<JsonObject>();
     private readonly Dictionary<int, JsonArray> matchAI = new Dictionary<int, JsonArray>();
-    private readonly HashSet<int> blackList = new HashSet<int>();
     private readonly Dictionary<string, byte[]> replays = new Dictionary<string, byte[]>();
 
     /// <summary>The address the client's setting points at: http://127.0.0.1:PORT/.</summary>
@@ -55,12 +54,6 @@ public class GameServer
             matchAI[id] = new JsonArray(ai.Select(a => (JsonNode)new JsonObject { ["aiName"] = a.name, ["aiIcon"] = a.icon, ["skillPoint"] = a.skill, ["carId"] = a.car }).ToArray());
             return id;
         }
-    }
-
-    /// <summary>Puts a user on the black list; the user's next update learns it.</summary>
-    public void BlackList(int userId)
-    {
-        lock (this) blackList.Add(userId);
     }
 
     private void Serve()
@@ -139,7 +132,7 @@ public class GameServer
             record["icon"] = Int(user, "icon");
             record["skill"] = Int(user, "skill");
         }
-        return new JsonObject { ["status"] = 0, ["user"] = user.DeepClone(), ["black"] = blackList.Contains(id) ? 1 : 0 };
+        return new JsonObject { ["status"] = 0, ["user"] = user.DeepClone(), ["black"] = 0 };
     }
 
     /// <summary>
