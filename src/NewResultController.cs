@@ -64,7 +64,7 @@ public class NewResultController : AbstractController
     void Continue(GameObject button)
     {
         // 通关时判断是否弹出引导维修界面
-        if (resultView.state == OverState.over && AdController.instance.tutorialMode == TutorialMode.over)
+        if (resultView.state == OverState.over && resultView.IsCurrentWin && AdController.instance.tutorialMode == TutorialMode.over)
         {
             // The repair guidance replaces the usual next step only after the tutorial is over,
             // and only when the tutorial id is past 4 or the car state is below 100.

@@ -83,4 +83,22 @@ public class ResultTests
         Assert.Equal(coins, GameSettings.CountCoin);
         Assert.Contains("Retry", Commands.Run("show NewViewResult(Clone)/container/panelButtons_normal"));
     }
+
+    [Fact]
+    public void ContinueOpensTheRepairGuidanceAfterAWinOnly()
+    {
+        RaceManager race = Game.Race(0);
+        // This race's result ends the tutorial.
+        GameSettings.TutorialId = 4;
+        Finish(race, 30f, 20f);
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnContinue_normal");
+        Engine.Run(3f);
+        Assert.Equal("TestScene", Commands.Run("scene"));
+
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+        Finish(race = RaceManager.instance, 20f);
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnContinue_normal");
+        Assert.Equal(OverState.repair, Object.FindObjectOfType<NewResultView>().state);
+    }
 }
