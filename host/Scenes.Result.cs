@@ -154,7 +154,7 @@ public static partial class Scenes
         view.widgetBarge.gameObject.SetActive(false);
         view.labelLevelUp.gameObject.SetActive(false);
 
-        // The button sets. The double reward sits in the normal set.
+        // The button sets. The win's double reward sits in the normal set, the loss's in panelLose.
         foreach (LabelButtonWidget button in new[] { view.btnContinue, view.btnRetry, view.btnUpload, view.btnVideoN20, view.btnShowBenefit })
         {
             ResultUnder(button, button == view.btnShowBenefit ? view.panelSuccessButtons : view.panelButtons);
@@ -172,6 +172,8 @@ public static partial class Scenes
         Object.DestroyImmediate(view.btnDouble_normal);
         view.btnDouble_normal = Engine.AddChild(view.panelButtons_normal, "DoubleRewards");
         MenuBind(view.btnDouble_normal, root, "Btn_DoubleReward");
+        // Shown by a won level's result only.
+        view.btnDouble_normal.SetActive(false);
         MenuBind(Engine.AddChild(view.panelLose, "DoubleRewards"), root, "Btn_DoubleReward");
         view.winTime = ResultRow<UILabel>(view.panelWin, "Time", 3);
         view.loseTime = ResultRow<UILabel>(view.panelLose, "Time", 3);

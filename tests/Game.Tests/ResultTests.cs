@@ -101,4 +101,24 @@ public class ResultTests
         Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnContinue_normal");
         Assert.Equal(OverState.repair, Object.FindObjectOfType<NewResultView>().state);
     }
+
+    [Fact]
+    public void EachDoubleRewardPaysOnceAndIsGoneAfterItsVideo()
+    {
+        RaceManager race = Game.Race(0);
+        const string Double = "NewViewResult(Clone)/container/panelButtons_normal/DoubleRewards";
+        Finish(race, 30f, 20f);
+        Assert.Equal(Double + " is not active", Commands.Show(Double));
+
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnRetry_normal");
+        Engine.Run(3f);
+        Finish(race, 20f);
+        int coins = GameSettings.CountCoin;
+        Commands.Run("click " + Double);
+        Engine.Step();
+        Assert.True(GameSettings.CountCoin > coins);
+        coins = GameSettings.CountCoin;
+        Assert.Equal(Double + " is not active", Commands.Run("click " + Double));
+        Assert.Equal(coins, GameSettings.CountCoin);
+    }
 }
