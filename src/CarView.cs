@@ -114,6 +114,11 @@ public class CarView : AbstractController
     public override void Back(GameObject button)
     {
         AudioManager.instance.PlayButtonOnClick();
+        // An open title-bar popup closes first, as on the main panel.
+        if (titleBar.Btn_Back())
+        {
+            return;
+        }
         CarInfoManager.ChangeCarById(mSelectId);
         SceneConstant.ReplaceScene(this, 4, 1);
     }
