@@ -248,7 +248,15 @@ public class CarInfo
 
     public repairState RepairState
     {
-        get { return (repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair); }
+        get
+        {
+            // A timed repair whose deadline has passed has ended, wherever the player was then.
+            if ((repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair) == repairState.repair_ing && DateTime.Compare(DateTime.Now, DateTime.Parse(RepairTime)) >= 0)
+            {
+                CarState = 100;
+            }
+            return (repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair);
+        }
         set { PlayerPrefs.SetInt("CarRepairState" + mId, (int)value); }
     }
 

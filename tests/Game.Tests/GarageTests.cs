@@ -111,4 +111,17 @@ public class GarageTests
         Assert.Contains("labelTitle  label \"Quit\"", dialog);
         Assert.Contains("labelText  label \"Quit the game?\"", dialog);
     }
+
+    [Fact]
+    public void ACarWhoseTimedRepairEndedAwayFromTheRepairPanelGoesToLevelSelect()
+    {
+        OpenMainPanel();
+        CarInfo car = CarInfoManager.GetCurrentCarInfo();
+        car.CarState = 40;
+        car.RepairState = repairState.repair_ing;
+        car.RepairTime = System.DateTime.Now.AddMinutes(-1).ToString();
+        Click("btnLevel");
+        Engine.Run(1f);
+        Assert.Contains("UIRoot/itemGrid", Commands.Show("UIRoot"));
+    }
 }
