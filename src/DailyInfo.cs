@@ -59,5 +59,6 @@ public class DailyInfo
                 GameSettings.AddCountN2O((int)(mAmount * multiples));
             }
         }
+        NewTitleBarInfoWidget.UpdateDataAfterGetReward();
     }
 }

@@ -129,12 +129,13 @@ public class GameSettings
     }
 
     /// <summary>
-    /// Sign-ins still to take: the day's dialog opens while it is above 0.
+    /// Sign-ins still to take after the day of the last one (SignInDataTime): 1, until a
+    /// sign-in lowers it; the day's dialog opens while it is above 0.
     /// </summary>
     public static int LoginDayCount
     {
-        get { return PlayerPrefs.GetInt("LoginDayCount", 1); }
-        set { PlayerPrefs.SetInt("LoginDayCount", value); }
+        get { return PlayerPrefs.GetInt("LoginDayCount" + SignInDataTime, 1); }
+        set { PlayerPrefs.SetInt("LoginDayCount" + SignInDataTime, value); }
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -104,5 +105,34 @@ public class MenuTests
         Assert.Equal(n2o, GameSettings.CountN2O);
         Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/btnCloseN2OShop");
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
+    }
+
+    [Fact]
+    public void TheSignInOpensByItselfOnALaterDayAndItsRewardShowsOnTheTitleBar()
+    {
+        string data = Game.Start("TestScene");
+        Engine.Step();
+        Engine.Step();
+        // A player past the tutorial, who has raced and signs in today.
+        GameSettings.TutorialId = 5;
+        PlayerPrefs.SetInt("EnterGameOver", 1);
+        SignInController.ShowSignIn(UnityEngine.Object.FindObjectOfType<NewMainView>(), null);
+        Engine.Step();
+        Commands.Run("click ViewSignIn(Clone)/btnSignIn");
+        Commands.Run("click ViewSignIn(Clone)/btnClose");
+        Engine.Run(0.5f);
+
+        // The game is started again two days later: the sign-in starts over at the first day's coins.
+        GameSettings.SignInDataTime = DateTime.Now.Date.AddDays(-2).ToString();
+        Engine.Step();
+        // A new run of the app, in which the dialog has not been shown yet.
+        typeof(NewMainView).GetField("isShowed", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        Engine.Start(data, "TestScene");
+        Engine.Step();
+        Engine.Step();
+        int coins = GameSettings.CountCoin;
+        Assert.Equal("clicked ViewSignIn(Clone)/btnSignIn", Commands.Run("click ViewSignIn(Clone)/btnSignIn"));
+        Assert.True(GameSettings.CountCoin > coins);
+        Assert.Contains("label \"" + GameSettings.CountCoin + "\"", Commands.Show("ViewMain(Clone)/titleBar/btnCoin"));
     }
 }
