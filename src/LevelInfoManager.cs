@@ -12,7 +12,7 @@ public class LevelInfoManager
     /// </summary>
     public static int curLevelId;
 
-    private static int mSelectedLevelId;
+    private static int mSelectedLevelId = LevelInfoData.FIRST_PRACTICE_LEVEL;
     private static List<ChapterInfo> mGameChapters;
 
     public static LevelInfo GetSelectedLevelInfo()

@@ -18,9 +18,9 @@ public static class Game
         Engine.SceneTable = Scenes.Get;
         Phone.Install();
         // A new run of the app: the ad and pay bridge is made anew by the scene's ControllerTool,
-        // no level is picked yet and no race has run.
+        // the first practice level is picked, as at a fresh start, and no race has run.
         typeof(Adunion4Unity).GetField("mInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        LevelInfoManager.SetSelectedLevelInfo(0);
+        LevelInfoManager.SetSelectedLevelInfo(LevelInfoData.FIRST_PRACTICE_LEVEL);
         RaceManager.isFinish = false;
         // A fresh game server stand-in for each test, which the client's setting points at.
         if (Server != null) Server.Stop();

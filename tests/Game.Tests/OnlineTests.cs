@@ -90,6 +90,7 @@ public class OnlineTests
             // The award-rank entry the menu hides, with the details already given.
             SceneConstant.isAwardRank = true;
             GameSettings.HasPopup = 1;
+            LevelInfoManager.SetSelectedLevelInfo(0);
             SceneConstant.ShowCommonScene(1);
             Engine.Step();
             Commands.Run("click ViewMain(Clone)/btnStart");
