@@ -50,7 +50,7 @@ public class BuyInfoModel
         {
             if (showHint)
             {
-                ToastWidget.Toast(null == controller ? null : controller.gameObject, "Not enough " + TypeInfoData.datas[info.TypeCurrency].TypeName);
+                ToastWidget.Toast(null == controller ? null : controller.gameObject, string.Format(i18n.GetString(642), TypeInfoData.datas[info.TypeCurrency].TypeName));
             }
             if (onFail != null)
             {

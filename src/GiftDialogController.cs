@@ -46,9 +46,9 @@ public class GiftDialogController : AbstractController
     {
         bagCoin = coin;
         bagN2O = n2o;
-        labelTitle.text = "Video bag";
-        labelDesc.text = string.Format("{0} coins and {1} N2O", coin, n2o);
-        btnBuy.SetLabel("Watch");
+        labelTitle.text = i18n.GetString(643);
+        labelDesc.text = string.Format(i18n.GetString(644), coin, n2o);
+        btnBuy.SetLabel(i18n.GetString(52));
         btnBuy.SetDelegate(WatchVideo);
     }
 

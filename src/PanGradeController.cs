@@ -72,7 +72,7 @@ public class PanGradeController : AbstractController
         GradeInfo next = GradeInfoManager.GetGradeInfoById(PlayerInfoData.PlayerLevel + 1);
         if (!GameSettings.SubCountCoin(next.mCostCoin))
         {
-            ToastWidget.Toast(gameObject, "Not enough " + TypeInfoData.datas[BuyInfoModel.TYPE_COIN].TypeName);
+            ToastWidget.Toast(gameObject, string.Format(i18n.GetString(642), TypeInfoData.datas[BuyInfoModel.TYPE_COIN].TypeName));
             return;
         }
         LevelInfoManager.BuyExam(next.mLevelId);
@@ -87,7 +87,7 @@ public class PanGradeController : AbstractController
         AudioManager.instance.PlayButtonOnClick();
         if (!GameSettings.SubCountEXPCoin(challengeEXPCoin))
         {
-            ToastWidget.Toast(gameObject, "Not enough " + TypeInfoData.datas[BuyInfoModel.TYPE_EXPCOIN].TypeName);
+            ToastWidget.Toast(gameObject, string.Format(i18n.GetString(642), TypeInfoData.datas[BuyInfoModel.TYPE_EXPCOIN].TypeName));
             return;
         }
         PanGrade.ResetEXPCoinTime();
