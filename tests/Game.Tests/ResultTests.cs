@@ -54,4 +54,42 @@ public class ResultTests
         Assert.Equal(coins, GameSettings.CountCoin);
         Assert.Contains("Retry", Commands.Run("show NewViewResult(Clone)/container/panelButtons_normal"));
     }
+
+    [Fact]
+    public void ContinueOpensTheRepairGuidanceAfterAWinOnly()
+    {
+        RaceManager race = Game.Race(0);
+        // This race's result ends the tutorial.
+        GameSettings.TutorialId = 4;
+        Game.Finish(race, 30f, 20f);
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnContinue_normal");
+        Engine.Run(3f);
+        Assert.Equal("TestScene", Commands.Run("scene"));
+
+        Commands.Run("click ViewMain(Clone)/btnStart");
+        Engine.Run(3f);
+        Game.Finish(race = RaceManager.instance, 20f);
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnContinue_normal");
+        Assert.Equal(OverState.repair, Object.FindObjectOfType<NewResultView>().state);
+    }
+
+    [Fact]
+    public void EachDoubleRewardPaysOnceAndIsGoneAfterItsVideo()
+    {
+        RaceManager race = Game.Race(0);
+        const string Double = "NewViewResult(Clone)/container/panelButtons_normal/DoubleRewards";
+        Game.Finish(race, 30f, 20f);
+        Assert.Equal(Double + " is not active", Commands.Show(Double));
+
+        Commands.Run("click NewViewResult(Clone)/container/panelButtons_normal/btnRetry_normal");
+        Engine.Run(3f);
+        Game.Finish(race, 20f);
+        int coins = GameSettings.CountCoin;
+        Commands.Run("click " + Double);
+        Engine.Step();
+        Assert.True(GameSettings.CountCoin > coins);
+        coins = GameSettings.CountCoin;
+        Assert.Equal(Double + " is not active", Commands.Run("click " + Double));
+        Assert.Equal(coins, GameSettings.CountCoin);
+    }
 }
