@@ -59,6 +59,8 @@ public class NewMainView : AbstractController
 
 	private void Start()
 	{
+		// The bottom of its own stack, under the sign-in it shows, as PopView expects.
+		this.PushView(this);
 		this.btnUserInfo.SetLabel(GameSettings.HeroName);
 		this.btnUserInfo.SetFGImg("Avatar_" + GameSettings.AvatarIndex);
 		this.drawerAvatar.delupdate = new UIEventListener.VoidDelegate(this.UpdateUserInfo);
