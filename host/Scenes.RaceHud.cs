@@ -18,7 +18,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The race screen: its control buttons carry sprites and are GameButton's six buttons; the
-    /// count-down shows its seconds in a label; the pause button answers a tap.
+    /// count-down shows its seconds in a label; the pause button answers a tap, and the practice
+    /// track's tutorial hides it (GameButton.needHide), so no pause lifts a lesson's hold.
     /// </summary>
     private static void RaceHud(GameObject root)
     {
@@ -29,7 +30,7 @@ public static partial class Scenes
             ui.gameButton.btn[i] = buttons[i].gameObject;
             ui.gameButton.btn_Sprite[i] = buttons[i].gameObject.AddComponent<UISprite>();
         }
-        ui.gameButton.needHide = new GameObject[0];
+        ui.gameButton.needHide = new[] { ui.btnPause };
         ui.btnPause.AddComponent<UISprite>();
         // The count's label sits in its panel.
         ui.labelCountTime.transform.parent = ui.countTimePanel.transform;

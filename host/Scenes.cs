@@ -75,7 +75,8 @@ public static partial class Scenes
     /// The inspector's tuning on AdController that the code reads and no code sets: the free
     /// videos' 30-minute cool-down (StoreCoinManager's ResetTime), the video bags (each pays what
     /// the coin and N2O shops' video steps pay, the third both together), the best gift bag once a
-    /// day, the nitro bar's length, and the result's coin count-up in ten steps.
+    /// day, the nitro bar's length, the result's coin count-up in ten steps, and the tip for a
+    /// video car whose level is not passed yet (999 stands for the level).
     /// </summary>
     private static void Tuning(GameObject go)
     {
@@ -86,6 +87,7 @@ public static partial class Scenes
         ad.n20Time = 10f;
         ad.addCount = 10f;
         ad.spaceTime = 0.1f;
+        ad.videoUnlockCarToast = "Pass level 999 to unlock this car with videos";
     }
 
     /// <summary>The level-select screen: its scrolling chapter row, arrows, title bar and the three practice buttons.</summary>

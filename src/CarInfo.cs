@@ -71,6 +71,11 @@ public class CarInfo
     public ShopInfo BuyShopInfo { get { return ShopInfoData.datas[mBuyShopIndex]; } }
 
     /// <summary>
+    /// The level to pass before videos count towards a BuyType 1 car; -1 for the other cars.
+    /// </summary>
+    public int UnlockLevel { get { return mUnlockLevel; } }
+
+    /// <summary>
     /// The videos watched so far towards a BuyType 1 car.
     /// </summary>
     public int VideoTimes
@@ -126,13 +131,13 @@ public class CarInfo
     }
 
     /// <summary>
-    /// Raises top speed and acceleration one level together, for the coin price of both
-    /// (UpgradeInfo.UpgradeBuyInfo), then calls onSuccess. At the last level, or short of coins,
-    /// nothing changes. controller is the screen that asked.
+    /// Raises top speed and acceleration one level together, bought through BuyInfoModel for the
+    /// coin price of both (UpgradeInfo.UpgradeBuyInfo), then calls onSuccess. At the last level
+    /// nothing changes; short of coins, controller (the screen that asked) shows the refusal.
     /// </summary>
     public void UpgradeCarByCoin(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].UpgradeBuyInfo.Currency), true, true, onSuccess);
+        Upgrade(CurrentMaxSpeedLevel, (level, paid) => BuyInfoModel.Buy(UpgradeInfos[level].UpgradeBuyInfo, 2, 9999, controller, paid), true, true, onSuccess);
     }
 
     /// <summary>
@@ -140,7 +145,13 @@ public class CarInfo
     /// </summary>
     public void UpgradeCarByEXPCoin(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountEXPCoin(UpgradeInfos[level].EXPCoin), true, true, onSuccess);
+        Upgrade(CurrentMaxSpeedLevel, (level, paid) =>
+        {
+            if (GameSettings.SubCountEXPCoin(UpgradeInfos[level].EXPCoin))
+            {
+                paid(null);
+            }
+        }, true, true, onSuccess);
     }
 
     /// <summary>
@@ -148,7 +159,7 @@ public class CarInfo
     /// </summary>
     public void UpgradeCarMaxSpeed(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        Upgrade(CurrentMaxSpeedLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].MaxSpeedShopInfo.PharseCurrency), true, false, onSuccess);
+        Upgrade(CurrentMaxSpeedLevel, (level, paid) => BuyInfoModel.Buy(UpgradeInfos[level].MaxSpeedShopInfo.BuyInfo, 2, 9999, controller, paid), true, false, onSuccess);
     }
 
     /// <summary>
@@ -156,21 +167,21 @@ public class CarInfo
     /// </summary>
     public void UpgradeCarAccele(AbstractController controller, UIEventListener.VoidDelegate onSuccess)
     {
-        Upgrade(CurrentAcceleLevel, level => GameSettings.SubCountCoin(UpgradeInfos[level].AcceleShopInfo.PharseCurrency), false, true, onSuccess);
+        Upgrade(CurrentAcceleLevel, (level, paid) => BuyInfoModel.Buy(UpgradeInfos[level].AcceleShopInfo.BuyInfo, 2, 9999, controller, paid), false, true, onSuccess);
     }
 
     /// <summary>
-    /// Takes the next level above current if pay accepts its price, and raises the chosen
-    /// upgrades to it.
+    /// Offers the next level above current to pay, which calls back once its price is paid, and
+    /// then raises the chosen upgrades to it.
     /// </summary>
-    private void Upgrade(int current, Func<int, bool> pay, bool maxSpeed, bool accele, UIEventListener.VoidDelegate onSuccess)
+    private void Upgrade(int current, Action<int, Constant.VoidStringDelegate> pay, bool maxSpeed, bool accele, UIEventListener.VoidDelegate onSuccess)
     {
         if (current >= UpgradeInfos.Length - 1)
         {
             return;
         }
         int level = current + 1;
-        if (pay(level))
+        pay(level, result =>
         {
             if (maxSpeed)
             {
@@ -181,7 +192,7 @@ public class CarInfo
                 PlayerPrefs.SetInt("CarAcceleLevel" + mId, level);
             }
             onSuccess(null);
-        }
+        });
     }
 
     /// <summary>
@@ -227,13 +238,19 @@ public class CarInfo
 
     /// <summary>
     /// 0 (wrecked) to 100 (sound). Back at 100 the car needs no repair; below 100 a car that
-    /// needed none now needs one, while a repair under way goes on.
+    /// needed none now needs one, while a repair under way goes on. A timed repair that has ended
+    /// left the car at 100, and what is set after counts from there.
     /// </summary>
     public int CarState
     {
-        get { return PlayerPrefs.GetInt("CarState" + mId, 100); }
+        get
+        {
+            EndRepairIfDue();
+            return PlayerPrefs.GetInt("CarState" + mId, 100);
+        }
         set
         {
+            EndRepairIfDue();
             PlayerPrefs.SetInt("CarState" + mId, value);
             if (value >= 100)
             {
@@ -250,14 +267,23 @@ public class CarInfo
     {
         get
         {
-            // A timed repair whose deadline has passed has ended, wherever the player was then.
-            if ((repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair) == repairState.repair_ing && DateTime.Compare(DateTime.Now, DateTime.Parse(RepairTime)) >= 0)
-            {
-                CarState = 100;
-            }
+            EndRepairIfDue();
             return (repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair);
         }
         set { PlayerPrefs.SetInt("CarRepairState" + mId, (int)value); }
+    }
+
+    /// <summary>
+    /// A timed repair whose deadline has passed has ended, wherever the player was then: the car
+    /// is sound and needs no repair.
+    /// </summary>
+    private void EndRepairIfDue()
+    {
+        if ((repairState)PlayerPrefs.GetInt("CarRepairState" + mId, (int)repairState.noNeedRepair) == repairState.repair_ing && DateTime.Compare(DateTime.Now, DateTime.Parse(RepairTime)) >= 0)
+        {
+            PlayerPrefs.SetInt("CarState" + mId, 100);
+            RepairState = repairState.noNeedRepair;
+        }
     }
 
     /// <summary>

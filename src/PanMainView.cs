@@ -265,9 +265,19 @@ public class PanMainView : AbstractView
         }
     }
 
+    /// <summary>
+    /// Videos count only once the car's unlock level is passed; until then the tip
+    /// (AdController.videoUnlockCarToast) names that level as chapter-level, 1-6 for example.
+    /// </summary>
     private void Btn_WatchVideo(GameObject button)
     {
         AudioManager.instance.PlayButtonOnClick();
+        LevelInfo level = LevelInfoManager.GetLevelInfoByLevelId(mVideoCar.UnlockLevel);
+        if (level.UnlockStars == 0)
+        {
+            ToastWidget.Toast(GameObject.FindGameObjectWithTag("PanelRoot"), AdController.instance.videoUnlockCarToast.Replace("999", (level.ChapterId + 1) + "-" + (level.Id % 6 + 1)));
+            return;
+        }
         AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd07, 9999, VideoWatched);
     }
 

@@ -53,5 +53,13 @@ public class CarTests
         car.RepairState = repairState.repair_ing;
         car.CarState = 100;
         Assert.Equal(repairState.noNeedRepair, car.RepairState);
+
+        // A timed repair that ended while the game was closed left the car sound; damage counts from 100.
+        car.CarState = 90;
+        car.RepairState = repairState.repair_ing;
+        car.RepairTime = System.DateTime.Now.AddMinutes(-1).ToString();
+        car.CarState -= 10;
+        Assert.Equal(90, car.CarState);
+        Assert.Equal(repairState.needRepair, car.RepairState);
     }
 }

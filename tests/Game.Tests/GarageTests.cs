@@ -82,9 +82,16 @@ public class GarageTests
     }
 
     [Fact]
-    public void AnUpgradeRaisesThePerformanceForItsCoins()
+    public void AnUpgradeRaisesThePerformanceForItsCoinsAndIsRefusedWithTooFew()
     {
         OpenMainPanel();
+        GameSettings.CountCoin = 799;
+        Click("btnUpgrade");
+        Assert.Contains("label \"Not enough coins\"", Commands.Show(Main + "Toast(Clone)"));
+        Assert.Equal(0, CarInfoManager.GetCurrentCarInfo().CurrentAcceleLevel);
+        Assert.Equal(799, GameSettings.CountCoin);
+
+        GameSettings.CountCoin = GameData.VAL_INIT_COIN;
         Click("btnUpgrade");
         Assert.Equal(1, CarInfoManager.GetCurrentCarInfo().CurrentMaxSpeedLevel);
         Assert.Equal(GameData.VAL_INIT_COIN - 800, GameSettings.CountCoin);
@@ -92,6 +99,29 @@ public class GarageTests
         Assert.Equal(Main + "particleUpgrade", Commands.Show(Main + "particleUpgrade"));
         Engine.Run(1.1f);
         Assert.Equal(Main + "particleUpgrade is not active", Commands.Show(Main + "particleUpgrade"));
+    }
+
+    [Fact]
+    public void AVideoCarCountsVideosOnlyOnceItsLevelIsPassed()
+    {
+        OpenMainPanel();
+        Click("btnNext");
+        Click("btnNext");
+        Click("btnNext");
+        Click("btnBuyVideo");
+        Click("panelVideo/btnWatchVideo");
+        Engine.Run(1f);
+        Assert.Contains("label \"Pass level 1-6 to unlock this car with videos\"", Commands.Show("PanelRoot/Toast(Clone)"));
+        Assert.Contains("label \"0/5\"", Commands.Show(Main + "panelVideo/labelVideoTimes"));
+
+        LevelInfoData.datas[5].UnlockStars = 1;
+        for (int i = 0; i < 5; i++)
+        {
+            Click("panelVideo/btnWatchVideo");
+            Engine.Run(1f);
+        }
+        Assert.False(CarInfoManager.GetCurrentCarInfo().IsLocked);
+        Assert.Contains(Main + "btnStart  [button]", Commands.Show(Main + "btnStart"));
     }
 
     [Fact]

@@ -27,6 +27,9 @@ public class TutorialTests
         RaceManager race = FirstPracticeRace();
         Assert.Contains("labelMsg1  label \"" + i18n.GetString(578) + "\"", Commands.Show("TutorialController"));
         float held = race.heroRegister.passDistance;
+        // The tutorial hides the pause, and Escape opens none, so nothing lifts the lesson's hold.
+        Assert.Equal("RaceUI/btnPause is not active", Commands.Run("click RaceUI/btnPause"));
+        Commands.Run("key Escape");
         Engine.Run(5f);
         Assert.Equal(held, race.heroRegister.passDistance);
 
