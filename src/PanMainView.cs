@@ -275,7 +275,7 @@ public class PanMainView : AbstractView
         LevelInfo level = LevelInfoManager.GetLevelInfoByLevelId(mVideoCar.UnlockLevel);
         if (level.UnlockStars == 0)
         {
-            ToastWidget.Toast(GameObject.FindGameObjectWithTag("PanelRoot"), AdController.instance.videoUnlockCarToast.Replace("999", (level.ChapterId + 1) + "-" + (level.Id % 6 + 1)));
+            ToastWidget.Toast(AdController.instance.videoUnlockCarToast.Replace("999", (level.ChapterId + 1) + "-" + (level.Id % 6 + 1)));
             return;
         }
         AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd07, 9999, VideoWatched);
