@@ -105,6 +105,32 @@ public class StoreN20Manager : MonoBehaviour
 
     public void WatchVideoNitro()
     {
+        // Any step other than 1 or 2 starts no video.
+        if (this.index == 1)
+        {
+            AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd01, 9999, new Action<bool, PushType, AdPlayResultCode, int>(this.ReWard));
+        }
+        else if (this.index == 2)
+        {
+            AdTool.ShowAdAndVideo(AdTool.AdShowType.VideoAd08, 9999, new Action<bool, PushType, AdPlayResultCode, int>(this.ReWard));
+        }
+    }
+
+    public void ReWard(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+    {
+        // A video that was not watched changes nothing. GetRewards reads index, so it runs before
+        // the step advances; step 2 wraps back to 1 and starts the cooldown.
+        if (isTrue)
+        {
+            this.GetRewards();
+            this.index = this.NitroIndex + 1;
+            if (this.index > 2)
+            {
+                this.index = 1;
+                this.ResetTime();
+            }
+            this.UpdateVideoTimeAndButton();
+        }
     }
 
     private void Update()

@@ -74,12 +74,28 @@ public class MenuTests
     }
 
     [Fact]
-    public void TheN2OShopOpensFromTheTitleBarAndCloses()
+    public void TheN2OShopOpensFromTheTitleBarItsTwoFreeVideosPayThenCoolDownAndItCloses()
     {
         Game.OpenLevelSelect();
+        int n2o = GameSettings.CountN2O;
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
         Commands.Run("click UIRoot/titleBar/btnN2O");
         Assert.Contains("N20Shop/VideoButton/CoolTime  label \"Free\"", Commands.Show("UIRoot/titleBar/N2OStore"));
+        Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/VideoButton");
+        Engine.Step();
+        Assert.Equal(n2o + 2, GameSettings.CountN2O);
+        Assert.Contains("VideoButton/Button_2", Commands.Show("UIRoot/titleBar/N2OStore"));
+        Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/VideoButton");
+        Engine.Step();
+        Engine.Step();
+        Assert.Equal(n2o + 5, GameSettings.CountN2O);
+        string shown = Commands.Show("UIRoot/titleBar/N2OStore");
+        Assert.Contains("VideoButton/CoolTime  label \"00:29:", shown);
+        Assert.Contains("VideoButton/Button_2_hide", shown);
+        Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop/VideoButton/Button_2 is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop/VideoButton/Button_2"));
+        Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/VideoButton");
+        Engine.Step();
+        Assert.Equal(n2o + 5, GameSettings.CountN2O);
         Commands.Run("click UIRoot/titleBar/N2OStore/N20Shop/btnCloseN2OShop");
         Assert.Equal("UIRoot/titleBar/N2OStore/N20Shop is not active", Commands.Show("UIRoot/titleBar/N2OStore/N20Shop"));
     }
