@@ -81,14 +81,18 @@ public class AbstractController : MonoBehaviour
         if (viewListNum > 0)
         {
             // Destroyed views compare equal to null in Unity, so they are dropped from the top
-            // before Back is called.
-            while (null == viewList[viewListNum - 1])
+            // before Back is called; with none left there is nothing to go back from.
+            while (viewListNum > 0 && null == viewList[viewListNum - 1])
             {
 
                 viewList.RemoveAt(viewListNum - 1);
 
                 viewListNum--;
             }
+        }
+        if (viewListNum == 0)
+        {
+            return;
         }
 
         viewList[viewListNum - 1].Back(null);

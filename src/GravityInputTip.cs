@@ -45,6 +45,7 @@ public class GravityInputTip : MonoBehaviour
         if (interval > ROTATION_INTERVAL)
         {
             interval = shakeTime = 0;
+            startTime = Time.realtimeSinceStartup;
             direction = -direction;
             return;
         }

@@ -256,12 +256,13 @@ public class LoadingView : AbstractView {
 
 	/// <summary>
 	/// After RefreshProgress(delegate), counts the countdown down by frame time. Once it reaches
-	/// zero, calls the continue handler as if the container were clicked.
+	/// zero, calls the continue handler once, as if the container were clicked.
 	/// </summary>
 	private void Update () {
 		if (waitForCountdown) {
 			countdown -= Time.deltaTime;
 			if(countdown <= 0) {
+				waitForCountdown = false;
 				UIEventListener.Get (container).onClick (null);
 			} else {
 				labelProgress.text = "LOADING... 100%";

@@ -24,7 +24,7 @@ public class Logo : MonoBehaviour
 
     private IEnumerator LoadNextLevel()
     {
-        yield return new WaitForSeconds(5000f);
+        yield return new WaitForSeconds(5f);
         Application.LoadLevel("TestScene");
     }
 }

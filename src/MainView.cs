@@ -90,7 +90,7 @@ public class MainView : AbstractView {
 	}
 
 	public void UpdateBtnVideo(){
-		if (PlatformUtil.Instance.QX_HasVideo()) {
+		if (!OnlineSettings.IsBlackUser() && PlatformUtil.Instance.QX_HasVideo()) {
 			btnOnline.gameObject.SetActive(true);
 			btnOnline.SetDelegate(delOnline);
 		}else{

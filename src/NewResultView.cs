@@ -1067,10 +1067,10 @@ public class NewResultView : AbstractView
 					this.labelTotalRecord.gameObject.SetActive(false);
 				}
 			}
-			// After this write, RecordTime holds this run's total (or -1) whatever it held before.
-			// savedRecordTime was read before any change and keeps the earlier value, and
-			// ShowOnlineButton compares the two. That read must stay above this line, or every run
-			// would compare against itself.
+			// After this write, RecordTime holds the better of this run's finished total and the
+			// record held before. savedRecordTime was read before any change and keeps the earlier
+			// value, and ShowOnlineButton compares the two. That read must stay above this line, or
+			// every run would compare against itself.
 			selectedLevelInfo2.RecordTime = lapTotalTime;
 			if (lapTotalTime == -1f)
 			{

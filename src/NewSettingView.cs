@@ -102,6 +102,8 @@ public class NewSettingView : AbstractView
         labelGravityOff.text = i18n.GetString(261);
         widgetFirstSightOn.SetLabel(i18n.GetString(262));
         widgetFirstSightOff.SetLabel(i18n.GetString(263));
+        labelFirstSightOn.text = i18n.GetString(262);
+        labelFirstSightOff.text = i18n.GetString(263);
         btnConfirm.SetLabel(i18n.GetString(3));
         // Init runs before the pay-way labels below are filled.
         Init();

@@ -88,9 +88,15 @@ public class PanGrade : MonoBehaviour
     /// </summary>
     public void CreateGradeInfo()
     {
-        // The list must start empty because the loop indexes newItems[i] to match data row i.
+        // The list must start empty because the loop indexes newItems[i] to match data row i, and
+        // the grid holds only the new items.
         if (newItems.Count > 0)
         {
+            foreach (GradeNewItem item in newItems)
+            {
+                item.transform.parent = null;
+                Destroy(item.gameObject);
+            }
             newItems.Clear();
         }
         for (int i = 0; i < GradeInfoData.datas.Length; i++)

@@ -92,8 +92,9 @@ public class ShowCarModelInExam : MonoBehaviour
 	{
 		if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
 		{
-			// Created lazily. Every later path reuses this instance after its own null check.
-			newbtnmodel = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/view/newbtncarmodel"));
+			// Created lazily, as the other paths create it. Every later path reuses this instance
+			// after its own null check.
+			CreateNewBtnModel(currentCar);
 		}
 		newbtnmodel.GetComponent<NewBtnCarModelManager>().ShowGift_3();
 	}

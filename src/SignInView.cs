@@ -97,7 +97,7 @@ public class SignInView : AbstractView
 			}
 			else
 			{
-				labWealthNext.cachedGameObject.SetActive(value: false);
+				labWealthNext.cachedGameObject.SetActive(value: true);
 				wealthLevel++;
 				multiples = WealthLevelData.datas[wealthLevel].multiples;
 				wealthName = WealthLevelData.datas[wealthLevel].GetWealthName();
@@ -108,6 +108,7 @@ public class SignInView : AbstractView
 		{
 			return null;
 		}
+		item2SignIn = signItem[signInCount].GetComponent<ItemSignInWidget>();
 		return item2SignIn;
 	}
 

@@ -228,10 +228,15 @@ public class StoreCoinManager : MonoBehaviour
     private void Update()
     {
         // Only the label is updated every frame. The buttons change only through
-        // UpdateVideoTimeAndButton.
+        // UpdateVideoTimeAndButton, which also runs here when the cooldown ended unseen (while the
+        // app was away), so the video is not left disabled.
         if (this.CheckTime())
         {
             this.CoolTime.text = "Free";
+            if (!this.VideoButton.enabled)
+            {
+                this.UpdateVideoTimeAndButton();
+            }
         }
         else
         {

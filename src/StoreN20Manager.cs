@@ -138,6 +138,10 @@ public class StoreN20Manager : MonoBehaviour
         if (this.CheckTime())
         {
             this.CoolTime.text = "Free";
+            if (!this.VideoButton.enabled)
+            {
+                this.UpdateVideoTimeAndButton();
+            }
             return;
         }
         this.CoolTime.text = this.GetCoolTime();

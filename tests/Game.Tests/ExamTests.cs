@@ -32,6 +32,14 @@ public class ExamTests
         Assert.Equal(Ladder + "button is not active", Commands.Show(Ladder + "button"));
         Commands.Run("click " + Ladder + "itemParent/grid/GradingItem1/thisButton");
         Assert.Contains("challengeButton  [button]", Commands.Show(Ladder + "button"));
+
+        // Filled again, the ladder holds one card a rank.
+        PanGrade ladder = UnityEngine.Object.FindObjectOfType<PanGrade>();
+        ladder.Init();
+        Engine.Step();
+        int cards = 0;
+        foreach (Transform card in ladder.grid.transform) cards++;
+        Assert.Equal(GradeInfoData.datas.Length, cards);
     }
 
     [Fact]

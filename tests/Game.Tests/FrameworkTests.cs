@@ -54,6 +54,19 @@ public class FrameworkTests
         Commands.Run("key Escape");
         Assert.Equal(2, retained.backs);
         Assert.Equal(2, bottom.backs);
+
+        // A stack whose every view is gone has nothing to go back from.
+        CountingController holder = new GameObject("holder").AddComponent<CountingController>();
+        holder.PushView(new GameObject("shown").AddComponent<CountingController>());
+        Object.Destroy(GameObject.Find("shown"));
+        Engine.Step();
+        System.IO.TextWriter log = System.Console.Error;
+        System.IO.StringWriter errors = new System.IO.StringWriter();
+        System.Console.SetError(errors);
+        Commands.Run("key Escape");
+        System.Console.SetError(log);
+        Assert.DoesNotContain("Exception", errors.ToString());
+        Assert.Equal(0, holder.backs);
     }
 
     [Fact]

@@ -16,6 +16,7 @@ public class MenuTests
         SignInController.ShowSignIn(LevelView.instance.levelController, null);
         Engine.Step();
         Assert.Contains("ViewSignIn(Clone)/panItem/Day1/ImgSelected", Commands.Show("ViewSignIn(Clone)"));
+        Assert.Contains("labWealthNext  label \"Next: Wealth 2", Commands.Show("ViewSignIn(Clone)"));
         Commands.Run("click ViewSignIn(Clone)/btnSignIn");
         Assert.Equal(coins + (int)(DailyInfoData.datas[0].Amount * multiple), GameSettings.CountCoin);
         Commands.Run("click ViewSignIn(Clone)/btnClose");
@@ -52,6 +53,12 @@ public class MenuTests
         Commands.Run("click " + Shop + "/coinShop/VideoButton");
         Engine.Step();
         Assert.Equal(coins + 4000, GameSettings.CountCoin);
+
+        // The cool-down ended while no frame ran (the app was away): the video is free again.
+        StoreCoinManager.instance.date = DateTime.Now.AddSeconds(-5).ToString();
+        Engine.Step();
+        Assert.Contains("coinShop/VideoButton  [button]", Commands.Show(Shop));
+        Assert.Contains("VideoButton/Button_1", Commands.Show(Shop));
     }
 
     [Fact]

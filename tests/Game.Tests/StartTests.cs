@@ -4,11 +4,11 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void SplashWaitsItsFiveThousandSecondsThenLoadsTheMenuScene()
+    public void SplashWaitsItsFiveSecondsThenLoadsTheMenuScene()
     {
         Game.Start();
         Assert.Equal("Logo", Application.loadedLevelName);
-        Engine.Run(4999f);
+        Engine.Run(4f);
         Assert.Equal("Logo", Application.loadedLevelName);
         Engine.Run(2f);
         Assert.Equal("TestScene", Application.loadedLevelName);

@@ -70,4 +70,19 @@ public class TutorialTests
         Assert.True(RaceManager.isFinish);
         Assert.True(race.heroRegister.isFinishedLaps);
     }
+
+    [Fact]
+    public void TheTiltHintRocksOneWayThenTheOtherEachHalfSecond()
+    {
+        Game.Start("TestScene");
+        Transform hint = new GameObject("hint").AddComponent<GravityInputTip>().transform;
+        // Turned by 180 degrees, the swing from -30 to 30 reads 150 to 210 with no wrap.
+        Engine.Run(0.45f);
+        float right = (hint.localEulerAngles.z + 180f) % 360f;
+        Engine.Run(0.5f);
+        float left = (hint.localEulerAngles.z + 180f) % 360f;
+        Engine.Run(0.5f);
+        Assert.True(left < right - 30f);
+        Assert.True((hint.localEulerAngles.z + 180f) % 360f > left + 30f);
+    }
 }
