@@ -57,8 +57,8 @@ public class Playback
     public float carHideDistance = 100.0f;
     private byte[]                _data;
     
-    public static string Filepath = Application.persistentDataPath + "recode.bin";
-    public static string UploadPath = Application.persistentDataPath + "recode.z7";
+    public static string Filepath = Application.persistentDataPath + "/recode.bin";
+    public static string UploadPath = Application.persistentDataPath + "/recode.z7";
     private string PLAYBACK_RECODE_FILE_NAME = "recode.bin";
 
     private int         fpsCountTotal;
@@ -254,8 +254,8 @@ public class Playback
                         signAngle = (ushort)((wmcar[i].BodyRotationAngle + 90) * 100);
                         Recodeushort(ref fpsBufferUsed, signAngle);
 
-                        // Steering is stored in hundredths. Example: 0.37 is stored as 37.
-                        RecodeByte(ref fpsBufferUsed, (byte)(wmcar[i].carSteer * 100));
+                        // Steering is stored in signed hundredths. Example: -0.37 is stored as -37.
+                        RecodeByte(ref fpsBufferUsed, (byte)(sbyte)(wmcar[i].carSteer * 100));
 
 
                     }
@@ -544,7 +544,7 @@ public class Playback
 
     private void WriteTimeRecoder() {
         int index = 0;
-        for (int i = 0; i < RaceManager.levelConfig.circles; i++) {
+        for (int i = 0; i < RaceManager.levelConfig.circles && i < 3; i++) {
             RecodeFloat(ref index, raceManager.racer.timeRecords[i]);
         }
 
@@ -643,7 +643,7 @@ public class Playback
             return ReadError.READ_ERROR_UNKNOW;
         }
 
-        for (int i = 0; i < circles; i++) {
+        for (int i = 0; i < circles && i < 3; i++) {
             float v = ReadFloat(ref index);
             times.Add(v);
         }
@@ -820,7 +820,7 @@ public class Playback
                     pbd.Rotate = ReadVector(ref searchStart);
 
                     pbd.DriftAngle = Readushort(ref searchStart) / 100.0f - 90;
-                    pbd.CarSteer = (float)(ReadByte(ref searchStart)) / 100.0f;
+                    pbd.CarSteer = (float)((sbyte)ReadByte(ref searchStart)) / 100.0f;
 
                     if (i == carNum - 1) {
                         pbd.DriftNitroProgress = (float)ReadByte(ref searchStart) / 100.0f;
@@ -881,7 +881,7 @@ public class Playback
                 prewList.Clear();
                 prewList.AddRange(pbdata);
                 prewFpsIndex = searchStart; //当前帧
-                break;
+                continue;
             }
         }
         
