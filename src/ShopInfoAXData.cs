@@ -295,6 +295,6 @@ public class ShopInfoAXData
 		new global::ShopInfo(72, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, null, 7, 1, null, null, null, null, 495, null, 495, 516),
 		new global::ShopInfo(73, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, new float?(4f), 1, 200000, new int?(3), new int?(100), null, null, 509, null, 495, 516),
 		new global::ShopInfo(74, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, new float?(5f), 1, 100000, new int?(3), new int?(40), null, null, 510, null, 495, 516),
-		new global::ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453)
+		new global::ShopInfo(75, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453)
 	};
 }

@@ -123,18 +123,16 @@ public class ShopInfoINData
 	public const Int32 GOOD_GIFT_2		= 74;
 	/// <summary>
 	/// Slot 75 in datas, this constant's value, holds the "SHOP_HIDE" coin pack, which is built
-	/// with _ID_MAX as its first argument.
+	/// with this constant as its first argument.
 	/// </summary>
 	public const Int32 GOOD_COIN_4		= 75;
 	/// <summary>
-	/// 76 is both the number of rows in datas and the first argument of the hidden coin pack at its
-	/// end. A good newly numbered 76 would share that first argument with the pack. Changing
-	/// _ID_MAX changes both the apparent length and the pack's first argument.
+	/// 76 is the number of rows in datas, one past the hidden coin pack at its end.
 	/// </summary>
 	public const Int32 _ID_MAX			= 76;
 
 	/// <summary>
-	/// The rows follow constant order. Each row from GOOD_COIN_1 to GOOD_GIFT_2 sits at the index
+	/// The rows follow constant order. Each row from GOOD_COIN_1 to GOOD_COIN_4 sits at the index
 	/// equal to its first argument, e.g. datas[GOOD_TESLA] is the Tesla row at index 7. Inserting
 	/// or reordering a row shifts every later index. The second column does not track the index:
 	/// GOOD_ASTNV8 (10) has 40012, GOOD_MSRT (11) has 40011 and GOOD_FERRARILA (13) has 40017, so
@@ -238,6 +236,6 @@ public class ShopInfoINData
 		new ShopInfo (GOOD_GIFT_2		, 40075	, 508	, "SHOP_GIFT"	, "All"	, 1, 0	,   180,  5f	, 1, 200000		, 3, 20, null, null, 510	, null	, 495	, 516	),
 
 		// --- COIN ---
-		new ShopInfo (_ID_MAX			, 40076	, 450	, "SHOP_HIDE"	, "All"	, 1, 0	,   300,  6f	, 1, 500000		, null, null, null, null, 451	, null	, 452	, 453	)
+		new ShopInfo (GOOD_COIN_4		, 40076	, 450	, "SHOP_HIDE"	, "All"	, 1, 0	,   300,  6f	, 1, 500000		, null, null, null, null, 451	, null	, 452	, 453	)
 	};
 }

@@ -1,5 +1,5 @@
 /// <summary>
-/// Fixed shop catalogue. Each GOOD_ constant is a position in datas, and for positions 0 to 74 it
+/// Fixed shop catalogue. Each GOOD_ constant is a position in datas, and for positions 0 to 75 it
 /// is also the first value of that row, so datas[GOOD_TESLA] is the Tesla row.
 /// </summary>
 public class ShopInfoMMData
@@ -276,6 +276,6 @@ public class ShopInfoMMData
 		new ShopInfo(72, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, null, 7, 1, null, null, null, null, 495, null, 495, 516),
 		new ShopInfo(73, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, new float?(4.5f), 1, 200000, new int?(3), new int?(100), null, null, 509, null, 495, 516),
 		new ShopInfo(74, 40075, 508, "SHOP_GIFT", "All", 1, 0, 900, new float?(5f), 1, 100000, new int?(3), new int?(40), null, null, 510, null, 495, 516),
-		new ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453)
+		new ShopInfo(75, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, new float?(6f), 1, 500000, null, null, null, null, 451, null, 452, 453)
 	};
 }

@@ -278,7 +278,7 @@ public class ShopInfoQHData
 		new ShopInfo(72, 40073, 495, "SHOP_TKT", "All", 1, 1, 0, null, 7, 1, null, null, null, null, 495, null, 495, 516),
 		new ShopInfo(73, 40074, 507, "SHOP_GIFT", "All", 0, 0, 1800, 4f, 1, 300000, 3, 75, null, null, 509, null, 495, 516),
 		new ShopInfo(74, 40075, 508, "SHOP_GIFT", "All", 1, 0, 800, 4f, 1, 150000, 3, 25, null, null, 510, null, 495, 516),
-		new ShopInfo(76, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 5f, 1, 600000, null, null, null, null, 451, null, 452, 453)
+		new ShopInfo(75, 40076, 450, "SHOP_HIDE", "All", 1, 0, 3000, 5f, 1, 600000, null, null, null, null, 451, null, 452, 453)
 	}
 
 	;
