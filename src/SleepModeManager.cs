@@ -18,12 +18,11 @@ public class SleepModeManager : MonoBehaviour
 	/// </summary>
 	public void ScreenNeverSleep()
 	{
+		CancelInvoke("RestoreSleepMode");
 		if (!enableNeverSleepMode)
 		{
 			Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			enableNeverSleepMode = true;
-			
-			CancelInvoke("RestoreSleepMode");
 		}
 	}
 	

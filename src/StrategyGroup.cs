@@ -105,7 +105,7 @@ public class StrategyGroup
     private void UpdateStanding()
     {
         // Both indices start at the first unfinished car, then move to the lowest and highest
-        // standing among the cars after it. Both are -1 when every car has finished.
+        // standing among the unfinished cars after it. Both are -1 when every car has finished.
         int i;
         for (i = 0; i < this.carCount; i++)
         {
@@ -123,11 +123,11 @@ public class StrategyGroup
         i++;
         while (i < this.carCount)
         {
-            if (this.cars[i].standing > this.cars[this.lastAiIndex].standing)
+            if (!this.cars[i].RaceFinished && this.cars[i].standing > this.cars[this.lastAiIndex].standing)
             {
                 this.lastAiIndex = i;
             }
-            else if (this.cars[i].standing < this.cars[this.firstAiIndex].standing)
+            else if (!this.cars[i].RaceFinished && this.cars[i].standing < this.cars[this.firstAiIndex].standing)
             {
                 this.firstAiIndex = i;
             }

@@ -74,9 +74,10 @@ public class WMCar_BackAI : MonoBehaviour
         velocityA.y = 0;
 
         Quaternion rotation = Quaternion.LookRotation(transform.TransformDirection(velocityA));
-        if (rotation.ToEuler().x > maxro)
+        // Only a nose-down pitch beyond maxro degrees is held; eulerAngles reads nose up above 180.
+        if (rotation.eulerAngles.x > maxro && rotation.eulerAngles.x < 180f)
         {
-            rotation = Quaternion.Euler(new Vector3(maxro, rotation.ToEuler().y, rotation.ToEuler().z));
+            rotation = Quaternion.Euler(new Vector3(maxro, rotation.eulerAngles.y, rotation.eulerAngles.z));
         }
 
         transform.rotation = rotation;

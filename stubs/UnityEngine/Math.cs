@@ -153,10 +153,6 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The Euler angles in radians (Unity's obsolete form).</summary>
-        [Obsolete("Use eulerAngles, which is in degrees.")]
-        public Vector3 ToEuler() { return eulerAngles * Mathf.Deg2Rad; }
-
         private static float Wrap(double radians)
         {
             float d = (float)(radians * Mathf.Rad2Deg) % 360f;

@@ -16,6 +16,10 @@ public class RaceStartTests
         // Loaded, the card counts down from nothing and continues as a tap on it does.
         Engine.Run(1.5f);
         Assert.Equal(info.TrackInfo.SceneName, Commands.Run("scene"));
+
+        // Level 21's track lays its own traffic: every car of the table lies on its road.
+        Game.Race(21);
+        Assert.All(Object.FindObjectOfType<BackAiCarManager>().totalCount, Assert.NotNull);
     }
 
     [Fact]

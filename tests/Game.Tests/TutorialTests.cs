@@ -42,7 +42,10 @@ public class TutorialTests
     [Fact]
     public void ASecondPracticeRacePassesOverTheTalkAlreadySeen()
     {
-        FirstPracticeRace();
+        // From the splash, which keeps its sleep manager.
+        Game.Start();
+        Engine.Run(5001f);
+        PracticeRace();
         Commands.Run("click TutorialController/msgBox");
         Engine.Run(5f);
         Assert.Contains("ViewButtons", Commands.Show("TutorialController"));
@@ -51,6 +54,9 @@ public class TutorialTests
         Assert.DoesNotContain("/View", Commands.Show("TutorialController"));
         Assert.Equal(1f, Time.timeScale);
         Assert.Contains("buttonSkipTutorial", Commands.Show("RaceUI/gameButton"));
+        // Begun within 10 s of the last race's end, the race keeps the screen awake past them.
+        Engine.Run(10f);
+        Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
     }
 
     [Fact]
