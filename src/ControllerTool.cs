@@ -57,8 +57,8 @@ public class ControllerTool : MonoBehaviour
         {
             return "";
         }
-        // The first element's type name becomes the jsonName passed on.
-        object o = list[0];
+        // The first element's type name becomes the jsonName passed on; an empty list passes Infos.
+        object o = list.Count > 0 ? list[0] : new Infos();
         return ListToJson(list, o.GetType().Name);
     }
     public static string ListToJson(List<Infos> list, string jsonName)
@@ -112,8 +112,8 @@ public class ControllerTool : MonoBehaviour
     public static List<Infos> GetAllCarInfo()
     {
         List<Infos> tempList = new List<Infos>();
-        // Car ids 0 to 19 are scanned, and only unlocked cars are exported.
-        for (int i = 0; i < 20; i++)
+        // Every car id is scanned, and only unlocked cars are exported.
+        for (int i = 0; i < CarInfoData.datas.Length; i++)
         {
             if (CarInfoManager.GetCarInfoById(i).IsLocked == false)
             {

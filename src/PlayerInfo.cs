@@ -169,6 +169,7 @@ public class PlayerInfo
         this.accele = accele;
         this.control = control;
         this.crash = crash;
+        this.carPaintId = carPaintId.HasValue ? carPaintId.Value : 0;
     }
 
     public void UpdateCarPaint()
