@@ -84,4 +84,33 @@ public static class Game
         race.Finished(RaceManager.StopRoundState.BecausePlayerFinished);
         Engine.Run(5f);
     }
+
+    /// <summary>
+    /// An award-rank match of the given laps against one rival, started from the garage's start
+    /// button as the menu's hidden award-rank entry would, with the details already given. The race
+    /// runs in race, which gets the match's id; award-rank mode ends after it.
+    /// </summary>
+    public static void AwardRank(int laps, Action<int> race)
+    {
+        Start("TestScene");
+        Engine.Step();
+        int match = Server.AddMatch("Cup", 0, 0, laps, ("Ann", 2, 30, 30002));
+        OnlineController.Instance.UpdateAll();
+        AwardRankManager.Load(delegate { });
+        for (int i = 0; i < 3; i++) Engine.Step();
+        try
+        {
+            SceneConstant.isAwardRank = true;
+            GameSettings.HasPopup = 1;
+            LevelInfoManager.SetSelectedLevelInfo(0);
+            SceneConstant.ShowCommonScene(1);
+            Engine.Step();
+            Commands.Run("click ViewMain(Clone)/btnStart");
+            race(match);
+        }
+        finally
+        {
+            SceneConstant.isAwardRank = false;
+        }
+    }
 }

@@ -79,21 +79,8 @@ public class OnlineTests
     [Fact]
     public void AnAwardRankRacesNewRecordIsUploadedWithItsReplayAndComesBackAsTheUsersRecord()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        int match = Game.Server.AddMatch("Cup", 0, 0, 1, ("Ann", 2, 30, 30002));
-        OnlineController.Instance.UpdateAll();
-        AwardRankManager.Load(delegate { });
-        Answer();
-        try
+        Game.AwardRank(1, match =>
         {
-            // The award-rank entry the menu hides, with the details already given.
-            SceneConstant.isAwardRank = true;
-            GameSettings.HasPopup = 1;
-            LevelInfoManager.SetSelectedLevelInfo(0);
-            SceneConstant.ShowCommonScene(1);
-            Engine.Step();
-            Commands.Run("click ViewMain(Clone)/btnStart");
             Engine.Step();
             Engine.Step();
             Assert.Contains("label \"Ann\"", Commands.Show("Loading/panelAward/AwardItem0/Name"));
@@ -112,10 +99,6 @@ public class OnlineTests
             Assert.Equal(GameSettings.HeroName, item.userName);
             Assert.Equal((int)(time * 1000f), item.matchTime);
             Assert.Equal(new FileInfo(Playback.Filepath).Length, item.replaySize.Value);
-        }
-        finally
-        {
-            SceneConstant.isAwardRank = false;
-        }
+        });
     }
 }

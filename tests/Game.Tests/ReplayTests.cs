@@ -82,27 +82,7 @@ public class ReplayTests
     [Fact]
     public void AnAwardRankMatchOfFourLapsRecordsAReplayWhoseCarsAndFirstThreeLapTimesReadBack()
     {
-        Game.Start("TestScene");
-        Engine.Step();
-        Game.Server.AddMatch("Cup", 0, 0, 4, ("Ann", 2, 30, 30002));
-        OnlineController.Instance.UpdateAll();
-        AwardRankManager.Load(delegate { });
-        for (int i = 0; i < 3; i++) Engine.Step();
-        try
-        {
-            // The award-rank entry the menu hides, with the details already given.
-            SceneConstant.isAwardRank = true;
-            GameSettings.HasPopup = 1;
-            LevelInfoManager.SetSelectedLevelInfo(0);
-            SceneConstant.ShowCommonScene(1);
-            Engine.Step();
-            Commands.Run("click ViewMain(Clone)/btnStart");
-            RunToFinish();
-        }
-        finally
-        {
-            SceneConstant.isAwardRank = false;
-        }
+        Game.AwardRank(4, match => RunToFinish());
         Assert.Equal(4, RaceManager.levelConfig.circles);
         AssertHeadReadsBack();
     }
