@@ -7,7 +7,7 @@ using UnityEngine;
 public class AbstractDriver
 {
 
-    public WMH1 wmh1_0;
+    public WMH1 body;
 
     public WMRaceWayAwareness wayKnow;
 
@@ -19,10 +19,10 @@ public class AbstractDriver
 
     protected AbstractDriverState[] states = new AbstractDriverState[(int)DriverState.COUNT];
 
-    public AbstractDriver(WMH1 wmh1, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
+    public AbstractDriver(WMH1 body, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
     {
 
-        this.wmh1_0 = wmh1;
+        this.body = body;
         this.userInput = userInput;
         this.wayKnow = wayKnow;
 
@@ -69,8 +69,8 @@ public class AbstractDriver
 
     protected virtual void OnSectionChanged(bool next)
     {
-        // wmh1_0 hears of the change before the current state does.
-        this.wmh1_0.OnSectionChanged(next);
+        // body hears of the change before the current state does.
+        this.body.OnSectionChanged(next);
         if (null != this.currentStateHolder)
         {
 

@@ -9,7 +9,7 @@ public class AbstractDriverState
 
     protected AbstractDriver driver;
 
-    protected WMH1 wmh1_0;
+    protected WMH1 body;
 
     protected WMRaceWayAwareness wayKnow;
 
@@ -21,7 +21,7 @@ public class AbstractDriverState
     {
 
         driver = abstractDriver;
-        wmh1_0 = abstractDriver.wmh1_0;
+        body = abstractDriver.body;
         wayKnow = abstractDriver.wayKnow;
         userInput = abstractDriver.userInput;
         // posInfo is read once here, so wayKnow must already hold it when the state is built.

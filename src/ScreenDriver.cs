@@ -18,8 +18,8 @@ public class ScreenDriver : AbstractDriver
     private float mStepTime;
     private float mStepElapsed;
 
-    public ScreenDriver(WMH1 wmh1, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
-        : base(wmh1, wayKnow, userInput)
+    public ScreenDriver(WMH1 body, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
+        : base(body, wayKnow, userInput)
     {
         new ScreenStateLF(this);
         new ScreenStateDI(this);

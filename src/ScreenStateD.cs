@@ -1,20 +1,12 @@
 /// <summary>
-/// A state of the hero's driver under touch control (ScreenDriver): it leans the body
-/// (zallero1_0) by the step ScreenDriver hands to Update, a step the state sets on entering.
+/// A state of the hero's driver under touch control (ScreenDriver): it leans the body by the
+/// step ScreenDriver hands to Update, a step the state sets on entering.
 /// </summary>
 public class ScreenStateD : AbstractDriverState
 {
     public ScreenStateD(AbstractDriver driver, AbstractDriver.DriverState state)
         : base(driver, state)
     {
-    }
-
-    /// <summary>
-    /// The body the state leans.
-    /// </summary>
-    protected WMH1 zallero1_0
-    {
-        get { return wmh1_0; }
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ public class ScreenStateDD : ScreenStateD
 
     public override bool Check(float currentTime)
     {
-        float way = base.userInput.CarSteerPressed * base.zallero1_0.BodyRotationAngle;
+        float way = base.userInput.CarSteerPressed * base.body.BodyRotationAngle;
         if (way > 0f)
         {
             base.Switch2State(AbstractDriver.DriverState.DH, 0f, 0f, 0f);

@@ -10,7 +10,7 @@ public class ScreenStateDH : ScreenStateD
     public override void Update(float moveStep)
     {
         // No limit here. The lean grows by moveStep every frame until Check switches state.
-        base.zallero1_0.BodyRotationAngle += moveStep;
+        base.body.BodyRotationAngle += moveStep;
     }
     public override bool Check(float currentTime)
     {
@@ -26,7 +26,7 @@ public class ScreenStateDH : ScreenStateD
                 {
                     // A negative product means steering opposes the current lean. For example,
                     // steer 1 with angle -20 gives -20, so DI starts a new lean.
-                    if (((float)base.userInput.CarSteerPressed * base.zallero1_0.BodyRotationAngle) < 0f)
+                    if (((float)base.userInput.CarSteerPressed * base.body.BodyRotationAngle) < 0f)
                     {
                         base.Switch2State(AbstractDriver.DriverState.DI, 0f, 0f, 0f);
                     }

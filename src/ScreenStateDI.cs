@@ -15,10 +15,10 @@ public class ScreenStateDI : ScreenStateD
 
     public override void OnEnter(AbstractDriver.DriverState stateFrom, float arg1, float arg2, float arg3)
     {
-        base.zallero1_0.StartDrift();
+        base.body.StartDrift();
         this.steerDirection = base.userInput.CarSteerPressed;
         int num = this.steerDirection;
-        this.startAngle = base.zallero1_0.BodyRotationAngle;
+        this.startAngle = base.body.BodyRotationAngle;
         // Example: steering 1 from a lean of -20 gives target 40 and maxAngle min(80, |40 +
         // 60*0.5|) = 70. From 0 it is 60, and from 40 it is 40. With no steering held, the target
         // is 0.
@@ -42,18 +42,18 @@ public class ScreenStateDI : ScreenStateD
         // DD. Smaller ones stop at the target and hold in DH.
         if (this.maxAngle > 45f)
         {
-            if (Mathf.Abs(base.zallero1_0.BodyRotationAngle + moveStep) < this.maxAngle)
+            if (Mathf.Abs(base.body.BodyRotationAngle + moveStep) < this.maxAngle)
             {
-                base.zallero1_0.BodyRotationAngle += moveStep;
+                base.body.BodyRotationAngle += moveStep;
             }
             else
             {
                 base.Switch2State(AbstractDriver.DriverState.DD, 0.3f, 0f, 0f);
             }
         }
-        else if (Mathf.Abs(base.zallero1_0.BodyRotationAngle + moveStep) < Mathf.Abs(this.targetAngle))
+        else if (Mathf.Abs(base.body.BodyRotationAngle + moveStep) < Mathf.Abs(this.targetAngle))
         {
-            base.zallero1_0.BodyRotationAngle += moveStep;
+            base.body.BodyRotationAngle += moveStep;
         }
         else
         {
@@ -68,7 +68,7 @@ public class ScreenStateDI : ScreenStateD
         {
             // After entering from LF, a lean of 15 degrees or less stays here when steering is
             // released.
-            if (!this.enteredFromLF || Mathf.Abs(base.zallero1_0.BodyRotationAngle) > 15f)
+            if (!this.enteredFromLF || Mathf.Abs(base.body.BodyRotationAngle) > 15f)
             {
                 base.Switch2State(AbstractDriver.DriverState.DD, 0.5f, 0f, 0f);
                 return true;

@@ -11,22 +11,22 @@ public class ScreenStateDS : ScreenStateD
 
     public override void OnEnter(AbstractDriver.DriverState stateFrom, float arg1, float arg2, float arg3)
     {
-        base.zallero1_0.driftStopTime = 0f;
-        startAngle = base.zallero1_0.BodyRotationAngle;
+        base.body.driftStopTime = 0f;
+        startAngle = base.body.BodyRotationAngle;
     }
 
     public override void OnLeave(AbstractDriver.DriverState stateTo)
     {
         // StopDrift is called on leaving DS, whichever state comes next.
-        base.zallero1_0.StopDrift();
+        base.body.StopDrift();
         ResetStepChangedInformation();
     }
 
     public override void Update(float moveStep)
     {
         // Time.deltaTime is scaled time, so the straightening slows and stops with Time.timeScale.
-        base.zallero1_0.driftStopTime += Time.deltaTime;
-        if (base.zallero1_0.driftStopTime >= 0.4f)
+        base.body.driftStopTime += Time.deltaTime;
+        if (base.body.driftStopTime >= 0.4f)
         {
             base.Switch2State(AbstractDriver.DriverState.LF, 0f, 0f, 0f);
         }
@@ -34,7 +34,7 @@ public class ScreenStateDS : ScreenStateD
         {
             // The lean goes linearly from startAngle to 0 over 0.4 s. Example: 30 at 0.2 s gives
             // 15.
-            base.zallero1_0.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(base.zallero1_0.driftStopTime, this.startAngle, (double)-this.startAngle, (double)0.4f);
+            base.body.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(base.body.driftStopTime, this.startAngle, (double)-this.startAngle, (double)0.4f);
         }
     }
 

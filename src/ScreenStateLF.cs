@@ -10,7 +10,7 @@ public class ScreenStateLF : ScreenStateD
 
     public override void OnEnter(AbstractDriver.DriverState stateFrom, float arg1, float arg2, float arg3)
     {
-        base.zallero1_0.BodyRotationAngle = 0f;
+        base.body.BodyRotationAngle = 0f;
     }
 
     public override bool Check(float currentTime)

@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class SensorDriver : AbstractDriver
 {
-    public SensorDriver(WMH1 wmh1, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
-        : base(wmh1, wayKnow, userInput)
+    public SensorDriver(WMH1 body, WMRaceWayAwareness wayKnow, PE_IUserInput userInput)
+        : base(body, wayKnow, userInput)
     {
         new SensorStateLF(this);
         new SensorStateDI(this);

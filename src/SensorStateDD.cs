@@ -13,7 +13,7 @@ public class SensorStateDD : AbstractDriverState
 
     public override void Update(float currentTime)
     {
-        base.wmh1_0.BodyRotationAngle = Mathf.Lerp(base.wmh1_0.BodyRotationAngle, base.wmh1_0.carSteer * 80f, Time.deltaTime * 1.5f);
+        base.body.BodyRotationAngle = Mathf.Lerp(base.body.BodyRotationAngle, base.body.carSteer * 80f, Time.deltaTime * 1.5f);
     }
 
     public override bool Check(float steerTarget)

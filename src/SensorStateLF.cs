@@ -10,7 +10,7 @@ public class SensorStateLF : AbstractDriverState
 
     public override void OnEnter(AbstractDriver.DriverState stateFrom, float arg1, float arg2, float arg3)
     {
-        base.wmh1_0.BodyRotationAngle = 0f;
+        base.body.BodyRotationAngle = 0f;
     }
 
     public override bool Check(float steerTarget)
