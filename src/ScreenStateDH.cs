@@ -26,7 +26,7 @@ public class ScreenStateDH : ScreenStateD
                 {
                     // A negative product means steering opposes the current lean. For example,
                     // steer 1 with angle -20 gives -20, so DI starts a new lean.
-                    if (((float)base.userInput.CarSteerPressed * base.body.BodyRotationAngle) < 0f)
+                    if (base.userInput.CarSteerPressed * base.body.BodyRotationAngle < 0f)
                     {
                         base.Switch2State(AbstractDriver.DriverState.DI, 0f, 0f, 0f);
                     }

@@ -17,21 +17,20 @@ public class ScreenStateDI : ScreenStateD
     {
         base.body.StartDrift();
         this.steerDirection = base.userInput.CarSteerPressed;
-        int num = this.steerDirection;
         this.startAngle = base.body.BodyRotationAngle;
         // Example: steering 1 from a lean of -20 gives target 40 and maxAngle min(80, |40 +
         // 60*0.5|) = 70. From 0 it is 60, and from 40 it is 40. With no steering held, the target
         // is 0.
-        this.targetAngle = (float)num * 40f;
+        this.targetAngle = this.steerDirection * 40f;
         this.maxAngle = Mathf.Min(80f, Mathf.Abs(this.targetAngle + (this.targetAngle - this.startAngle) * 0.5f));
         // Swings wider than 30 degrees get the larger step.
         if (Mathf.Abs(this.targetAngle - this.startAngle) > 30f)
         {
-            base.SetStepChangedInformation((float)num * 0.8f, 0.1f);
+            base.SetStepChangedInformation(this.steerDirection * 0.8f, 0.1f);
         }
         else
         {
-            base.SetStepChangedInformation((float)num * 0.5f, 0.5f);
+            base.SetStepChangedInformation(this.steerDirection * 0.5f, 0.5f);
         }
         this.enteredFromLF = stateFrom == AbstractDriver.DriverState.LF;
     }

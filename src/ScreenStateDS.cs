@@ -34,7 +34,7 @@ public class ScreenStateDS : ScreenStateD
         {
             // The lean goes linearly from startAngle to 0 over 0.4 s. Example: 30 at 0.2 s gives
             // 15.
-            base.body.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(base.body.driftStopTime, this.startAngle, (double)-this.startAngle, (double)0.4f);
+            base.body.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(base.body.driftStopTime, this.startAngle, -this.startAngle, 0.4f);
         }
     }
 

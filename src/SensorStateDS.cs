@@ -34,7 +34,7 @@ public class SensorStateDS : AbstractDriverState
         }
         else
         {
-            base.body.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(currentTime, this.startAngle, (double)-this.startAngle, (double)this.duration);
+            base.body.BodyRotationAngle = (float)PennerDoubleAnimation.Linear(currentTime, this.startAngle, -this.startAngle, this.duration);
         }
     }
 }
