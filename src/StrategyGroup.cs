@@ -51,20 +51,19 @@ public class StrategyGroup
         this.groupType = type;
         // Full race length. For example, a road of 1000 over 3 laps gives 3000, a near-end point
         // of 2700, and a checkpoint of 2000 (2/3), or about 1667 (5/9) for AI_MID on race type 2.
-        this.checkPointDistance = raceMgr.raceway.RoadLength * (float)RaceManager.levelConfig.circles;
+        this.checkPointDistance = raceMgr.raceway.RoadLength * RaceManager.levelConfig.circles;
         // Computed before the checkpoint scaling, so it stays 300 short of the finish.
-        this.neerEndPointDistance = this.checkPointDistance - 300f;
+        this.neerEndPointDistance = this.checkPointDistance - CHECKPOINT_NEER_ENDPOINT;
         Debug.Log("StrategyGroup:" + checkPointDistance + ", neer:" + neerEndPointDistance);
         if (this.groupType == WMCar.CarType.AI_MID && (LevelInfoManager.GetSelectedLevelInfo().RaceType.Id == 2))
         {
-            this.checkPointDistance *= 0.5555556f;
+            this.checkPointDistance *= CHECKPOINT_DISTANCE_OUT;
         }
         else
         {
-            this.checkPointDistance *= 0.6666667f;
+            this.checkPointDistance *= CHECKPOINT_DISTANCE_NORMAL;
         }
-        int num = raceMgr.PlayerCount;
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < raceMgr.PlayerCount; i++)
         {
             if (type == raceMgr.cars[i].carType)
             {
@@ -137,15 +136,15 @@ public class StrategyGroup
 
     private void UpdateFollow()
     {
-        WMCar wMCar = this.cars[this.firstAiIndex];
+        WMCar frontAi = this.cars[this.firstAiIndex];
         // Positive when the hero is ahead of the front AI.
-        float num = this.hero.PassDistance - wMCar.PassDistance;
-        if (this.speedMode == SpeedMode.NORMAL && num > SPEED_DISTANCE_UP)
+        float heroLead = this.hero.PassDistance - frontAi.PassDistance;
+        if (this.speedMode == SpeedMode.NORMAL && heroLead > SPEED_DISTANCE_UP)
         {
             this.SetSpeedMode(SpeedMode.UP);
             return;
         }
-        if (this.speedMode == SpeedMode.UP && num < (-SPEED_DISTANCE_UP_RESTORE))
+        if (this.speedMode == SpeedMode.UP && heroLead < (-SPEED_DISTANCE_UP_RESTORE))
         {
             this.SetSpeedMode(SpeedMode.NORMAL);
         }
@@ -161,16 +160,16 @@ public class StrategyGroup
 
     private void UpdateWait()
     {
-        WMCar wMCar = this.cars[this.lastAiIndex];
-        float num = this.hero.PassDistance - wMCar.PassDistance;
+        WMCar rearAi = this.cars[this.lastAiIndex];
+        float heroLead = this.hero.PassDistance - rearAi.PassDistance;
         // The hero trailing the rearmost AI by more than 50 slows the group, and normal speed
         // returns once the hero leads it by more than 10.
-        if (this.speedMode == SpeedMode.NORMAL && num < (-SPEED_DISTANCE_DOWN1))
+        if (this.speedMode == SpeedMode.NORMAL && heroLead < (-SPEED_DISTANCE_DOWN1))
         {
             this.SetSpeedMode(SpeedMode.DOWN1);
             return;
         }
-        if (this.speedMode == SpeedMode.DOWN1 && num > SPEED_DISTANCE_UP_RESTORE)
+        if (this.speedMode == SpeedMode.DOWN1 && heroLead > SPEED_DISTANCE_UP_RESTORE)
         {
             this.SetSpeedMode(SpeedMode.NORMAL);
         }

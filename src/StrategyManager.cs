@@ -56,8 +56,8 @@ public class StrategyManager : MonoBehaviour
         this.groups[1].Reset();
         this.groups[2].Reset();
         // Cancelling first keeps repeated resets from stacking heartbeats.
-        base.CancelInvoke("HeartBeatTest");
-        base.InvokeRepeating("HeartBeatTest", STRATEGRY_HEARTBEAT_TIMEBEGIN, STRATEGRY_HEARTBEAT_TIMEOUT_INTERVAL);
+        CancelInvoke("HeartBeatTest");
+        InvokeRepeating("HeartBeatTest", STRATEGRY_HEARTBEAT_TIMEBEGIN, STRATEGRY_HEARTBEAT_TIMEOUT_INTERVAL);
     }
 
     private void HitHeroTest()
@@ -67,19 +67,19 @@ public class StrategyManager : MonoBehaviour
         // is tried first.
         if (this.hero.standing < this.raceMgr.PlayerCount - 1)
         {
-            WMCar wMCar = this.raceMgr.cars[this.hero.standing + 1];
-            if (Mathf.Abs(this.hero.PassDistance - wMCar.PassDistance) < 3f)
+            WMCar carBehind = this.raceMgr.cars[this.hero.standing + 1];
+            if (Mathf.Abs(this.hero.PassDistance - carBehind.PassDistance) < 3f)
             {
-                wMCar.HitCar(this.hero);
+                carBehind.HitCar(this.hero);
                 return;
             }
         }
         if (this.hero.standing > 0)
         {
-            WMCar wMCar2 = this.raceMgr.cars[this.hero.standing - 1];
-            if (Mathf.Abs(this.hero.PassDistance - wMCar2.PassDistance) < 3f)
+            WMCar carAhead = this.raceMgr.cars[this.hero.standing - 1];
+            if (Mathf.Abs(this.hero.PassDistance - carAhead.PassDistance) < 3f)
             {
-                wMCar2.HitCar(this.hero);
+                carAhead.HitCar(this.hero);
             }
         }
     }
