@@ -83,7 +83,7 @@ public class BackAiCarManager : MonoBehaviour
 				_distance = posInfo.position;
 				break;
 		}
-		float d = RaceUtils.CaculateDistanceToCollider(_distance + Vector3.up * 50f, -Vector3.up, 11, 200f);
+		float d = RaceUtils.CaculateDistanceToCollider(_distance + Vector3.up * 50f, -Vector3.up, WMRaceWay.GROUND_LAYER, 200f);
 		_distance += Vector3.up * (51f - d);
 
 		int aiNum = BackAiInfoData.instance.aiCarID.Length;

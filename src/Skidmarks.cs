@@ -38,7 +38,7 @@ public class Skidmarks : MonoBehaviour {
 		// The lowest quality setting keeps 64 marks instead of 128.
 		if (QualityManager.IsFastest())
 		{
-			maxMarks = 64;
+			maxMarks = QualityManager.MAX_MARKS_FASTEST;
 		}
 		skidmarks = new markSection[maxMarks];
 		

@@ -94,7 +94,7 @@ public class WMCar_BackAI : MonoBehaviour
 
 	    // Only the first contact counts, since isColl blocks repeats until OnCollisionExit.
 	    // Clearing canMove stops the velocity override, so physics takes over.
-	    if (collInfo.gameObject.layer == 14 && !isColl)
+	    if (collInfo.gameObject.layer == WMCar.LAYER_RACE_CAR && !isColl)
 	    {
             canMove = false;
             isColl = true;
@@ -121,7 +121,7 @@ public class WMCar_BackAI : MonoBehaviour
 
     protected void OnCollisionExit(Collision collInfo)
     {
-        if (collInfo.gameObject.layer == 14)
+        if (collInfo.gameObject.layer == WMCar.LAYER_RACE_CAR)
         {
             rigi.useGravity = true;
             // canMove is never set back, so the car does not drive again even when it is not
