@@ -36,9 +36,9 @@ public class BackAiCarManager : MonoBehaviour
 		
 		WMSectionPositionInfo posInfo = new WMSectionPositionInfo();
 		
-		int num = aiInfoPerLevel.aiInfo.Length;
-		totalCount = new GameObject[num];
-		for (int i = 0; i < num; i++)
+		int carCount = aiInfoPerLevel.aiInfo.Length;
+		totalCount = new GameObject[carCount];
+		for (int i = 0; i < carCount; i++)
 		{
 			if (aiInfoPerLevel.aiInfo[i].aiCarPosition > 0)
 			{
@@ -67,47 +67,47 @@ public class BackAiCarManager : MonoBehaviour
 
 	private GameObject CreateBackAiCar(int index, WMSectionPositionInfo posInfo, float distance, carPoint locations, GameObject prefab, Transform parent, float offset)
 	{
-		Vector3 _distance = Vector3.zero;
+		Vector3 position = Vector3.zero;
 		switch(locations)
 		{
 			case carPoint.Left:
-				_distance = posInfo.position - posInfo.directionRight * offset;
+				position = posInfo.position - posInfo.directionRight * offset;
 				break;
 			
 			case carPoint.Right:
-				_distance = posInfo.position + posInfo.directionRight * offset;
+				position = posInfo.position + posInfo.directionRight * offset;
 				break;
 			
 			case carPoint.Middle:
 			default:
-				_distance = posInfo.position;
+				position = posInfo.position;
 				break;
 		}
-		float d = RaceUtils.CaculateDistanceToCollider(_distance + Vector3.up * 50f, -Vector3.up, WMRaceWay.GROUND_LAYER, 200f);
-		_distance += Vector3.up * (51f - d);
+		float groundDistance = RaceUtils.CaculateDistanceToCollider(position + Vector3.up * 50f, -Vector3.up, WMRaceWay.GROUND_LAYER, 200f);
+		position += Vector3.up * (51f - groundDistance);
 
 		int aiNum = BackAiInfoData.instance.aiCarID.Length;
 
 		int aiCurrentNum = Random.Range(0, aiNum);
-		GameObject gameObject = CarFacotry.CreateRaceCar("Ai" + BackAiInfoData.instance.aiCarID[aiCurrentNum], _distance, Quaternion.LookRotation(posInfo.directionForward), PaintInfoManager.GetPaintInfoById(5), true);
+		GameObject car = CarFacotry.CreateRaceCar("Ai" + BackAiInfoData.instance.aiCarID[aiCurrentNum], position, Quaternion.LookRotation(posInfo.directionForward), PaintInfoManager.GetPaintInfoById(5), true);
 
-		gameObject.name = "backai";
+		car.name = "backai";
 
-		gameObject.transform.parent = parent;
-		Rigidbody rigidbody = gameObject.AddComponent<Rigidbody>();
+		car.transform.parent = parent;
+		Rigidbody rigidbody = car.AddComponent<Rigidbody>();
 
 		rigidbody.mass = BackAiInfoData.instance.carMass;
 		rigidbody.drag = BackAiInfoData.instance.carDrag;
 		rigidbody.angularDrag = 0.15f;
 
-		gameObject.AddComponent<WMCar_BackAI>().Init(index);
+		car.AddComponent<WMCar_BackAI>().Init(index);
 
 
-		Vector3 ro = gameObject.transform.rotation.eulerAngles;
+		Vector3 ro = car.transform.rotation.eulerAngles;
         ro.y += 180;
-        gameObject.transform.rotation = Quaternion.Euler(ro);
+        car.transform.rotation = Quaternion.Euler(ro);
 
-		return gameObject;
+		return car;
 	}
 
 	public void HideGravity()
@@ -119,8 +119,8 @@ public class BackAiCarManager : MonoBehaviour
 
     public static BackAiCarManager Setup(RaceManager mgr)
     {
-        BackAiCarManager component = Object.Instantiate<GameObject>(mgr.prefabBackAiCar).GetComponent<BackAiCarManager>();
-        component.raceMgr = mgr;
-        return component;
+        BackAiCarManager manager = Object.Instantiate<GameObject>(mgr.prefabBackAiCar).GetComponent<BackAiCarManager>();
+        manager.raceMgr = mgr;
+        return manager;
     }
 }
