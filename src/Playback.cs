@@ -278,8 +278,7 @@ public class Playback
             RecodeByte(ref fpsBufferUsed, (byte)(((WMCar_Hero)wmcar[heroIndex]).stockNitro.GetProgress() * 100));
             // Speed is stored in hundredths, which caps it at 655.35 km/h.
             Recodeushort(ref fpsBufferUsed, (ushort)(((WMCar_Hero)wmcar[heroIndex]).carSpeedKM * 100));
-            byte nitro = GetNitroState();
-            RecodeByte(ref fpsBufferUsed, nitro);
+            RecodeByte(ref fpsBufferUsed, GetNitroState());
         }
     }
 
@@ -644,8 +643,7 @@ public class Playback
         }
 
         for (int i = 0; i < circles && i < 3; i++) {
-            float v = ReadFloat(ref index);
-            times.Add(v);
+            times.Add(ReadFloat(ref index));
         }
 
         //检验是否结束
@@ -754,7 +752,7 @@ public class Playback
         }
 
         //读取到数据末尾（最后结束的10个字节）
-        if (headFullLength + searchStart >= info.Length - 10)
+        if (headFullLength + searchStart >= info.Length - FPS_BUFFER_END_LENGTH)
         {
             readEnd = true;
             return ReadError.READ_ERROR_END;
@@ -820,13 +818,13 @@ public class Playback
                     pbd.Rotate = ReadVector(ref searchStart);
 
                     pbd.DriftAngle = Readushort(ref searchStart) / 100.0f - 90;
-                    pbd.CarSteer = (float)((sbyte)ReadByte(ref searchStart)) / 100.0f;
+                    pbd.CarSteer = (sbyte)ReadByte(ref searchStart) / 100.0f;
 
                     if (i == carNum - 1) {
-                        pbd.DriftNitroProgress = (float)ReadByte(ref searchStart) / 100.0f;
-                        pbd.NitroCoolTime = (float)ReadByte(ref searchStart) / 100.0f;
-                        pbd.StockNitroProgress = (float)ReadByte(ref searchStart) / 100.0f;
-                        pbd.CurrentSpeed = (float)Readushort(ref searchStart) / 100.0f;
+                        pbd.DriftNitroProgress = ReadByte(ref searchStart) / 100.0f;
+                        pbd.NitroCoolTime = ReadByte(ref searchStart) / 100.0f;
+                        pbd.StockNitroProgress = ReadByte(ref searchStart) / 100.0f;
+                        pbd.CurrentSpeed = Readushort(ref searchStart) / 100.0f;
                         // CurrentTime is set only on the last car's entry, which is why the span
                         // checks below read prewList[carNum - 1].
                         pbd.CurrentTime = currentTime;
