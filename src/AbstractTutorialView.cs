@@ -173,7 +173,7 @@ public abstract class AbstractTutorialView : MonoBehaviour
             hiliWidgets[i].depth += offset;
         }
 
-        Transform trans = ((GameObject)Instantiate(tc.effectButtonSelected)).transform;
+        Transform trans = Instantiate(tc.effectButtonSelected).transform;
         trans.parent = go.transform;
         trans.localPosition = trans.localEulerAngles = Vector3.zero;
         trans.localScale = Vector3.one;

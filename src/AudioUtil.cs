@@ -23,12 +23,12 @@ public class AudioUtil
     /// </summary>
     public static void PlayBackgroundMusic()
     {
-        GameObject ob = GameObject.FindGameObjectWithTag("SoundBackground");
-        if (ob == null)
+        GameObject background = GameObject.FindGameObjectWithTag("SoundBackground");
+        if (background == null)
         {
             return;
         }
-        AudioSource source = ob.GetComponent<AudioSource>();
+        AudioSource source = background.GetComponent<AudioSource>();
         if (GameSettings.MusicSwitch == 0)
         {
             if (source.isPlaying)

@@ -32,15 +32,15 @@ public class PracticeMode : MonoBehaviour
     public void UpdateInfo()
     {
         // -1 means passed, 0 means playable, and any other value means locked.
-        int temp = LevelInfoManager.GetPracticeLock(levelId);
-        if (temp == -1)
+        int practiceLock = LevelInfoManager.GetPracticeLock(levelId);
+        if (practiceLock == -1)
         {
             state = levelstate.Passed;
             overObj.SetActive(true);
             lockObj.SetActive(false);
             btnmode.SetDelegate(Btn_OverClick);
         }
-        else if (temp == 0)
+        else if (practiceLock == 0)
         {
             state = levelstate.Play;
             overObj.SetActive(false);

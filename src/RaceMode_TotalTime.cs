@@ -14,8 +14,7 @@ public class RaceMode_TotalTime : RaceMode
 
 	public RaceMode_TotalTime(RaceUI_NGUI raceUI , string spriteName, string strTip): base(raceUI , spriteName, strTip)
 	{
-        LevelInfo tempinfo = LevelInfoManager.GetSelectedLevelInfo();
-        timeLimitation = tempinfo.TimeLimitPassStandard[2];
+        timeLimitation = LevelInfoManager.GetSelectedLevelInfo().TimeLimitPassStandard[2];
 	}
 
 	public override void Reset()
