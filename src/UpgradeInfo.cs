@@ -82,7 +82,7 @@ public class UpgradeInfo
 		{
 			// Larger Accele gives a smaller value: Accele 25 gives 3. Zero yields infinity, not an
 			// exception.
-			return 75f / (float)mAccele;
+			return 75f / mAccele;
 		}
 	}
 
