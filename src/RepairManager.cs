@@ -39,11 +39,11 @@ public class RepairManager : MonoBehaviour {
     private NewResultView resultView;
     private PanMainView mainView;
 
-    public void Init(CarInfo _info,NewResultView view_1,PanMainView view_2)
+    public void Init(CarInfo _info,NewResultView resultView,PanMainView mainView)
     {
         info = _info;
-        resultView = view_1;
-        mainView = view_2;
+        this.resultView = resultView;
+        this.mainView = mainView;
 
         carStateNum = _info.CarState;
 
