@@ -21,17 +21,17 @@ public class RewardItem : MonoBehaviour {
         icon.spriteName = spritename;
     }
 
-    public static void Create(GameObject root,Vector3 transf,int count,string spriten)
+    public static void Create(GameObject root,Vector3 position,int count,string spriteName)
     {
         // A null sprite name creates no item.
-        if (spriten==null)
+        if (spriteName==null)
         {
             return;
         }
         GameObject go = (GameObject)Instantiate(Resources.Load("Prefab/Component/RewardItem"));
         go.transform.SetParent(root.transform);
-        go.transform.localPosition = transf;
+        go.transform.localPosition = position;
         go.transform.localScale = Vector3.one;
-        go.GetComponent<RewardItem>().Init(count, spriten);
+        go.GetComponent<RewardItem>().Init(count, spriteName);
     }
 }
