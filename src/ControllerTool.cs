@@ -83,11 +83,11 @@ public class ControllerTool : MonoBehaviour
                     // written bare.
                     if (j == properties.Length - 1)
                     {
-                        Json.Append("\"" + properties[j].Name.ToString() + "\":\"" + string.Format(properties[j].GetValue(list[i], null).ToString(), type) + "\"");
+                        Json.Append("\"" + properties[j].Name + "\":\"" + string.Format(properties[j].GetValue(list[i], null).ToString(), type) + "\"");
                     }
                     else
                     {
-                        Json.Append("\"" + properties[j].Name.ToString() + "\":" + string.Format(properties[j].GetValue(list[i], null).ToString(), type));
+                        Json.Append("\"" + properties[j].Name + "\":" + string.Format(properties[j].GetValue(list[i], null).ToString(), type));
                     }
 
                     if (j < properties.Length - 1)
@@ -111,17 +111,17 @@ public class ControllerTool : MonoBehaviour
     /// </summary>
     public static List<Infos> GetAllCarInfo()
     {
-        List<Infos> tempList = new List<Infos>();
+        List<Infos> cars = new List<Infos>();
         // Every car id is scanned, and only unlocked cars are exported.
         for (int i = 0; i < CarInfoData.datas.Length; i++)
         {
             if (CarInfoManager.GetCarInfoById(i).IsLocked == false)
             {
                 Infos infos = new Infos(i, CarInfoManager.GetCarInfoById(i).CurrentAcceleLevel, GetAllPaintIdByCarId(i));
-                tempList.Add(infos);
+                cars.Add(infos);
             }
         }
-        return tempList;
+        return cars;
     }
     /// <summary>
     /// 获取所有车漆数据
@@ -151,12 +151,12 @@ public class GoodInfo
     public int shopId;
 
     public string productName;
-    public GoodInfo(int _id1, int _id2, string str)
+    public GoodInfo(int goodId, int shopId, string productName)
     {
-        this.goodId = _id1;
-        this.shopId = _id2;
+        this.goodId = goodId;
+        this.shopId = shopId;
 
-        this.productName = str;
+        this.productName = productName;
     }
 
 }
