@@ -1,7 +1,7 @@
-// Stand-in for Unity's physics and devices: colliders keep their shapes; Physics steps the
+// Stand-in for Unity's physics: colliders keep their shapes; Physics steps the
 // rigidbodies on the fixed step (gravity, drag, forces), pushes a moving body out of what it
 // overlaps, tells OnCollisionEnter/Exit, and answers a ray against the box colliders.
-// Nothing is drawn or played.
+// Nothing is drawn.
 using System;
 using System.Collections.Generic;
 
@@ -15,87 +15,86 @@ namespace UnityEngine
 
         internal static void Step()
         {
-            float deltaTime = Time.deltaTime;
-            List<Collider> list = new List<Collider>();
-            foreach (GameObject item in Engine.SceneObjects())
+            List<Collider> colliders = new List<Collider>();
+            foreach (GameObject go in Engine.SceneObjects())
             {
-                if (!item.activeInHierarchy)
+                if (!go.activeInHierarchy)
                 {
                     continue;
                 }
-                foreach (Component component in item.components)
+                foreach (Component component in go.components)
                 {
                     if (component is Rigidbody { destroyed: false } rigidbody)
                     {
-                        rigidbody.Integrate(deltaTime);
+                        rigidbody.Integrate(Time.deltaTime);
                     }
-                    else if (component is Collider { enabled: not false, isTrigger: false, destroyed: false } collider)
+                    else if (component is Collider { enabled: true, isTrigger: false, destroyed: false } collider)
                     {
-                        list.Add(collider);
+                        colliders.Add(collider);
                     }
                 }
             }
-            HashSet<(Collider, Collider)> hashSet = new HashSet<(Collider, Collider)>();
-            for (int i = 0; i < list.Count; i++)
+            HashSet<(Collider, Collider)> touchingNow = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < colliders.Count; i++)
             {
-                for (int j = i + 1; j < list.Count; j++)
+                for (int j = i + 1; j < colliders.Count; j++)
                 {
-                    Collider collider2 = list[i];
-                    Collider collider3 = list[j];
-                    if (collider2.gameObject == collider3.gameObject)
+                    Collider first = colliders[i];
+                    Collider second = colliders[j];
+                    if (first.gameObject == second.gameObject)
                     {
                         continue;
                     }
-                    Rigidbody attachedRigidbody = collider2.attachedRigidbody;
-                    Rigidbody attachedRigidbody2 = collider3.attachedRigidbody;
-                    if ((attachedRigidbody == null && attachedRigidbody2 == null) || (attachedRigidbody != null && attachedRigidbody == attachedRigidbody2))
+                    Rigidbody firstBody = first.attachedRigidbody;
+                    Rigidbody secondBody = second.attachedRigidbody;
+                    if ((firstBody == null && secondBody == null) || (firstBody != null && firstBody == secondBody))
                     {
                         continue;
                     }
-                    Bounds bounds = collider2.bounds;
-                    Bounds bounds2 = collider3.bounds;
-                    if (bounds.Intersects(bounds2))
+                    Bounds firstBounds = first.bounds;
+                    Bounds secondBounds = second.bounds;
+                    if (firstBounds.Intersects(secondBounds))
                     {
-                        if (attachedRigidbody2 == null)
+                        if (secondBody == null)
                         {
-                            attachedRigidbody.PushOut(bounds, bounds2);
+                            firstBody.PushOut(firstBounds, secondBounds);
                         }
-                        else if (attachedRigidbody == null)
+                        else if (firstBody == null)
                         {
-                            attachedRigidbody2.PushOut(bounds2, bounds);
+                            secondBody.PushOut(secondBounds, firstBounds);
                         }
-                        hashSet.Add((collider2, collider3));
+                        touchingNow.Add((first, second));
                     }
                 }
             }
-            foreach (var item2 in hashSet)
+            foreach (var pair in touchingNow)
             {
-                if (!touching.Contains(item2))
+                if (!touching.Contains(pair))
                 {
-                    Tell(item2, "OnCollisionEnter");
+                    Tell(pair, "OnCollisionEnter");
                 }
             }
-            foreach (var item3 in touching)
+            foreach (var pair in touching)
             {
-                if (!hashSet.Contains(item3))
+                if (!touchingNow.Contains(pair))
                 {
-                    Tell(item3, "OnCollisionExit");
+                    Tell(pair, "OnCollisionExit");
                 }
             }
             touching.Clear();
-            touching.UnionWith(hashSet);
+            touching.UnionWith(touchingNow);
         }
 
         private static void Tell((Collider, Collider) pair, string message)
         {
-            var (collider, collider2) = pair;
-            if (!collider.destroyed && !collider.gameObject.destroyed)
+            var (first, second) = pair;
+            if (!first.destroyed && !first.gameObject.destroyed)
             {
-                Engine.Send(collider.gameObject, message, new Collision(collider2));
+                Engine.Send(first.gameObject, message, new Collision(second));
             }
-            if (!collider2.destroyed && !collider2.gameObject.destroyed)
+            if (!second.destroyed && !second.gameObject.destroyed)
             {
-                Engine.Send(collider2.gameObject, message, new Collision(collider));
+                Engine.Send(second.gameObject, message, new Collision(first));
             }
         }
 
@@ -103,18 +102,18 @@ namespace UnityEngine
         {
             hitInfo = default(RaycastHit);
             Vector3 normalized = direction.normalized;
-            bool flag = false;
-            foreach (GameObject item in Engine.SceneObjects())
+            bool hit = false;
+            foreach (GameObject go in Engine.SceneObjects())
             {
-                if (!item.activeInHierarchy || (layerMask & (1 << item.layer)) == 0)
+                if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0)
                 {
                     continue;
                 }
-                foreach (Component component in item.components)
+                foreach (Component component in go.components)
                 {
-                    if (component is BoxCollider { enabled: not false, isTrigger: false } boxCollider && boxCollider.Cast(origin, normalized, out var distance) && distance <= maxDistance && (!flag || distance < hitInfo.distance))
+                    if (component is BoxCollider { enabled: true, isTrigger: false } boxCollider && boxCollider.Cast(origin, normalized, out var distance) && distance <= maxDistance && (!hit || distance < hitInfo.distance))
                     {
-                        flag = true;
+                        hit = true;
                         hitInfo = new RaycastHit
                         {
                             distance = distance,
@@ -124,7 +123,7 @@ namespace UnityEngine
                     }
                 }
             }
-            return flag;
+            return hit;
         }
     }
 
@@ -152,7 +151,7 @@ namespace UnityEngine
         {
             get
             {
-                Transform parent = base.transform;
+                Transform parent = transform;
                 while (parent != null)
                 {
                     foreach (Component component in parent.gameObject.components)
@@ -172,7 +171,7 @@ namespace UnityEngine
         {
             get
             {
-                Vector3 position = base.transform.position;
+                Vector3 position = transform.position;
                 return new Bounds
                 {
                     min = position,
@@ -200,9 +199,9 @@ namespace UnityEngine
                 for (int i = 0; i < 8; i++)
                 {
                     Vector3 p = center + new Vector3((((i & 1) == 0) ? (-0.5f) : 0.5f) * size.x, (((i & 2) == 0) ? (-0.5f) : 0.5f) * size.y, (((i & 4) == 0) ? (-0.5f) : 0.5f) * size.z);
-                    Vector3 vector = base.transform.TransformPoint(p);
-                    result.min = new Vector3(Math.Min(result.min.x, vector.x), Math.Min(result.min.y, vector.y), Math.Min(result.min.z, vector.z));
-                    result.max = new Vector3(Math.Max(result.max.x, vector.x), Math.Max(result.max.y, vector.y), Math.Max(result.max.z, vector.z));
+                    Vector3 corner = transform.TransformPoint(p);
+                    result.min = new Vector3(Math.Min(result.min.x, corner.x), Math.Min(result.min.y, corner.y), Math.Min(result.min.z, corner.z));
+                    result.max = new Vector3(Math.Max(result.max.x, corner.x), Math.Max(result.max.y, corner.y), Math.Max(result.max.z, corner.z));
                 }
                 return result;
             }
@@ -211,15 +210,15 @@ namespace UnityEngine
         internal bool Cast(Vector3 origin, Vector3 dir, out float distance)
         {
             distance = 0f;
-            Vector3 vector = base.transform.InverseTransformPoint(origin) - center;
-            Vector3 vector2 = base.transform.InverseTransformDirection(dir);
-            Vector3 lossyScale = base.transform.lossyScale;
-            vector2 = new Vector3(vector2.x / ((lossyScale.x == 0f) ? 1f : lossyScale.x), vector2.y / ((lossyScale.y == 0f) ? 1f : lossyScale.y), vector2.z / ((lossyScale.z == 0f) ? 1f : lossyScale.z));
-            float num = float.MinValue;
-            float num2 = float.MaxValue;
-            float[] array = new float[3] { vector.x, vector.y, vector.z };
-            float[] array2 = new float[3] { vector2.x, vector2.y, vector2.z };
-            float[] array3 = new float[3]
+            Vector3 localOrigin = transform.InverseTransformPoint(origin) - center;
+            Vector3 localDir = transform.InverseTransformDirection(dir);
+            Vector3 lossyScale = transform.lossyScale;
+            localDir = new Vector3(localDir.x / ((lossyScale.x == 0f) ? 1f : lossyScale.x), localDir.y / ((lossyScale.y == 0f) ? 1f : lossyScale.y), localDir.z / ((lossyScale.z == 0f) ? 1f : lossyScale.z));
+            float enter = float.MinValue;
+            float exit = float.MaxValue;
+            float[] start = new float[3] { localOrigin.x, localOrigin.y, localOrigin.z };
+            float[] step = new float[3] { localDir.x, localDir.y, localDir.z };
+            float[] half = new float[3]
             {
                 size.x * 0.5f,
                 size.y * 0.5f,
@@ -227,26 +226,26 @@ namespace UnityEngine
             };
             for (int i = 0; i < 3; i++)
             {
-                if (Math.Abs(array2[i]) < 1E-08f)
+                if (Math.Abs(step[i]) < 1E-08f)
                 {
-                    if (array[i] < 0f - array3[i] || array[i] > array3[i])
+                    if (start[i] < -half[i] || start[i] > half[i])
                     {
                         return false;
                     }
                 }
                 else
                 {
-                    float val = (0f - array3[i] - array[i]) / array2[i];
-                    float val2 = (array3[i] - array[i]) / array2[i];
-                    num = Math.Max(num, Math.Min(val, val2));
-                    num2 = Math.Min(num2, Math.Max(val, val2));
+                    float toLow = (-half[i] - start[i]) / step[i];
+                    float toHigh = (half[i] - start[i]) / step[i];
+                    enter = Math.Max(enter, Math.Min(toLow, toHigh));
+                    exit = Math.Min(exit, Math.Max(toLow, toHigh));
                 }
             }
-            if (num > num2 || num2 < 0f)
+            if (enter > exit || exit < 0f)
             {
                 return false;
             }
-            distance = Math.Max(num, 0f);
+            distance = Math.Max(enter, 0f);
             return true;
         }
     }
@@ -301,7 +300,7 @@ namespace UnityEngine
             velocity += (force + (useGravity ? Physics.gravity : Vector3.zero)) * dt;
             force = Vector3.zero;
             velocity *= Math.Max(0f, 1f - drag * dt);
-            base.transform.position += velocity * dt;
+            transform.position += velocity * dt;
         }
 
         internal void PushOut(Bounds mine, Bounds fixedBox)
@@ -310,7 +309,7 @@ namespace UnityEngine
             {
                 return;
             }
-            float[] array = new float[6]
+            float[] moves = new float[6]
             {
                 fixedBox.max.x - mine.min.x,
                 fixedBox.min.x - mine.max.x,
@@ -319,20 +318,20 @@ namespace UnityEngine
                 fixedBox.max.z - mine.min.z,
                 fixedBox.min.z - mine.max.z
             };
-            int num = 0;
+            int shortest = 0;
             for (int i = 1; i < 6; i++)
             {
-                if (Math.Abs(array[i]) < Math.Abs(array[num]))
+                if (Math.Abs(moves[i]) < Math.Abs(moves[shortest]))
                 {
-                    num = i;
+                    shortest = i;
                 }
             }
-            Vector3 vector = ((num < 2) ? Vector3.right : ((num < 4) ? Vector3.up : Vector3.forward));
-            base.transform.position += vector * array[num];
-            float num2 = Vector3.Dot(velocity, vector) * (float)Math.Sign(array[num]);
-            if (num2 < 0f)
+            Vector3 axis = (shortest < 2) ? Vector3.right : ((shortest < 4) ? Vector3.up : Vector3.forward);
+            transform.position += axis * moves[shortest];
+            float alongPush = Vector3.Dot(velocity, axis) * Math.Sign(moves[shortest]);
+            if (alongPush < 0f)
             {
-                velocity -= vector * Vector3.Dot(velocity, vector);
+                velocity -= axis * Vector3.Dot(velocity, axis);
             }
         }
     }
