@@ -177,11 +177,11 @@ namespace UnityEngine
             foreach (Component c in source.components)
             {
                 if (c is Transform) continue;
-                Component cc = c is MonoBehaviour ? CopyBehaviour((MonoBehaviour)c) : (Component)CloneShallow(c);
-                cc.gameObject = copy;
-                cc.destroyed = false;
-                copy.components.Add(cc);
-                map[c] = cc;
+                Component copied = c is MonoBehaviour ? CopyBehaviour((MonoBehaviour)c) : (Component)CloneShallow(c);
+                copied.gameObject = copy;
+                copied.destroyed = false;
+                copy.components.Add(copied);
+                map[c] = copied;
             }
             foreach (Transform child in source.transform.children.ToArray())
             {
@@ -192,8 +192,8 @@ namespace UnityEngine
 
         private static object CloneShallow(object o)
         {
-            MethodInfo mw = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
-            object copy = mw.Invoke(o, null);
+            MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+            object copy = memberwiseClone.Invoke(o, null);
             if (copy is Component c) c.OnCloned();
             return copy;
         }
