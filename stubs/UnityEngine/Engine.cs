@@ -15,7 +15,7 @@ namespace UnityEngine
         public readonly string Name;
         public readonly string Tag;
         public readonly Type[] Components;
-        /// <summary>Sizes what no code sizes (arrays the jobs index), after the components are added.</summary>
+        /// <summary>Gives what no code makes (the engine parts the scripts look up, the arrays they index), after the components are added.</summary>
         public Action<GameObject> Setup;
 
         public SceneRoot(string name, string tag, params Type[] components)

@@ -147,7 +147,7 @@ namespace UnityEngine
 
         private static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
 
-        /// <summary>Each line is key TAB kind TAB value, kind i, f or s; newlines and tabs in values are escaped.</summary>
+        /// <summary>Each line is key TAB kind and value, kind one letter i, f or s; newlines and tabs in values are escaped.</summary>
         internal static void Load()
         {
             values.Clear();
