@@ -7,11 +7,11 @@ using UnityEngine;
 /// </summary>
 public static partial class Scenes
 {
-    static partial void AddOnline(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs)
+    static partial void AddOnline(List<SceneRoot> common, Dictionary<string, SceneRoot[]> table)
     {
-        prefabs["Prefab/View/ViewOnline"] = new[] { new SceneRoot("ViewOnline", "Untagged", typeof(ViewOnline), typeof(RecordDataProvider), typeof(SkillDataProvider)) { Setup = OnlineBoards } };
+        table["Prefab/View/ViewOnline"] = new[] { new SceneRoot("ViewOnline", "Untagged", typeof(ViewOnline), typeof(RecordDataProvider), typeof(SkillDataProvider)) { Setup = OnlineBoards } };
         // The loading screen of an award-rank race lists the AI opponents.
-        SceneRoot loading = System.Array.Find(prefabs[RaceGhostManager.LOADING_SCENE], r => r.Name == "Loading");
+        SceneRoot loading = System.Array.Find(table[RaceGhostManager.LOADING_SCENE], r => r.Name == "Loading");
         loading.Setup += OnlineLoadingOpponents;
     }
 

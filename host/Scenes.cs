@@ -63,13 +63,13 @@ public static partial class Scenes
     static partial void AddPause(Dictionary<string, SceneRoot[]> prefabs);
 
     /// <summary>Online: leaderboards and award rank.</summary>
-    static partial void AddOnline(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+    static partial void AddOnline(List<SceneRoot> common, Dictionary<string, SceneRoot[]> table);
 
     /// <summary>The exam ladder.</summary>
     static partial void AddExam(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
 
     /// <summary>The loading screen and the start of a race.</summary>
-    static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> prefabs);
+    static partial void AddRaceStart(List<SceneRoot> common, Dictionary<string, SceneRoot[]> table);
 
     /// <summary>
     /// The inspector's tuning on AdController that the code reads and no code sets: the free
