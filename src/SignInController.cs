@@ -49,16 +49,15 @@ public class SignInController : AbstractController
         GMGSDK.sendFBEvent("sevenday_doublesign");
     }
 
-	public void ReWard2(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+	public void ReWard2(bool isWatched, PushType type, AdPlayResultCode code, int ss)
 	{
-		if (!isTrue)
+		if (!isWatched)
 		{
 			return;
 		}
-		DateTime dateTime = DateTime.Now;
 		// The key is today's short date string. The value 1 marks the video reward as used today,
 		// and Init reads it back into isVideo.
-		PlayerPrefs.SetInt(dateTime.ToShortDateString(), 1);
+		PlayerPrefs.SetInt(DateTime.Now.ToShortDateString(), 1);
 		// If today was already claimed, the video adds only the extra reward and hides its button.
 		// Otherwise it replaces the normal sign-in and performs the same bookkeeping. doubleCount
 		// is the slot captured when the window opened, because SignIn may already have advanced
@@ -67,22 +66,20 @@ public class SignInController : AbstractController
 		{
 			DailyInfoData.datas[signInView.doubleCount].Obtain(1);
 			signInView.btnDoubleSignIn.SetDelegate(null);
-			signInView.btnDoubleSignIn.gameObject.SetActive(value: false);
+			signInView.btnDoubleSignIn.gameObject.SetActive(false);
 			return;
 		}
 		DailyInfoData.datas[signInView.doubleCount].Obtain(2);
-		signInView.ShowItemCanSignIn(signInCount, canShow: false);
+		signInView.ShowItemCanSignIn(signInCount, false);
 		signInView.btnDoubleSignIn.SetDelegate(null);
 		signInView.btnSignIn.SetDelegate(null);
-		signInView.btnSignIn.gameObject.SetActive(value: false);
-		signInView.btnDoubleSignIn.gameObject.SetActive(value: false);
+		signInView.btnSignIn.gameObject.SetActive(false);
+		signInView.btnDoubleSignIn.gameObject.SetActive(false);
 		signInView.btnClose.SetDelegate(Back);
 		GameSettings.LoginDayCount--;
 		isSignIned = true;
-		dateTime = DateTime.Now;
-		dateTime = dateTime.Date;
 		// Saved at midnight so that ShowSignIn's day difference counts calendar days.
-		GameSettings.SignInDataTime = dateTime.ToString();
+		GameSettings.SignInDataTime = DateTime.Now.Date.ToString();
 		// The slot just claimed is saved before signInCount advances, and ShowSignIn adds 1 to it
 		// on the next day.
 		GameSettings.CountSignIn = signInCount;
@@ -105,16 +102,14 @@ public class SignInController : AbstractController
 	{
         GMGSDK.SendStreamEvent("sevenday_sign", null, false);
         GMGSDK.sendFBEvent("sevenday_sign");
-        signInView.ShowItemCanSignIn(signInCount, canShow: false);
+        signInView.ShowItemCanSignIn(signInCount, false);
 		signInView.btnSignIn.SetDelegate(null);
-		signInView.btnSignIn.gameObject.SetActive(value: false);
+		signInView.btnSignIn.gameObject.SetActive(false);
 		signInView.btnClose.SetDelegate(Back);
 		GameSettings.LoginDayCount--;
 		DailyInfoData.datas[signInCount].Obtain(1);
 		isSignIned = true;
-		DateTime dateTime = DateTime.Now;
-		dateTime = dateTime.Date;
-		GameSettings.SignInDataTime = dateTime.ToString();
+		GameSettings.SignInDataTime = DateTime.Now.Date.ToString();
 		GameSettings.CountSignIn = signInCount;
 		GameSettings.CountSigninContinue = signInCountContinue;
 		if (signInCountContinue > 999)
@@ -167,47 +162,47 @@ public class SignInController : AbstractController
 
 	public static void Create(AbstractController controller, UIEventListener.VoidDelegate delAfterSign, int signInCount, int signInCountContinue, bool isObtainedToday)
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewSignIn"));
-		GameObject gameObject2 = GameObject.FindGameObjectWithTag("PanelRoot");
+		GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewSignIn"));
+		GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
 		// Takes PanelRoot's parent and transform so the window overlays it.
-		gameObject.transform.parent = gameObject2.transform.parent;
-		gameObject.transform.localPosition = gameObject2.transform.localPosition;
-		gameObject.transform.localScale = gameObject2.transform.localScale;
-		gameObject.transform.localEulerAngles = gameObject2.transform.localEulerAngles;
-		gameObject.GetComponent<SignInController>().Init(delAfterSign, signInCount, signInCountContinue, isObtainedToday);
-		controller.PushView(gameObject.GetComponent<SignInController>());
+		view.transform.parent = panelRoot.transform.parent;
+		view.transform.localPosition = panelRoot.transform.localPosition;
+		view.transform.localScale = panelRoot.transform.localScale;
+		view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
+		view.GetComponent<SignInController>().Init(delAfterSign, signInCount, signInCountContinue, isObtainedToday);
+		controller.PushView(view.GetComponent<SignInController>());
 	}
 
 	public static void ShowSignIn(AbstractController controller, UIEventListener.VoidDelegate delAfterSign)
 	{
-		int num = 0;
-		int num2 = 0;
+		int slot = 0;
+		int streak = 0;
 		bool isObtainedToday = false;
 		// Counts whole calendar days since the last saved sign-in. A gap of 0 means today is
 		// already claimed. A gap of 1 moves to the next slot and extends the streak, with slot 6
 		// wrapping to 0. Any other gap, including a negative one, restarts at slot 0 with a streak
 		// of 1.
 		int days = (DateTime.Now.Date - DateTime.Parse(GameSettings.SignInDataTime)).Days;
-		num = GameSettings.CountSignIn;
+		slot = GameSettings.CountSignIn;
 		switch (days)
 		{
 		default:
-			num = 0;
-			num2 = 1;
+			slot = 0;
+			streak = 1;
 			break;
 		case 0:
 			isObtainedToday = true;
 			break;
 		case 1:
-			num = GameSettings.CountSignIn + 1;
-			num2 = GameSettings.CountSigninContinue + 1;
-			if (num > 6)
+			slot = GameSettings.CountSignIn + 1;
+			streak = GameSettings.CountSigninContinue + 1;
+			if (slot > 6)
 			{
-				num = 0;
+				slot = 0;
 			}
 			break;
 		}
-		Create(controller, delAfterSign, num, num2, isObtainedToday);
+		Create(controller, delAfterSign, slot, streak, isObtainedToday);
 	}
 
 	public static string GetNextRewardTime()
@@ -216,24 +211,24 @@ public class SignInController : AbstractController
 		// Time left until local midnight as zero-padded HH:MM:SS, for example 3 h 5 min 9 s gives
 		// "03:05:09".
 		TimeSpan timeSpan = now.Date.AddDays(1) - now;
-		float num = timeSpan.Hours;
-		float num2 = timeSpan.Minutes;
-		float num3 = timeSpan.Seconds;
-		string text = num.ToString();
-		string text2 = num2.ToString();
-		string text3 = num3.ToString();
-		if (num >= 0f && num < 10f)
+		float hours = timeSpan.Hours;
+		float minutes = timeSpan.Minutes;
+		float seconds = timeSpan.Seconds;
+		string hoursText = hours.ToString();
+		string minutesText = minutes.ToString();
+		string secondsText = seconds.ToString();
+		if (hours >= 0f && hours < 10f)
 		{
-			text = "0" + num;
+			hoursText = "0" + hours;
 		}
-		if (num2 >= 0f && num2 < 10f)
+		if (minutes >= 0f && minutes < 10f)
 		{
-			text2 = "0" + num2;
+			minutesText = "0" + minutes;
 		}
-		if (num3 >= 0f && num3 < 10f)
+		if (seconds >= 0f && seconds < 10f)
 		{
-			text3 = "0" + num3;
+			secondsText = "0" + seconds;
 		}
-		return text + ":" + text2 + ":" + text3;
+		return hoursText + ":" + minutesText + ":" + secondsText;
 	}
 }
