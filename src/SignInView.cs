@@ -69,11 +69,11 @@ public class SignInView : AbstractView
 		// isObtained.
 		if (SignInController.isVideo == 0)
 		{
-			btnDoubleSignIn.gameObject.SetActive(value: true);
+			btnDoubleSignIn.gameObject.SetActive(true);
 		}
 		else
 		{
-			btnDoubleSignIn.gameObject.SetActive(value: false);
+			btnDoubleSignIn.gameObject.SetActive(false);
 		}
 		btnSignIn.SetDelegate(delSignIn);
 		btnClose.SetDelegate(delClose);
@@ -92,12 +92,12 @@ public class SignInView : AbstractView
 			// place. Below 9 the text is built from level+1, so WealthLevelData needs that entry.
 			if (wealthLevel >= 9)
 			{
-				labWealthNext.cachedGameObject.SetActive(value: false);
+				labWealthNext.cachedGameObject.SetActive(false);
 				labWealth.cachedTransform.localPosition = labWealthNext.cachedTransform.localPosition;
 			}
 			else
 			{
-				labWealthNext.cachedGameObject.SetActive(value: true);
+				labWealthNext.cachedGameObject.SetActive(true);
 				wealthLevel++;
 				multiples = WealthLevelData.datas[wealthLevel].multiples;
 				wealthName = WealthLevelData.datas[wealthLevel].GetWealthName();
@@ -124,43 +124,43 @@ public class SignInView : AbstractView
 		{
 			for (int i = 0; i < 7; i++)
 			{
-				signTime[i].gameObject.SetActive(value: false);
+				signTime[i].gameObject.SetActive(false);
 				canGetTime = -1;
 				if (i == signCount)
 				{
-					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(value: true);
-					signItem[i].transform.Find("Mask").gameObject.SetActive(value: false);
+					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(true);
+					signItem[i].transform.Find("Mask").gameObject.SetActive(false);
 				}
 				else if (i < signCount)
 				{
-					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(value: false);
-					signItem[i].transform.Find("Mask").gameObject.SetActive(value: true);
+					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(false);
+					signItem[i].transform.Find("Mask").gameObject.SetActive(true);
 				}
 				else
 				{
-					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(value: false);
-					signItem[i].transform.Find("Mask").gameObject.SetActive(value: false);
+					signItem[i].transform.Find("ImgSelected").gameObject.SetActive(false);
+					signItem[i].transform.Find("Mask").gameObject.SetActive(false);
 				}
 			}
 			return;
 		}
 		for (int j = 0; j < 7; j++)
 		{
-			signTime[j].gameObject.SetActive(value: false);
+			signTime[j].gameObject.SetActive(false);
 			if (j <= signCount)
 			{
-				signItem[j].transform.Find("ImgSelected").gameObject.SetActive(value: false);
-				signItem[j].transform.Find("Mask").gameObject.SetActive(value: true);
+				signItem[j].transform.Find("ImgSelected").gameObject.SetActive(false);
+				signItem[j].transform.Find("Mask").gameObject.SetActive(true);
 			}
 			else
 			{
 				if (j <= 6 && j == signCount + 1)
 				{
 					canGetTime = j;
-					signTime[j].gameObject.SetActive(value: true);
+					signTime[j].gameObject.SetActive(true);
 				}
-				signItem[j].transform.Find("ImgSelected").gameObject.SetActive(value: false);
-				signItem[j].transform.Find("Mask").gameObject.SetActive(value: false);
+				signItem[j].transform.Find("ImgSelected").gameObject.SetActive(false);
+				signItem[j].transform.Find("Mask").gameObject.SetActive(false);
 			}
 		}
 	}
@@ -174,11 +174,11 @@ public class SignInView : AbstractView
 		// The checkmark shows only for exactly 1. AutoAlert toggles the setting between 1 and -1.
 		if (GameSettings.DailyCheckinAutoAlert == 1)
 		{
-			checkAutoAlert.SetActive(value: true);
+			checkAutoAlert.SetActive(true);
 		}
 		else
 		{
-			checkAutoAlert.SetActive(value: false);
+			checkAutoAlert.SetActive(false);
 		}
 		labelTitle.text = i18n.GetString(50);
 		if (labelGet != null)
@@ -189,7 +189,7 @@ public class SignInView : AbstractView
 
 	public void UnableBtnSignIn()
 	{
-		btnSignIn.imgFG.gameObject.SetActive(value: false);
+		btnSignIn.imgFG.gameObject.SetActive(false);
 		// Clearing both delegates stops sign-in and close from responding.
 		btnSignIn.SetDelegate(null);
 		btnClose.SetDelegate(null);
@@ -198,8 +198,7 @@ public class SignInView : AbstractView
 
 	public void MoveOut()
 	{
-		SwitchScaleWidget[] array = switchScaleArray;
-		foreach (SwitchScaleWidget switchScaleWidget in array)
+		foreach (SwitchScaleWidget switchScaleWidget in switchScaleArray)
 		{
 			switchScaleWidget.Out();
 		}
