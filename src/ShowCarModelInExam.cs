@@ -90,7 +90,7 @@ public class ShowCarModelInExam : MonoBehaviour
 
 	public void ShowGift_3(GameObject go)
 	{
-		if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+		if (newbtnmodel == null)
 		{
 			// Created lazily, as the other paths create it. Every later path reuses this instance
 			// after its own null check.
@@ -111,8 +111,8 @@ public class ShowCarModelInExam : MonoBehaviour
 			// Both cameras start at depth -1 so the model stays hidden until ShowCarEnable raises
 			// it after showOneTime seconds.
 			_Camera_2.depth = -1f;
-			carButton.SetActive(value: true);
-			carbuttonParent.SetActive(value: true);
+			carButton.SetActive(true);
+			carbuttonParent.SetActive(true);
 			_Camera_1.depth = -1f;
 			// startValue and endValue use [0] for position and [1] for Euler rotation. Awake may
 			// already have replaced startValue[0] on narrow screens.
@@ -185,7 +185,7 @@ public class ShowCarModelInExam : MonoBehaviour
 		threeOpenId = 0;
 		open = false;
 		index = -1;
-		if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+		if (newbtnmodel == null)
 		{
 			CreateNewBtnModel(currentCar);
 		}
@@ -209,7 +209,7 @@ public class ShowCarModelInExam : MonoBehaviour
 		_Camera_1.transform.localRotation = Quaternion.Euler(startValue[1]);
 		isOpenId = 0;
 		open = false;
-		if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+		if (newbtnmodel == null)
 		{
 			CreateNewBtnModel(currentCar);
 		}
@@ -264,7 +264,7 @@ public class ShowCarModelInExam : MonoBehaviour
 			isOpenId = 1;
 			carButton.GetComponent<TweenScale>().enabled = true;
 			carButton.GetComponent<TweenScale>().PlayForward();
-			if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+			if (newbtnmodel == null)
 			{
 				CreateNewBtnModel(currentCar);
 			}
@@ -273,14 +273,14 @@ public class ShowCarModelInExam : MonoBehaviour
 			// close branch restores the same panel.
 			if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
 			{
-				base.gameObject.GetComponent<NewResultView>().panelButtons.SetActive(value: false);
+				base.gameObject.GetComponent<NewResultView>().panelButtons.SetActive(false);
 			}
 			else
 			{
-				base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(value: false);
+				base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(false);
 			}
 			// bg2 is a sibling of carButton and is shown only while the car is open.
-			carButton.transform.parent.Find("bg2").gameObject.SetActive(value: true);
+			carButton.transform.parent.Find("bg2").gameObject.SetActive(true);
 		}
 		else if (isOpenId == 3)
 		{
@@ -291,13 +291,13 @@ public class ShowCarModelInExam : MonoBehaviour
 			newbtnmodel.GetComponent<NewBtnCarModelManager>().HideBtnPanel();
 			if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
 			{
-				base.gameObject.GetComponent<NewResultView>().panelButtons.SetActive(value: true);
+				base.gameObject.GetComponent<NewResultView>().panelButtons.SetActive(true);
 			}
 			else
 			{
-				base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(value: true);
+				base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(true);
 			}
-			carButton.transform.parent.Find("bg2").gameObject.SetActive(value: false);
+			carButton.transform.parent.Find("bg2").gameObject.SetActive(false);
 		}
 	}
 
@@ -327,14 +327,14 @@ public class ShowCarModelInExam : MonoBehaviour
 			winCarThreeButton[id].GetComponent<TweenScale>().PlayForward();
 			loseCarThreeButton[id].GetComponent<TweenScale>().enabled = true;
 			loseCarThreeButton[id].GetComponent<TweenScale>().PlayForward();
-			if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+			if (newbtnmodel == null)
 			{
 				CreateNewBtnModel(matchThreeCarInfo[id]);
 			}
 			newbtnmodel.GetComponent<NewBtnCarModelManager>().init(matchThreeCarInfo[id]);
 			carThreeModel[id].GetComponentInChildren<RotateWithMouse>().enabled = true;
 			matchThreeCamera[id].depth = 5f;
-			base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(value: false);
+			base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(false);
 		}
 		else if (threeOpenId == 3)
 		{
@@ -345,14 +345,14 @@ public class ShowCarModelInExam : MonoBehaviour
 			winCarThreeButton[id].GetComponent<TweenScale>().PlayReverse();
 			loseCarThreeButton[id].GetComponent<TweenScale>().enabled = true;
 			loseCarThreeButton[id].GetComponent<TweenScale>().PlayReverse();
-			if ((UnityEngine.Object)newbtnmodel == (UnityEngine.Object)null)
+			if (newbtnmodel == null)
 			{
 				CreateNewBtnModel(matchThreeCarInfo[id]);
 			}
 			newbtnmodel.GetComponent<NewBtnCarModelManager>().HideBtnPanel();
 			carThreeModel[id].GetComponentInChildren<RotateWithMouse>().enabled = false;
 			matchThreeCamera[id].depth = 4f;
-			base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(value: true);
+			base.gameObject.GetComponent<NewResultView>().panelButtons_normal.SetActive(true);
 		}
 	}
 
