@@ -192,11 +192,11 @@ public class StoreCoinManager : MonoBehaviour
         }
     }
 
-    public void ReWard1(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+    public void ReWard1(bool isWatched, PushType type, AdPlayResultCode code, int ss)
     {
         // A failed or skipped video changes nothing. GetRewards reads index, so it has to run
         // before the step advances.
-        if (isTrue)
+        if (isWatched)
         {
             this.GetRewards();
             // Step 1 goes to 2 with no wait. Step 2 wraps back to 1 and starts the cooldown.
@@ -210,9 +210,9 @@ public class StoreCoinManager : MonoBehaviour
         }
     }
 
-    public void ReWard2(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+    public void ReWard2(bool isWatched, PushType type, AdPlayResultCode code, int ss)
     {
-        if (isTrue)
+        if (isWatched)
         {
             this.GetRewards();
             this.index = this.CoinIndex + 1;
@@ -294,9 +294,7 @@ public class StoreCoinManager : MonoBehaviour
     {
         // Uses local time. For example, a cooldown of 30 started at 14:00 stores 14:30 as
         // culture-formatted text, which CheckTime parses back.
-        DateTime now = DateTime.Now;
-        DateTime dateTime = now.AddMinutes((double)AdController.instance.FreeVideoCoolTime);
-        this.date = dateTime.ToString();
+        this.date = DateTime.Now.AddMinutes(AdController.instance.FreeVideoCoolTime).ToString();
     }
 
     private bool CheckTime()
@@ -318,28 +316,28 @@ public class StoreCoinManager : MonoBehaviour
         // Only reached while the end time is still ahead, so the span is positive. Days are not
         // shown: 1h 5m 9s left gives "01:05:09".
         TimeSpan timeSpan = DateTime.Parse(this.date) - DateTime.Now;
-        float Hours = (float)timeSpan.Hours;
-        float Minutes = (float)timeSpan.Minutes;
-        float Seconds = (float)timeSpan.Seconds;
-        string text = Hours.ToString();
-        string text2 = Minutes.ToString();
-        string text3 = Seconds.ToString();
+        float Hours = timeSpan.Hours;
+        float Minutes = timeSpan.Minutes;
+        float Seconds = timeSpan.Seconds;
+        string hoursText = Hours.ToString();
+        string minutesText = Minutes.ToString();
+        string secondsText = Seconds.ToString();
         if (Hours >= 0f && Hours < 10f)
         {
-            text = "0" + Hours.ToString();
+            hoursText = "0" + Hours.ToString();
         }
         if (Minutes >= 0f && Minutes < 10f)
         {
-            text2 = "0" + Minutes.ToString();
+            minutesText = "0" + Minutes.ToString();
         }
         if (Seconds >= 0f && Seconds < 10f)
         {
-            text3 = "0" + Seconds.ToString();
+            secondsText = "0" + Seconds.ToString();
         }
-        string result = text + ":" + text2 + ":" + text3;
+        string result = hoursText + ":" + minutesText + ":" + secondsText;
         // When the display reads 00:00:00, the buttons are refreshed a second later, so the video
         // becomes available again once the cooldown ends.
-        if (text == "00" && text2 == "00" && text3 == "00")
+        if (hoursText == "00" && minutesText == "00" && secondsText == "00")
         {
             base.Invoke("UpdateVideoTimeAndButton", 1f);
         }

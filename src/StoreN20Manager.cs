@@ -116,11 +116,11 @@ public class StoreN20Manager : MonoBehaviour
         }
     }
 
-    public void ReWard(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+    public void ReWard(bool isWatched, PushType type, AdPlayResultCode code, int ss)
     {
         // A video that was not watched changes nothing. GetRewards reads index, so it runs before
         // the step advances; step 2 wraps back to 1 and starts the cooldown.
-        if (isTrue)
+        if (isWatched)
         {
             this.GetRewards();
             this.index = this.NitroIndex + 1;
@@ -193,9 +193,7 @@ public class StoreN20Manager : MonoBehaviour
 
     private void ResetTime()
     {
-        DateTime now = DateTime.Now;
-        DateTime dateTime = now.AddMinutes((double)AdController.instance.FreeVideoCoolTime);
-        this.date = dateTime.ToString();
+        this.date = DateTime.Now.AddMinutes(AdController.instance.FreeVideoCoolTime).ToString();
     }
 
     private bool CheckTime()
@@ -217,27 +215,27 @@ public class StoreN20Manager : MonoBehaviour
         // Only called while the end time is ahead. Days are dropped, so 1h 5m 9s shows as
         // "01:05:09".
         TimeSpan timeSpan = DateTime.Parse(this.date) - DateTime.Now;
-        float Hours = (float)timeSpan.Hours;
-        float Minutes = (float)timeSpan.Minutes;
-        float Seconds = (float)timeSpan.Seconds;
-        string text = Hours.ToString();
-        string text2 = Minutes.ToString();
-        string text3 = Seconds.ToString();
+        float Hours = timeSpan.Hours;
+        float Minutes = timeSpan.Minutes;
+        float Seconds = timeSpan.Seconds;
+        string hoursText = Hours.ToString();
+        string minutesText = Minutes.ToString();
+        string secondsText = Seconds.ToString();
         if (Hours >= 0f && Hours < 10f)
         {
-            text = "0" + Hours.ToString();
+            hoursText = "0" + Hours.ToString();
         }
         if (Minutes >= 0f && Minutes < 10f)
         {
-            text2 = "0" + Minutes.ToString();
+            minutesText = "0" + Minutes.ToString();
         }
         if (Seconds >= 0f && Seconds < 10f)
         {
-            text3 = "0" + Seconds.ToString();
+            secondsText = "0" + Seconds.ToString();
         }
-        string result = text + ":" + text2 + ":" + text3;
+        string result = hoursText + ":" + minutesText + ":" + secondsText;
         // At 00:00:00, the buttons are refreshed a second later to end the cooldown state.
-        if (text == "00" && text2 == "00" && text3 == "00")
+        if (hoursText == "00" && minutesText == "00" && secondsText == "00")
         {
             base.Invoke("UpdateVideoTimeAndButton", 1f);
         }
