@@ -98,30 +98,26 @@ public class NewMainView : AbstractController
 	/// <summary>
 	/// If LastEnterGameTime hours have passed since the stamp, it restamps and shows the video bag
 	/// instead. Otherwise it rotates through three gifts starting at the stored id. A stored 1
-	/// checks shop entries 74, 75, then 73, and stores the shown one's num + 1. If all three are
+	/// checks shop entries 74, 75, then 73, and stores the shown one's giftId + 1. If all three are
 	/// owned, nothing shows.
 	/// </summary>
 	public void ShowGift()
 	{
-		int @int = PlayerPrefs.GetInt("GiftId_", 0);
-		string key = "LastEnterGame";
-		DateTime now = DateTime.Now;
-		now = DateTime.Parse(PlayerPrefs.GetString(key, now.ToString()));
-		if (DateTime.Compare(now.AddHours((double)AdController.instance.LastEnterGameTime), DateTime.Now) < 0)
+		int preGiftId = PlayerPrefs.GetInt("GiftId_", 0);
+		DateTime lastEnter = DateTime.Parse(PlayerPrefs.GetString("LastEnterGame", DateTime.Now.ToString()));
+		if (DateTime.Compare(lastEnter.AddHours(AdController.instance.LastEnterGameTime), DateTime.Now) < 0)
 		{
-			string key2 = "LastEnterGame";
-			now = DateTime.Now;
-			PlayerPrefs.SetString(key2, now.ToString());
+			PlayerPrefs.SetString("LastEnterGame", DateTime.Now.ToString());
 			GiftShowManager.instance.ShowVideoBag(null, 2);
 			return;
 		}
 		for (int i = 0; i < 3; i++)
 		{
-			int num = (@int + i) % 3;
-			if (!ShopInfoData.datas[num + 73].IsGot)
+			int giftId = (preGiftId + i) % 3;
+			if (!ShopInfoData.datas[giftId + 73].IsGot)
 			{
-				GiftShowManager.instance.ShowGiftPopup(num + 1, null);
-				PlayerPrefs.SetInt("GiftId_", num + 1);
+				GiftShowManager.instance.ShowGiftPopup(giftId + 1, null);
+				PlayerPrefs.SetInt("GiftId_", giftId + 1);
 				return;
 			}
 		}
@@ -157,17 +153,17 @@ public class NewMainView : AbstractController
 			// Loads after the first move-out animation's time minus 0.2 s, with a floor of 0.1 s.
 			// A time of 0.5 gives 0.3 s. Invoke is called by name, so renaming LoadNextScene
 			// breaks it.
-			base.Invoke("LoadNextScene", (this.mainview.animationWidget[0].time - 0.2f <= 0f) ? 0.1f : (this.mainview.animationWidget[0].time - 0.2f));
+			Invoke("LoadNextScene", (this.mainview.animationWidget[0].time - 0.2f <= 0f) ? 0.1f : (this.mainview.animationWidget[0].time - 0.2f));
 		}
 		else
 		{
-			base.Invoke("LoadNextScene", 0.1f);
+			Invoke("LoadNextScene", 0.1f);
 		}
 	}
 
 	public void LoadNextScene()
 	{
-		SceneConstant.ReplaceScene(this, new int?(1), 2);
+		SceneConstant.ReplaceScene(this, 1, 2);
 	}
 
 	/// <summary>
