@@ -199,17 +199,17 @@ public class NewPanelWinManager : MonoBehaviour
 	/// </summary>
 	public void AddCoinsDelay()
 	{
-		float sp = (float)this.coins1 / (float)AdController.instance.addCount;
-		float sp2 = (float)this.coins2 / (float)AdController.instance.addCount;
-		float sp3 = (float)this.coins3 / (float)AdController.instance.addCount;
-		float sp4 = (float)this.EXPCoin1 / (float)AdController.instance.addCount;
-		float sp5 = (float)this.EXPCoin2 / (float)AdController.instance.addCount;
-		base.StartCoroutine(this.DelayAddCoins(sp, sp2, sp3, sp4, sp5));
+		float coinStep1 = this.coins1 / AdController.instance.addCount;
+		float coinStep2 = this.coins2 / AdController.instance.addCount;
+		float coinStep3 = this.coins3 / AdController.instance.addCount;
+		float expCoinStep1 = this.EXPCoin1 / AdController.instance.addCount;
+		float expCoinStep2 = this.EXPCoin2 / AdController.instance.addCount;
+		base.StartCoroutine(this.DelayAddCoins(coinStep1, coinStep2, coinStep3, expCoinStep1, expCoinStep2));
 	}
 
-	private IEnumerator DelayAddCoins(float sp1, float sp2, float sp3, float sp4, float sp5)
+	private IEnumerator DelayAddCoins(float coinStep1, float coinStep2, float coinStep3, float expCoinStep1, float expCoinStep2)
 	{
-		int id = 0;
+		int tick = 0;
 		float coin_1 = 0f;
 		float coin_2 = 0f;
 		float coin_3 = 0f;
@@ -217,29 +217,19 @@ public class NewPanelWinManager : MonoBehaviour
 		float expcoin_2 = 0f;
 		// Labels show the truncated running sum. The totals written afterwards cover float drift,
 		// where 100/3 over three steps can read 99.
-		while (id < (int)AdController.instance.addCount)
+		while (tick < (int)AdController.instance.addCount)
 		{
-			coin_1 += sp1;
-			UILabel label = this.rewardslable1[1];
-			int num = (int)coin_1;
-			label.text = num.ToString();
-			coin_2 += sp2;
-			UILabel label2 = this.rewardslable2[1];
-			num = (int)coin_2;
-			label2.text = num.ToString();
-			coin_3 += sp3;
-			UILabel label3 = this.rewardslable3[1];
-			num = (int)coin_3;
-			label3.text = num.ToString();
-			expcoin_1 += sp4;
-			UILabel label4 = this.rewardslable1[3];
-			num = (int)expcoin_1;
-			label4.text = num.ToString();
-			expcoin_2 += sp5;
-			UILabel label5 = this.rewardslable2[3];
-			num = (int)expcoin_2;
-			label5.text = num.ToString();
-			id++;
+			coin_1 += coinStep1;
+			this.rewardslable1[1].text = ((int)coin_1).ToString();
+			coin_2 += coinStep2;
+			this.rewardslable2[1].text = ((int)coin_2).ToString();
+			coin_3 += coinStep3;
+			this.rewardslable3[1].text = ((int)coin_3).ToString();
+			expcoin_1 += expCoinStep1;
+			this.rewardslable1[3].text = ((int)expcoin_1).ToString();
+			expcoin_2 += expCoinStep2;
+			this.rewardslable2[3].text = ((int)expcoin_2).ToString();
+			tick++;
 			yield return new WaitForSeconds(AdController.instance.spaceTime);
 		}
 		this.rewardslable1[1].text = this.coins1.ToString();
