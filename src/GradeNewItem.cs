@@ -74,16 +74,16 @@ public class GradeNewItem : MonoBehaviour {
     void SetObjScale()
     {
         var pos = transform.localPosition;
-        // num is the item's horizontal distance from the list centre, counting the parent's scroll
+        // The item's horizontal distance from the list centre, counting the parent's scroll
         // offset.
-        float num = Mathf.Abs(grade.itemParent.transform.localPosition.x + pos.x);
+        float distance = Mathf.Abs(grade.itemParent.transform.localPosition.x + pos.x);
         // Items shrink with distance. For example, if molecule and Denominator were both 100, the
         // item would have scale 1 at the centre and 0.5 at 100 units away.
-        float scale = AdController.instance.molecule / (AdController.instance.Denominator + num);
+        float scale = AdController.instance.molecule / (AdController.instance.Denominator + distance);
         transform.localScale = new Vector3(scale, scale, scale);
         var temp = transform.localPosition;
         // Items also move vertically in proportion to their distance.
-        temp.y= AdController.instance.PosY * num / 100;
+        temp.y= AdController.instance.PosY * distance / 100;
         transform.localPosition = temp;
         
     }

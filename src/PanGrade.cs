@@ -322,14 +322,14 @@ public class PanGrade : MonoBehaviour
             m = "0" + minute.ToString();
         if (sec >= 0 && sec < 10)
             s = "0" + sec.ToString();
-        string b = h + ":" + m + ":" + s;
+        string result = h + ":" + m + ":" + s;
         // During the last second Update calls this every frame, so several Invokes can be queued.
         // Each one only sets the same flag.
         if (h == "00" && m == "00" && s == "00")
         {
             Invoke("UpdateVideoTimeAndButton", 1);
         }
-        return b;
+        return result;
     }
     /// <summary>
     /// Called by name through Invoke, so the string must match this method name.

@@ -43,14 +43,14 @@ public class PanGradeShowResult : MonoBehaviour
     /// Guard so the icon tween setup runs once per component. It is not reset in OnEnable, so a
     /// later showing does not repeat it.
     /// </summary>
-    bool hhhh = false;
+    bool iconTweenStarted = false;
     public TweenPosition tweenPos_Icon;
     public TweenScale tweenScale_Icon;
     public void ShowTween_Icon()
     {
-        if (!hhhh)
+        if (!iconTweenStarted)
         {
-            hhhh = true;
+            iconTweenStarted = true;
             tweenPos_Icon.delay = _time;
             tweenScale_Icon.delay = _time;
             // The scale tween is turned around: it starts from its old target and ends at normal
@@ -93,11 +93,11 @@ public class PanGradeShowResult : MonoBehaviour
     {
         GradeInfo info = GradeInfoManager.GetGradeInfoById(PlayerInfoData.PlayerLevel);
         // Step size per tick. For example, 1000 coins with addCount 20 adds 50 per step.
-        float sp1 = info.mRewardCoins / AdController.instance.addCount;
-        float sp2 = info.mRewardEXPCoin / AdController.instance.addCount;
-        StartCoroutine(DelayAddCoins(sp1, sp2));
+        float coinStep = info.mRewardCoins / AdController.instance.addCount;
+        float expCoinStep = info.mRewardEXPCoin / AdController.instance.addCount;
+        StartCoroutine(DelayAddCoins(coinStep, expCoinStep));
     }
-    IEnumerator DelayAddCoins(float sp1, float sp2)
+    IEnumerator DelayAddCoins(float coinStep, float expCoinStep)
     {
         float coin_1 = 0f;
         float coin_2 = 0f;
@@ -105,9 +105,9 @@ public class PanGradeShowResult : MonoBehaviour
         // whole numbers.
         for (int i = 0; i < AdController.instance.addCount; i++)
         {
-            coin_1 += sp1;
+            coin_1 += coinStep;
             rewardCoin.text = ((int)coin_1).ToString();
-            coin_2 += sp2;
+            coin_2 += expCoinStep;
             rewardN20.text = ((int)coin_2).ToString();
             yield return new WaitForSeconds(AdController.instance.spaceTime);
         }
