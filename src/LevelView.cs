@@ -58,7 +58,7 @@ public class LevelView : AbstractView
     /// One chapter page is 1920 units wide, scaled to the screen. UpdateTransform wraps pages using
     /// the unscaled 1920.
     /// </summary>
-    private int itemWidth = (int)(1920f * Constant.ratioWidth);
+    private int itemWidth = (int)(ItemChapterWidget.PAGE_WIDTH * Constant.ratioWidth);
 
 
     public UIEventListener.VoidDelegate delSelectPrev = null;
@@ -444,15 +444,15 @@ public class LevelView : AbstractView
         for (int i = 0; i < itemChapterList.Count; i++)
         {
             float itemPanelX = itemChapterList[i].transform.localPosition.x;
-            int delta = (int)((indexPanelX - itemPanelX) / 1920);
+            int delta = (int)((indexPanelX - itemPanelX) / ItemChapterWidget.PAGE_WIDTH);
 
             if (delta >= LevelInfoManager.GetGameChapters().Count / 2)
             {
-                itemChapterList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetGameChapters().Count, 0, 0);
+                itemChapterList[i].transform.localPosition += new Vector3(ItemChapterWidget.PAGE_WIDTH * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }
             else if (delta <= -LevelInfoManager.GetGameChapters().Count / 2)
             {
-                itemChapterList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetGameChapters().Count, 0, 0);
+                itemChapterList[i].transform.localPosition -= new Vector3(ItemChapterWidget.PAGE_WIDTH * LevelInfoManager.GetGameChapters().Count, 0, 0);
             }
         }
     }
