@@ -148,9 +148,9 @@ public class NewItemLevelWidget : AbstractWidget
 
 	public string GetIconName(LevelInfo info)
 	{
-		int id = info.TrackInfo.Id;
-		int id2 = info.RaceType.Id;
-		return id.ToString() + "_" + id2.ToString();
+		int trackId = info.TrackInfo.Id;
+		int raceTypeId = info.RaceType.Id;
+		return trackId.ToString() + "_" + raceTypeId.ToString();
 	}
 
 	/// <summary>
@@ -177,9 +177,9 @@ public class NewItemLevelWidget : AbstractWidget
 
 	public string GetCircleName(LevelInfo info, int id)
 	{
-		int id2 = info.RaceType.Id;
+		int raceTypeId = info.RaceType.Id;
 		string result = "";
-		switch (id2)
+		switch (raceTypeId)
 		{
 		case 0:
 			result = "q_01_" + id.ToString();
@@ -281,23 +281,23 @@ public class NewItemLevelWidget : AbstractWidget
 	/// </summary>
 	public static NewItemLevelWidget Create(GameObject parent, int index, AbstractController controller, CommonController commonController, LevelInfo info, UIEventListener.VoidDelegate delShowCarSelect)
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/Chapter/Itemlevel"));
-		gameObject.transform.parent = parent.transform;
+		GameObject tile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/Chapter/Itemlevel"));
+		tile.transform.parent = parent.transform;
 		// Screens with ratioWidth under 0.9 use the Ipad offsets and scale up by 1/ratioWidth. For
 		// example, 0.75 gives about 1.33.
 		if (Constant.ratioWidth < 0.9f)
 		{
-			gameObject.transform.localPosition = new Vector3((float)(AdController.instance.levelPos.Ipad_x + AdController.instance.levelPos.Ipad_addx * (index % 3)), (float)(AdController.instance.levelPos.Ipad_y - AdController.instance.levelPos.Ipad_suby * (index / 3)), 0f);
-			gameObject.transform.localScale = parent.transform.localScale / Constant.ratioWidth;
-			gameObject.transform.localEulerAngles = parent.transform.localEulerAngles;
+			tile.transform.localPosition = new Vector3(AdController.instance.levelPos.Ipad_x + AdController.instance.levelPos.Ipad_addx * (index % 3), AdController.instance.levelPos.Ipad_y - AdController.instance.levelPos.Ipad_suby * (index / 3), 0f);
+			tile.transform.localScale = parent.transform.localScale / Constant.ratioWidth;
+			tile.transform.localEulerAngles = parent.transform.localEulerAngles;
 		}
 		else
 		{
-			gameObject.transform.localPosition = new Vector3((float)(AdController.instance.levelPos.Iphone_x + AdController.instance.levelPos.Iphone_addx * (index % 3)), (float)(AdController.instance.levelPos.Iphone_y - AdController.instance.levelPos.Iphone_suby * (index / 3)), 0f);
-			gameObject.transform.localScale = parent.transform.localScale;
-			gameObject.transform.localEulerAngles = parent.transform.localEulerAngles;
+			tile.transform.localPosition = new Vector3(AdController.instance.levelPos.Iphone_x + AdController.instance.levelPos.Iphone_addx * (index % 3), AdController.instance.levelPos.Iphone_y - AdController.instance.levelPos.Iphone_suby * (index / 3), 0f);
+			tile.transform.localScale = parent.transform.localScale;
+			tile.transform.localEulerAngles = parent.transform.localEulerAngles;
 		}
-		gameObject.GetComponent<NewItemLevelWidget>().Init(info, index, controller, commonController, delShowCarSelect);
-		return gameObject.GetComponent<NewItemLevelWidget>();
+		tile.GetComponent<NewItemLevelWidget>().Init(info, index, controller, commonController, delShowCarSelect);
+		return tile.GetComponent<NewItemLevelWidget>();
 	}
 }
