@@ -112,8 +112,8 @@ public class AbstractController : MonoBehaviour
         if (Input.GetKeyUp(KeyCode.Escape) && viewList.Count > 0)
         {
 
-            GameObject gameObject = GameObject.FindGameObjectWithTag("ViewGuide");
-            if (null == gameObject)
+            GameObject guide = GameObject.FindGameObjectWithTag("ViewGuide");
+            if (null == guide)
             {
 
                 PopView();

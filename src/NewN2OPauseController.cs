@@ -41,8 +41,8 @@ public class NewN2OPauseController : AbstractController
 
 	public static AbstractController Create(UIEventListener.VoidDelegate delResume)
 	{
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewN2OPause"));
-		gameObject.GetComponent<NewN2OPauseController>().Init(delResume);
-		return gameObject.GetComponent<NewN2OPauseController>();
+		GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewN2OPause"));
+		view.GetComponent<NewN2OPauseController>().Init(delResume);
+		return view.GetComponent<NewN2OPauseController>();
 	}
 }

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class NewSettingController : AbstractController
 {
-    private NewSettingView pauseView;
+    private NewSettingView settingView;
     /// <summary>
     /// This is static, so every instance calls the delegate from the most recent Create.
     /// </summary>
     private static UIEventListener.VoidDelegate delUpdateUI;
     void Awake()
     {
-        pauseView = GetComponent<NewSettingView >();
-        pauseView.delClose = Close;
+        settingView = GetComponent<NewSettingView >();
+        settingView.delClose = Close;
     }
     void Start()
     {
@@ -19,7 +19,7 @@ public class NewSettingController : AbstractController
 
     private void Close(GameObject obj)
     {
-        pauseView.panel .Out();
+        settingView.panel .Out();
         // Gives panel.Out() 0.2 s before the view is removed. The string must match CloseInvoke.
         Invoke("CloseInvoke", 0.2f);
     }
@@ -39,10 +39,10 @@ public class NewSettingController : AbstractController
     }
     public static GameObject Create(UIEventListener.VoidDelegate delUpdateUI, Transform root)
     {
-        GameObject obj = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/View/NewViewSetting"));
+        GameObject view = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/View/NewViewSetting"));
         // The instance is not parented; only root's local position is copied.
-        obj.transform.localPosition = root.localPosition;
+        view.transform.localPosition = root.localPosition;
         Init(delUpdateUI);
-        return obj;
+        return view;
     }
 }
