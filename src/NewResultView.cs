@@ -925,18 +925,18 @@ public class NewResultView : AbstractView
 					this.btnUpload_normal.gameObject.SetActive(true);
 				}
 			}
-			RaceRegister.LapInfo[] laps2 = hero.laps;
+			RaceRegister.LapInfo[] laps = hero.laps;
 			float lapTotalTime = 0f;
 			for (int l = 0; l < this.widgetLabelLap.Length; l++)
 			{
 				if (RaceManager.levelConfig.circles > l)
 				{
 					this.labelLap1[l].text = string.Format(i18n.GetString(133), l + 1);
-					this.labelLap3[l].text = string.Format(i18n.GetString(142), laps2[l].n2oFireCount, laps2[l].crashRoadSideCount);
-					if (laps2[l].time > 0f)
+					this.labelLap3[l].text = string.Format(i18n.GetString(142), laps[l].n2oFireCount, laps[l].crashRoadSideCount);
+					if (laps[l].time > 0f)
 					{
-						this.labelLap2[l].text = Utils.ConvertTime2String(laps2[l].time);
-						lapTotalTime += laps2[l].time;
+						this.labelLap2[l].text = Utils.ConvertTime2String(laps[l].time);
+						lapTotalTime += laps[l].time;
 					}
 					else
 					{
@@ -1103,13 +1103,13 @@ public class NewResultView : AbstractView
 						float standardDiff = selectedLevelInfo2.TimeLimitPassStandard[m] - lapTotalTime;
 						if (standardDiff > 0f)
 						{
-							string the_second_argument = "+" + Utils.ConvertTime2String(standardDiff);
-							this.labelLapMode[m].text = string.Format(i18n.GetString(139), this.labelLapMode.Length - m, Utils.ConvertTime2String(selectedLevelInfo2.TimeLimitPassStandard[m]), string.Format(i18n.GetString(20), the_second_argument));
+							string underText = "+" + Utils.ConvertTime2String(standardDiff);
+							this.labelLapMode[m].text = string.Format(i18n.GetString(139), this.labelLapMode.Length - m, Utils.ConvertTime2String(selectedLevelInfo2.TimeLimitPassStandard[m]), string.Format(i18n.GetString(20), underText));
 						}
 						else
 						{
-							string the_second_argument2 = "-" + Utils.ConvertTime2String(-standardDiff);
-							this.labelLapMode[m].text = string.Format(i18n.GetString(139), this.labelLapMode.Length - m, Utils.ConvertTime2String(selectedLevelInfo2.TimeLimitPassStandard[m]), string.Format(i18n.GetString(21), the_second_argument2));
+							string overText = "-" + Utils.ConvertTime2String(-standardDiff);
+							this.labelLapMode[m].text = string.Format(i18n.GetString(139), this.labelLapMode.Length - m, Utils.ConvertTime2String(selectedLevelInfo2.TimeLimitPassStandard[m]), string.Format(i18n.GetString(21), overText));
 						}
 					}
 				}
@@ -1385,13 +1385,13 @@ public class NewResultView : AbstractView
 	}
 
 	/// <summary>
-	/// Only a completed ad (isTrue) pays out. On other results the double button stays. panelWinNew
+	/// Only a completed ad (isWatched) pays out. On other results the double button stays. panelWinNew
 	/// being active tells a win apart from a loss. A loss pays the level's loseCoin and shows a
 	/// toast only when it is nonzero.
 	/// </summary>
-	public void ReWard2(bool isTrue, PushType type, AdPlayResultCode code, int ss)
+	public void ReWard2(bool isWatched, PushType type, AdPlayResultCode code, int ss)
 	{
-		if (isTrue)
+		if (isWatched)
 		{
 			if (this.panelWinNew.activeInHierarchy)
 			{

@@ -285,9 +285,9 @@ public class PanMainView : AbstractView
     /// A video watched to its end counts towards the car; the last one needed unlocks it, as a
     /// gift.
     /// </summary>
-    private void VideoWatched(bool isTrue, PushType type, AdPlayResultCode code, int value)
+    private void VideoWatched(bool isWatched, PushType type, AdPlayResultCode code, int value)
     {
-        if (!isTrue || mVideoCar == null || !mVideoCar.IsLocked)
+        if (!isWatched || mVideoCar == null || !mVideoCar.IsLocked)
         {
             return;
         }
