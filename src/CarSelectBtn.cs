@@ -67,8 +67,7 @@ public class CarSelectBtn : MonoBehaviour
 			if(info.BuyType == 1)//视频
 			{
 				priceVideo.SetActive(true);
-				string s = info.VideoTimes.ToString() + "/" + info.VideoTimesOrEXPCoin;
-				priceVideo.transform.Find("num").GetComponent<UILabel>().text = s;
+				priceVideo.transform.Find("num").GetComponent<UILabel>().text = info.VideoTimes.ToString() + "/" + info.VideoTimesOrEXPCoin;
 			}
 			else if(info.BuyType == 2)//等级币
 			{

@@ -164,8 +164,7 @@ public class MainController : AbstractController {
 		// The first non-zero acceleration reading enables the gravity sensor; nothing here turns
 		// it off again.
 		if (!GameSettings.GravitySensorEnable) {
-			Vector3 zero0 = new Vector3 (0, 0, 0); 
-			if (!zero0.Equals(Input.acceleration)) {
+			if (!Vector3.zero.Equals(Input.acceleration)) {
 				GameSettings.GravitySensorEnable = true;
 			}
 		}

@@ -237,10 +237,9 @@ public class PanMainController : AbstractController
             UMengConstant.CheckFirstClickLoading();
             LevelInfoMatch info = new LevelInfoMatch(63, 20001, AwardRankManager.CurrentEntity.matchId.Value, 0, AwardRankManager.CurrentEntity.GetTrackInfo().Id, AwardRankManager.CurrentEntity.trackDir.Value, AwardRankManager.CurrentEntity.trackLap.Value, (int)EntityAwardRank.GetUserRecode(AwardRankManager.CurrentEntity.matchId.Value));
             RaceGhostManager.currentLevelInfo = info;
-            LevelInfoMatch currentLevelInfo = (LevelInfoMatch)RaceGhostManager.currentLevelInfo;
             VehicleInfo player = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoManager.GetCurrentCarInfo());
             // Racer count is the AI list plus one for the player.
-            RaceGhostManager.StartNornalLevel(RaceConfig.GetLevelConfig(currentLevelInfo, player, AwardRankManager.CurrentAIInfo,AwardRankManager.CurrentEntity), player, AwardRankManager.CurrentAIInfo.aiList.Count + 1, true);
+            RaceGhostManager.StartNornalLevel(RaceConfig.GetLevelConfig(info, player, AwardRankManager.CurrentAIInfo,AwardRankManager.CurrentEntity), player, AwardRankManager.CurrentAIInfo.aiList.Count + 1, true);
 
 
             return;
