@@ -36,17 +36,17 @@ public class LineAdapt : MonoBehaviour {
             // (vertical). Nodes at (10,0) and (0,0) give 0 (horizontal).
             float angle = Vector3.Angle(pos_1 - pos_2, new Vector3(0,1,0));
 
-            Vector3 vet;
+            Vector3 euler;
             if (pos_1.x > pos_2.x)
             {
-                vet = new Vector3(0, 0, (90 - angle)%180);
+                euler = new Vector3(0, 0, (90 - angle)%180);
             }
             else
             {
-                vet = new Vector3(0, 0, (angle + 90) % 180);
+                euler = new Vector3(0, 0, (angle + 90) % 180);
             }
             
-            gameObject.transform.localRotation = Quaternion.Euler(vet);
+            gameObject.transform.localRotation = Quaternion.Euler(euler);
         }
 
         

@@ -150,13 +150,13 @@ public class LoadingController : AbstractController {
         // texture and material unloaded.
         UIAtlas[] atlases = Resources.FindObjectsOfTypeAll(typeof (UIAtlas)) as UIAtlas[];
 
-        foreach (UIAtlas r in atlases)
+        foreach (UIAtlas atlas in atlases)
         {
-            Debug.Log(r.name);
-            if (r.name == "Archive Atlas" || r.name == "Avatar Atlas")
+            Debug.Log(atlas.name);
+            if (atlas.name == "Archive Atlas" || atlas.name == "Avatar Atlas")
             {
-                Resources.UnloadAsset(r.texture);
-                Resources.UnloadAsset(r.spriteMaterial);
+                Resources.UnloadAsset(atlas.texture);
+                Resources.UnloadAsset(atlas.spriteMaterial);
             }
         }
     }

@@ -104,16 +104,16 @@ public class MainView : AbstractView {
 	/// </summary>
 	public void PlayBackgroundMusic ()
 	{
-		GameObject ob = GameObject.FindGameObjectWithTag ("SoundBackground");
-		if (null != ob) {
+		GameObject soundBackground = GameObject.FindGameObjectWithTag ("SoundBackground");
+		if (null != soundBackground) {
 			int switchMusic = GameSettings.MusicSwitch;
 			if (switchMusic == 0) {
-				if (ob.GetComponent<AudioSource> ().isPlaying) {
-					ob.GetComponent<AudioSource> ().Stop ();
+				if (soundBackground.GetComponent<AudioSource> ().isPlaying) {
+					soundBackground.GetComponent<AudioSource> ().Stop ();
 				}
 			} else if (switchMusic == 1) {
-				if (!ob.GetComponent<AudioSource> ().isPlaying) {
-					ob.GetComponent<AudioSource> ().Play ();
+				if (!soundBackground.GetComponent<AudioSource> ().isPlaying) {
+					soundBackground.GetComponent<AudioSource> ().Play ();
 				}
 			}
 		}
