@@ -76,7 +76,7 @@ public class CarSelectBtn : MonoBehaviour
 			}
 			else
 			{
-				if(info.BuyShopInfo.PharseType.Id == 0)
+				if(info.BuyShopInfo.PharseType.Id == TypeInfoData.T_RMB)
 				{
 					priceDollar.SetActive(true);
 					priceDollar.transform.Find("num").GetComponent<UILabel>().text = string.Empty + (info.BuyShopInfo.PharseCurrency / 100f);

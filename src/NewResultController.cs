@@ -352,7 +352,7 @@ public class NewResultController : AbstractController
                     break;
                 case 2:
                     // 玩家既没爆机又进了前两名， 则正确完成
-                    if (hero.finishedStatus == 0 && hero.standing < 2)
+                    if (hero.finishedStatus == RaceRegister.STATUS_FINISHED && hero.standing < 2)
                     {
                         isPass = true;
                         if (li.ChapterId < 9)
@@ -368,7 +368,7 @@ public class NewResultController : AbstractController
                     break;
                 case 1:
                     // 玩家既没爆机又用了限制想完成比赛
-                    if (hero.finishedStatus == 0)
+                    if (hero.finishedStatus == RaceRegister.STATUS_FINISHED)
                     {
                         isPass = true;
                         if (li.ChapterId < 9)
@@ -397,7 +397,7 @@ public class NewResultController : AbstractController
                     break;
                 case 3:
                     // 玩家没爆机,找不找到无所谓
-                    if (hero.finishedStatus == 0)
+                    if (hero.finishedStatus == RaceRegister.STATUS_FINISHED)
                     {
                         isPass = true;
                         if (li.ChapterId < 9)
@@ -411,7 +411,7 @@ public class NewResultController : AbstractController
                     }
                     break;
                 case 4:
-                    if (hero.finishedStatus == 0 && hero.standing < 1)
+                    if (hero.finishedStatus == RaceRegister.STATUS_FINISHED && hero.standing < 1)
                     {
                         isPass = true;
                         if (li.ChapterId < 9)

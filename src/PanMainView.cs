@@ -182,7 +182,7 @@ public class PanMainView : AbstractView
                 btnBuyEXPCoin.gameObject.SetActive(true);
                 btnBuyEXPCoin.SetLabel(string.Empty + info.VideoTimesOrEXPCoin);
             }
-            else if (info.BuyShopInfo.PharseType.Id == 0)
+            else if (info.BuyShopInfo.PharseType.Id == TypeInfoData.T_RMB)
             {
                 btnBuyDollar.gameObject.SetActive(true);
                 btnBuyDollar.SetLabel(string.Empty + (info.BuyShopInfo.PharseCurrency / 100f));
