@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The customer-service screen (NewHelpView); back and confirm close it. The code holds no phone
-/// or QQ number, so the call and copy buttons are left without a delegate.
+/// The customer-service screen (NewHelpView); back and confirm close it. The call and copy
+/// buttons get no delegate.
 /// </summary>
 public class NewHelpController : ClosableController
 {
