@@ -67,8 +67,7 @@ public class CarSelectBtn : MonoBehaviour
 			if(info.BuyType == 1)//视频
 			{
 				priceVideo.SetActive(true);
-				string s = info.VideoTimes.ToString() + "/" + info.VideoTimesOrEXPCoin;
-				priceVideo.transform.Find("num").GetComponent<UILabel>().text = s;
+				priceVideo.transform.Find("num").GetComponent<UILabel>().text = info.VideoTimes.ToString() + "/" + info.VideoTimesOrEXPCoin;
 			}
 			else if(info.BuyType == 2)//等级币
 			{
@@ -77,7 +76,7 @@ public class CarSelectBtn : MonoBehaviour
 			}
 			else
 			{
-				if(info.BuyShopInfo.PharseType.Id == 0)
+				if(info.BuyShopInfo.PharseType.Id == TypeInfoData.T_RMB)
 				{
 					priceDollar.SetActive(true);
 					priceDollar.transform.Find("num").GetComponent<UILabel>().text = string.Empty + (info.BuyShopInfo.PharseCurrency / 100f);
